@@ -1,0 +1,7 @@
+namespace Schematrix
+{
+    /// <summary>
+    /// Callback signature for archive unpacking; receives the sender and DataAvailableEventArgs.
+    /// </summary>
+    public delegate void DataAvailableHandler(object sender, DataAvailableEventArgs e);
+}

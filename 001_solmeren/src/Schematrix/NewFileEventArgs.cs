@@ -1,0 +1,7 @@
+namespace Schematrix
+{
+    /// <summary>
+    /// Callback signature raised for each new file; receives NewFileEventArgs.
+    /// </summary>
+    public delegate void NewFileHandler(object sender, NewFileEventArgs e);
+}

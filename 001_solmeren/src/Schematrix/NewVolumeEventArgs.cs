@@ -1,0 +1,7 @@
+namespace Schematrix
+{
+    /// <summary>
+    /// Callback signature raised for a new volume; receives NewVolumeEventArgs.
+    /// </summary>
+    public delegate void NewVolumeHandler(object sender, NewVolumeEventArgs e);
+}

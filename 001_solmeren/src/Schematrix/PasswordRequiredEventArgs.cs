@@ -1,0 +1,7 @@
+namespace Schematrix
+{
+    /// <summary>
+    /// Callback signature raised when a password is needed; receives PasswordRequiredEventArgs.
+    /// </summary>
+    public delegate void PasswordRequiredHandler(object sender, PasswordRequiredEventArgs e);
+}
