@@ -339,7 +339,8 @@ namespace solmeren
             txtPrice.DataBindings.Add("Text", gpb, "Price", false, DataSourceUpdateMode.OnPropertyChanged);
 
             // One to three dimension parts fill height, width and depth in that order; any other
-            // count, or null, leaves the fields as they were.
+            // count, or null, leaves the fields empty.
+            txtHeight.Text = txtWidth.Text = txtDepth.Text = "";
             string[] dims = gpb.Dimension;
             if (dims != null)
                 switch (dims.Length)
