@@ -308,7 +308,7 @@ namespace solmeren
             // Book_Id 0 marks a new book, and then the caption is not bound to the title.
             if (Book_Id != 0)
             {
-                Binding titleBinding = new Binding("Text", gpb, "Title", false, DataSourceUpdateMode.OnPropertyChanged);
+                Binding titleBinding = new Binding("Text", gpb, "Title", false, DataSourceUpdateMode.Never);
                 // The caption is formatted through binding_Format, which adds a prefix to the
                 // title.
                 titleBinding.Format += new ConvertEventHandler(binding_Format);
