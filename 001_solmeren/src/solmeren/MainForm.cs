@@ -25,6 +25,7 @@ namespace solmeren
         private bool fSearch;
 
         DrawBookPanel dbp = new DrawBookPanel();
+        public static BindingSource bd = new BindingSource();
         public List<SelectedBooks> selectedbooks = new List<SelectedBooks>();
         public List<SelectedBooks> findbooks = new List<SelectedBooks>();
         private List<string> algenre = new List<string>();
@@ -774,6 +775,33 @@ namespace solmeren
             {
                 ShowCover sc = new ShowCover(pbCover.Tag.ToString());
                 sc.ShowDialog();
+            }
+        }
+
+        private void btnBookProperties_Click(object sender, EventArgs e)
+        {
+            if (dgvBook.CurrentCell != null)
+                dgvBook_CellMouseDoubleClick_();
+        }
+
+        private void btnCopyCover_Click(object sender, EventArgs e)
+        {
+            // The cover on the front of the flip panel is the one shown.
+            PictureBox pb = (PictureBox)flipPanel.Front;
+            if (pb.Image != null)
+            {
+                Clipboard.SetImage(pb.Image);
+                MessageBox.Show(StringResources.Main_imagebeencopied, Version, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        private void cmbCriteria_Enter(object sender, EventArgs e)
+        {
+            // The grey text is only a hint; it goes when the user enters the box.
+            if (cmbCriteria.ForeColor == SystemColors.ActiveBorder)
+            {
+                cmbCriteria.Text = string.Empty;
+                cmbCriteria.ForeColor = SystemColors.WindowText;
             }
         }
     }
