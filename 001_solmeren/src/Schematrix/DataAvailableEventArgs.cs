@@ -4,4 +4,11 @@ namespace Schematrix
     /// Callback signature for archive unpacking; receives the sender and DataAvailableEventArgs.
     /// </summary>
     public delegate void DataAvailableHandler(object sender, DataAvailableEventArgs e);
+
+    /// <summary>
+    /// Arguments of the callback above.
+    /// </summary>
+    public class DataAvailableEventArgs : System.EventArgs
+    {
+    }
 }

@@ -5,4 +5,11 @@ namespace Schematrix
     /// ExtractionProgressEventArgs.
     /// </summary>
     public delegate void ExtractionProgressHandler(object sender, ExtractionProgressEventArgs e);
+
+    /// <summary>
+    /// Arguments of the callback above.
+    /// </summary>
+    public class ExtractionProgressEventArgs : System.EventArgs
+    {
+    }
 }

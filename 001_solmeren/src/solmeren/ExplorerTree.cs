@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.IO;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using solmeren.Controls;
 
 namespace solmeren
 {

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.IO;
 
-using RelatedObjects.Storage;
 #endregion
 
 namespace solmeren 

@@ -9,16 +9,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using AlfaControls;
 using solmeren.Main;
-using solmeren.Managed;
-using solmeren.TView;
-using solmeren.DataBase;
-using solmeren.Connect;
-using solmeren.Options;
-using solmeren.module_Book;
-using solmeren.Portable;
-using solmeren.Portable.IPmessage;
-using solmeren.Main.Find;
-using aemInterface;
 
 namespace solmeren
 {

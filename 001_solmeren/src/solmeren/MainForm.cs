@@ -9,6 +9,9 @@ using System.Data.OleDb;
 using System.Reflection;
 using System.Xml.Serialization;
 using System.Threading;
+using AlfaControls;
+using solmeren.Controls;
+using solmeren.Main;
 
 namespace solmeren
 {
