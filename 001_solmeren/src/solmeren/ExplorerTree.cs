@@ -8,6 +8,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using solmeren.Controls;
+using CustomTreeView = solmeren.Controls.TreeViewWithPaint;
 
 namespace solmeren
 {

@@ -1,0 +1,28 @@
+// TEMPORARY placeholders, so that the compiler gets past declarations and reports the errors
+// inside method bodies while the classes below are being written on other branches.
+// Whoever lands the real class deletes its line here (a duplicate definition error says so).
+// This file goes once it is empty.
+namespace solmeren
+{
+    public class LogicalDrives { }
+
+
+    public class GetParametersBook { }
+
+
+    public class QueueList { }
+
+
+    public class DrawBookPanel { }
+
+
+    public class CustomPicBox : System.Windows.Forms.UserControl { }
+
+
+    public class DataSet1 : System.Data.DataSet { }
+}
+
+namespace RelatedObjects.ExternalObjects.ExternalDB
+{
+    public class Result { }
+}
