@@ -22,7 +22,7 @@ namespace solmeren
         /// </summary>
         public const int EM_LINESCROLL = 0xB6;
         public static string strFile;
-        public static BooksDataSet ds = new BooksDataSet();
+        public static DataSet1 ds = new DataSet1();
         public static DataTable tbl;
         public static Hashtable hUseLib;
         public static bool flagLoad = false;
