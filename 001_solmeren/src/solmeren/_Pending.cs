@@ -17,9 +17,6 @@ namespace solmeren
 
 
     public class CustomPicBox : System.Windows.Forms.UserControl { }
-
-
-    public class DataSet1 : System.Data.DataSet { }
 }
 
 namespace RelatedObjects.ExternalObjects.ExternalDB
