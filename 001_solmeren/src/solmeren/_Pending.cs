@@ -13,9 +13,6 @@ namespace solmeren
     public class QueueList { }
 
 
-    public class DrawBookPanel { }
-
-
     public class CustomPicBox : System.Windows.Forms.UserControl { }
 }
 
