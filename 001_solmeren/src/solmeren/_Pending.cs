@@ -4,9 +4,6 @@
 // This file goes once it is empty.
 namespace solmeren
 {
-    public class LogicalDrives { }
-
-
     public class GetParametersBook { }
 
 
