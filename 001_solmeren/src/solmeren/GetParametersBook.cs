@@ -150,12 +150,25 @@ namespace solmeren
         /// </summary>
         public void FillAuthors()
         {
-            foreach (DataRow ba in Program.ds.Book_Author.Select("Book_Id = " + Book_Id))
+            foreach (DataRow ba in Links())
             {
                 DataRow a = Program.ds.Authors.FindByAuthor_Id(Convert.ToInt32(ba["Author_Id"]));
                 if (a != null)
                     al.Add(a["Name"].ToString());
             }
+        }
+
+        /// <summary>
+        /// The book's Book_Author rows in table order, which is the order they were written in
+        /// (Select would sort them by the key, Book_Id and Author_Id).
+        /// </summary>
+        List<DataRow> Links()
+        {
+            List<DataRow> links = new List<DataRow>();
+            foreach (DataRow ba in Program.ds.Book_Author.Rows)
+                if (ba.RowState != DataRowState.Deleted && Convert.ToInt32(ba["Book_Id"]) == Book_Id)
+                    links.Add(ba);
+            return links;
         }
 
         /// <summary>
@@ -464,7 +477,7 @@ namespace solmeren
         void SaveAuthors()
         {
             List<string> linked = new List<string>();
-            foreach (DataRow ba in Program.ds.Book_Author.Select("Book_Id = " + Book_Id))
+            foreach (DataRow ba in Links())
             {
                 DataRow a = Program.ds.Authors.FindByAuthor_Id(Convert.ToInt32(ba["Author_Id"]));
                 linked.Add(a == null ? null : a["Name"].ToString());
@@ -472,7 +485,7 @@ namespace solmeren
             if (string.Join("\n", linked.ToArray()) == string.Join("\n", al.ToArray()))
                 return;
 
-            foreach (DataRow ba in Program.ds.Book_Author.Select("Book_Id = " + Book_Id))
+            foreach (DataRow ba in Links())
                 ba.Delete();
 
             foreach (string name in al)

@@ -4,7 +4,6 @@
 // This file goes once it is empty.
 namespace solmeren
 {
-    public class GetParametersBook { }
 
 
     public class QueueList { }
