@@ -162,6 +162,7 @@ namespace solmeren
             this.chbAutoload.AutoSize = true;
             this.chbAutoload.Location = new System.Drawing.Point(15, 15);
             this.chbAutoload.Name = "chbAutoload";
+            this.chbAutoload.Size = new System.Drawing.Size(330, 17);
             this.chbAutoload.TabIndex = 0;
             this.chbAutoload.Text = "Open the last catalogue at start-up";
             // 
@@ -170,6 +171,7 @@ namespace solmeren
             this.chbHideOnStart.AutoSize = true;
             this.chbHideOnStart.Location = new System.Drawing.Point(15, 40);
             this.chbHideOnStart.Name = "chbHideOnStart";
+            this.chbHideOnStart.Size = new System.Drawing.Size(330, 17);
             this.chbHideOnStart.TabIndex = 1;
             this.chbHideOnStart.Text = "Start minimised to the tray";
             // 
@@ -178,6 +180,7 @@ namespace solmeren
             this.chbAlwaysShow.AutoSize = true;
             this.chbAlwaysShow.Location = new System.Drawing.Point(15, 65);
             this.chbAlwaysShow.Name = "chbAlwaysShow";
+            this.chbAlwaysShow.Size = new System.Drawing.Size(330, 17);
             this.chbAlwaysShow.TabIndex = 2;
             this.chbAlwaysShow.Text = "Always show the tray icon";
             // 
@@ -186,6 +189,7 @@ namespace solmeren
             this.chbCloseToTray.AutoSize = true;
             this.chbCloseToTray.Location = new System.Drawing.Point(15, 90);
             this.chbCloseToTray.Name = "chbCloseToTray";
+            this.chbCloseToTray.Size = new System.Drawing.Size(330, 17);
             this.chbCloseToTray.TabIndex = 3;
             this.chbCloseToTray.Text = "Minimise to the tray";
             // 
@@ -242,6 +246,7 @@ namespace solmeren
             this.chbDisplayThumbs.AutoSize = true;
             this.chbDisplayThumbs.Location = new System.Drawing.Point(15, 45);
             this.chbDisplayThumbs.Name = "chbDisplayThumbs";
+            this.chbDisplayThumbs.Size = new System.Drawing.Size(330, 17);
             this.chbDisplayThumbs.TabIndex = 2;
             this.chbDisplayThumbs.Text = "Read thumbnails from the cover files";
             // 
@@ -250,6 +255,7 @@ namespace solmeren
             this.chbDisplayTitleFileExists.AutoSize = true;
             this.chbDisplayTitleFileExists.Location = new System.Drawing.Point(15, 70);
             this.chbDisplayTitleFileExists.Name = "chbDisplayTitleFileExists";
+            this.chbDisplayTitleFileExists.Size = new System.Drawing.Size(260, 17);
             this.chbDisplayTitleFileExists.TabIndex = 3;
             this.chbDisplayTitleFileExists.Text = "Colour the titles whose file is missing";
             // 
@@ -267,6 +273,7 @@ namespace solmeren
             this.chbUseRegex.AutoSize = true;
             this.chbUseRegex.Location = new System.Drawing.Point(15, 95);
             this.chbUseRegex.Name = "chbUseRegex";
+            this.chbUseRegex.Size = new System.Drawing.Size(330, 17);
             this.chbUseRegex.TabIndex = 5;
             this.chbUseRegex.Text = "Search with regular expressions";
             // 
@@ -287,6 +294,7 @@ namespace solmeren
             this.chbShowLines.AutoSize = true;
             this.chbShowLines.Location = new System.Drawing.Point(15, 20);
             this.chbShowLines.Name = "chbShowLines";
+            this.chbShowLines.Size = new System.Drawing.Size(330, 17);
             this.chbShowLines.TabIndex = 0;
             this.chbShowLines.Text = "Show lines";
             // 
@@ -295,6 +303,7 @@ namespace solmeren
             this.chbShowPlusMinus.AutoSize = true;
             this.chbShowPlusMinus.Location = new System.Drawing.Point(15, 45);
             this.chbShowPlusMinus.Name = "chbShowPlusMinus";
+            this.chbShowPlusMinus.Size = new System.Drawing.Size(330, 17);
             this.chbShowPlusMinus.TabIndex = 1;
             this.chbShowPlusMinus.Text = "Show plus and minus buttons";
             // 
@@ -303,6 +312,7 @@ namespace solmeren
             this.chbShowRootLines.AutoSize = true;
             this.chbShowRootLines.Location = new System.Drawing.Point(15, 70);
             this.chbShowRootLines.Name = "chbShowRootLines";
+            this.chbShowRootLines.Size = new System.Drawing.Size(330, 17);
             this.chbShowRootLines.TabIndex = 2;
             this.chbShowRootLines.Text = "Show root lines";
             // 
@@ -311,6 +321,7 @@ namespace solmeren
             this.chbShowToolTip.AutoSize = true;
             this.chbShowToolTip.Location = new System.Drawing.Point(15, 95);
             this.chbShowToolTip.Name = "chbShowToolTip";
+            this.chbShowToolTip.Size = new System.Drawing.Size(330, 17);
             this.chbShowToolTip.TabIndex = 3;
             this.chbShowToolTip.Text = "Show tooltips";
             // 
@@ -355,6 +366,7 @@ namespace solmeren
             this.chbAddTimeBackup.AutoSize = true;
             this.chbAddTimeBackup.Location = new System.Drawing.Point(15, 70);
             this.chbAddTimeBackup.Name = "chbAddTimeBackup";
+            this.chbAddTimeBackup.Size = new System.Drawing.Size(330, 17);
             this.chbAddTimeBackup.TabIndex = 3;
             this.chbAddTimeBackup.Text = "Add the date to the backup file name";
             // 
@@ -390,6 +402,7 @@ namespace solmeren
             this.rbNone.AutoSize = true;
             this.rbNone.Location = new System.Drawing.Point(15, 15);
             this.rbNone.Name = "rbNone";
+            this.rbNone.Size = new System.Drawing.Size(70, 17);
             this.rbNone.TabIndex = 0;
             this.rbNone.TabStop = true;
             this.rbNone.Text = "None";
@@ -400,6 +413,7 @@ namespace solmeren
             this.rbRar.AutoSize = true;
             this.rbRar.Location = new System.Drawing.Point(15, 44);
             this.rbRar.Name = "rbRar";
+            this.rbRar.Size = new System.Drawing.Size(70, 17);
             this.rbRar.TabIndex = 1;
             this.rbRar.TabStop = true;
             this.rbRar.Text = "RAR";
@@ -428,6 +442,7 @@ namespace solmeren
             this.rbZip.AutoSize = true;
             this.rbZip.Location = new System.Drawing.Point(15, 72);
             this.rbZip.Name = "rbZip";
+            this.rbZip.Size = new System.Drawing.Size(70, 17);
             this.rbZip.TabIndex = 4;
             this.rbZip.TabStop = true;
             this.rbZip.Text = "ZIP";
@@ -456,6 +471,7 @@ namespace solmeren
             this.rbAce.AutoSize = true;
             this.rbAce.Location = new System.Drawing.Point(15, 100);
             this.rbAce.Name = "rbAce";
+            this.rbAce.Size = new System.Drawing.Size(70, 17);
             this.rbAce.TabIndex = 7;
             this.rbAce.TabStop = true;
             this.rbAce.Text = "ACE";
@@ -484,6 +500,7 @@ namespace solmeren
             this.rb7z.AutoSize = true;
             this.rb7z.Location = new System.Drawing.Point(15, 128);
             this.rb7z.Name = "rb7z";
+            this.rb7z.Size = new System.Drawing.Size(70, 17);
             this.rb7z.TabIndex = 10;
             this.rb7z.TabStop = true;
             this.rb7z.Text = "7-Zip";
@@ -512,6 +529,7 @@ namespace solmeren
             this.rbArj.AutoSize = true;
             this.rbArj.Location = new System.Drawing.Point(15, 156);
             this.rbArj.Name = "rbArj";
+            this.rbArj.Size = new System.Drawing.Size(70, 17);
             this.rbArj.TabIndex = 13;
             this.rbArj.TabStop = true;
             this.rbArj.Text = "ARJ";
@@ -540,6 +558,7 @@ namespace solmeren
             this.rbLha.AutoSize = true;
             this.rbLha.Location = new System.Drawing.Point(15, 184);
             this.rbLha.Name = "rbLha";
+            this.rbLha.Size = new System.Drawing.Size(70, 17);
             this.rbLha.TabIndex = 16;
             this.rbLha.TabStop = true;
             this.rbLha.Text = "LHA";
@@ -568,6 +587,7 @@ namespace solmeren
             this.chbArchSame.AutoSize = true;
             this.chbArchSame.Location = new System.Drawing.Point(15, 218);
             this.chbArchSame.Name = "chbArchSame";
+            this.chbArchSame.Size = new System.Drawing.Size(330, 17);
             this.chbArchSame.TabIndex = 19;
             this.chbArchSame.Text = "Put the archive beside the book file";
             // 
