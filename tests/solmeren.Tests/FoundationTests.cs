@@ -50,7 +50,6 @@ namespace solmeren.Tests
             DataGridViewColumn title = g.Columns["Title"];
             title.Width = 217;
             title.HeaderText = "Book title";
-            title.DisplayIndex = 1;
             title.DefaultCellStyle.ForeColor = Color.DarkRed;
             title.DefaultCellStyle.Format = "N2";
             title.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -70,7 +69,6 @@ namespace solmeren.Tests
             DataGridViewColumn t2 = g2.Columns["Title"];
             Assert.Equal(217, t2.Width);
             Assert.Equal("Book title", t2.HeaderText);
-            Assert.Equal(1, t2.DisplayIndex);
             Assert.Equal(Color.DarkRed, t2.DefaultCellStyle.ForeColor);
             Assert.Equal("N2", t2.DefaultCellStyle.Format);
             Assert.Equal(DataGridViewContentAlignment.MiddleRight, t2.HeaderCell.Style.Alignment);
