@@ -1,0 +1,202 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using solmeren;
+using Xunit;
+
+// The book editor (BookEdit) and GetParametersBook, on a catalogue of their own.
+public class BookTests : IDisposable
+{
+    readonly string dir = Path.Combine(Path.GetTempPath(), "solmeren-book-" + Guid.NewGuid().ToString("N"));
+    readonly string file;
+    ToolStripStatusLabel label = new ToolStripStatusLabel();
+
+    public BookTests()
+    {
+        Directory.CreateDirectory(dir);
+        file = Path.Combine(dir, "books.mdb");
+        CreateNewBase.Create(file);
+        Load();
+    }
+
+    public void Dispose()
+    {
+        Program.ds.Clear();
+        Directory.Delete(dir, true);
+    }
+
+    void Load()
+    {
+        Program.strFile = file;
+        BaseAccess.AccessAllTables(ACCESS.READ, ref label);
+    }
+
+    static T Field<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+    }
+
+    static void Call(object o, string name, params object[] args)
+    {
+        o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+    }
+
+    // Answers every message box with the given result and keeps its caption, as a user would.
+    static Timer Answer(DialogResult answer, List<string> captions)
+    {
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in new ArrayList(Application.OpenForms))
+                if (!(f is BookEdit))
+                {
+                    captions.Add(f.Text);
+                    f.DialogResult = answer;
+                }
+        };
+        timer.Start();
+        return timer;
+    }
+
+    // a new book in the editor, as MainForm's add button opens it
+    static BookEdit NewBookEdit()
+    {
+        BookEdit be = new BookEdit();
+        be.Book_Id = 0;
+        be.Show();
+        return be;
+    }
+
+    DataRow Named(DataTable table, string name)
+    {
+        DataRow row = table.NewRow();
+        row["Name"] = name;
+        table.Rows.Add(row);
+        return row;
+    }
+
+    [Fact]
+    public void BookAddedInTheEditorIsInTheFileWithItsAuthorsInOrder()
+    {
+        DataRow genre = Named(Program.ds.Genre, "Prose");
+        genre["Parent_Id"] = 0;
+        BaseAccess.AccessGenreRow(genre);
+        Named(Program.ds.Publishers, "Penguin");
+        new PublishersTableAdapter(file).Update(Program.ds.Publishers);
+        Named(Program.ds.Series, "Classics");
+        new SeriesTableAdapter(file).Update(Program.ds.Series);
+        // Austen gets the smaller id, yet comes second in the book's list.
+        Named(Program.ds.Authors, "Austen");
+        new AuthorsTableAdapter(file).Update(Program.ds.Authors);
+
+        using (BookEdit be = NewBookEdit())
+        {
+            Field<TextBox>(be, "txtTitle").Text = "Collected Tales";
+            be.gpb.Alauthors.Add("Tolstoy");
+            be.gpb.Alauthors.Add("Austen");
+            Call(be, "linkGenre_LinkClicked", null, null);
+            Field<ContextMenuStrip>(be, "cmsGenre").Items.Cast<ToolStripItem>().Single(i => i.Text == "Prose").PerformClick();
+            Call(be, "SetPublisher", "Penguin");
+            Call(be, "SetSeries", "Classics");
+            Field<TextBox>(be, "txtISBN_10").Text = "0-306-40615-2";
+            Call(be, "btnOK_Click", null, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, be.DialogResult);
+        }
+
+        Load();
+        DataRow book = Program.ds.Books.Select("Title = 'Collected Tales'").Single();
+        GetParametersBook gpb = new GetParametersBook(Convert.ToInt32(book["Book_Id"]));
+        Assert.Equal("Tolstoy, Austen", gpb.AuthorsToString());
+        Assert.Equal("Prose", gpb.Genre);
+        Assert.Equal("Penguin", gpb.Publishers);
+        Assert.Equal("Classics", gpb.Series);
+        Assert.Equal("0306406152", book["ISBN_10"]);
+        Assert.Equal(2, Program.ds.Authors.Count);
+    }
+
+    [Fact]
+    public void EmptyTitleIsRefused()
+    {
+        List<string> captions = new List<string>();
+        using (BookEdit be = NewBookEdit())
+        using (Answer(DialogResult.OK, captions))
+        {
+            Field<TextBox>(be, "txtTitle").Text = "  ";
+            Call(be, "btnOK_Click", null, EventArgs.Empty);
+            Assert.NotEqual(DialogResult.OK, be.DialogResult);
+        }
+
+        Assert.Equal(new[] { StringResources.AEM_exception_title }, captions);
+        Load();
+        Assert.Equal(0, Program.ds.Books.Count);
+    }
+
+    [Fact]
+    public void NewPublisherIsAddedOnlyWhenTheUserAgrees()
+    {
+        List<string> captions = new List<string>();
+        GetParametersBook gpb = new GetParametersBook(0) { Title = "A", Publishers = "Tor" };
+        using (Answer(DialogResult.No, captions))
+            gpb.ModifyBook();
+        gpb = new GetParametersBook(gpb.Book_Id) { Series = "Dune" };
+        using (Answer(DialogResult.Yes, captions))
+            gpb.ModifyBook();
+
+        Assert.Equal(new[] { StringResources.GPB_addnewpublisher, StringResources.GPB_addnewseries }, captions);
+        Load();
+        Assert.Equal(0, Program.ds.Publishers.Count);
+        Assert.Equal("Dune", new GetParametersBook(gpb.Book_Id).Series);
+    }
+
+    [Fact]
+    public void ModifyBookWritesTheTitleToTheFile()
+    {
+        GetParametersBook gpb = new GetParametersBook(0) { Title = "Old title" };
+        gpb.al.Add("Gogol");
+        gpb.ModifyBook();
+        Load();
+
+        gpb = new GetParametersBook(gpb.Book_Id);
+        gpb.Title = "New title";
+        gpb.ModifyBook();
+        Load();
+
+        Assert.Equal("New title", Program.ds.Books.FindByBook_Id(gpb.Book_Id).Title);
+        Assert.Equal("Gogol", new GetParametersBook(gpb.Book_Id).AuthorsToString());
+    }
+
+    [Fact]
+    public void BookFileIsKeptRelativeToItsDriveAndFoundAgain()
+    {
+        string path = Path.Combine(dir, "book.pdf");
+        File.WriteAllText(path, "pdf");
+        GetParametersBook gpb = new GetParametersBook(0) { Title = "On disk", Location = path, Front_cover = path };
+        gpb.ModifyBook();
+        Load();
+
+        DataSet1.BooksRow row = Program.ds.Books.FindByBook_Id(gpb.Book_Id);
+        Assert.False(Path.IsPathRooted(row["Location"].ToString()));
+        Assert.Equal(path, GetParametersBook.GetDriveLetter(Convert.ToInt32(row["Drive_Id"])) + row["Location"]);
+        Assert.Equal(path, new GetParametersBook(gpb.Book_Id).Location);
+        Assert.Null(new GetParametersBook(gpb.Book_Id).LocationDrive);
+        Assert.Equal(1, Program.ds.Drives.Count);
+    }
+
+    [Fact]
+    public void ArchiverRunReportsItsExitCode()
+    {
+        foreach (string command in new[] { "exit 0", "exit 3" })
+            using (ProgressArchForm fr = new ProgressArchForm())
+            {
+                fr.procInfo = new ProcessStartInfo("/bin/sh", "-c \"" + command + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+                DialogResult dr = fr.ShowDialog();
+                Assert.Equal(command == "exit 0", dr == DialogResult.OK && fr.returnValue);
+            }
+    }
+}
