@@ -1,0 +1,182 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace solmeren
+{
+    /// <summary>
+    /// The list of publishers: a grid over Program.ds.Publishers with find, new, edit and delete.
+    /// </summary>
+    public partial class PublishersManaged : System.Windows.Forms.Form
+    {
+        public PublishersManaged()
+        {
+            InitializeComponent();
+            this.bd.DataSource = Program.ds.Publishers;
+        }
+
+        private void PublishersManaged_Load(object sender, EventArgs e)
+        {
+            // The grid columns are generated from the bound table, so binding comes before every
+            // lookup by column name below.
+            this.dgv.DataSource = this.bd;
+            this.tscmbCriteria.SelectedIndex = 0;
+
+            DataGridViewImageColumn dgvimgcol_img = (DataGridViewImageColumn)this.dgv.Columns["Image"];
+            dgvimgcol_img.Resizable                                                 = DataGridViewTriState.False;
+            dgvimgcol_img.DefaultCellStyle.Alignment                                = DataGridViewContentAlignment.MiddleCenter;
+            dgvimgcol_img.ImageLayout                                               = DataGridViewImageCellLayout.Zoom;
+            dgvimgcol_img.DefaultCellStyle.Padding                                  = new Padding(3);
+            // A null NullValue leaves rows without an image blank instead of drawing the grid's
+            // placeholder picture.
+            dgvimgcol_img.DefaultCellStyle.NullValue                                = null;
+            dgvimgcol_img.Width                                                     = 60;
+
+            this.Text = StringResources.Managed_Publisher_Text;
+            this.dgv.Columns["Pub_Id"].DisplayIndex                                 = 0;
+            this.dgv.Columns["Pub_Id"].Width                                        = this.dgv.Columns["Pub_Id"].HeaderCell.PreferredSize.Width;
+            this.dgv.Columns["Pub_Id"].Resizable                                    = DataGridViewTriState.False;
+            this.dgv.Columns["Pub_Id"].DefaultCellStyle.Alignment                   = DataGridViewContentAlignment.MiddleRight;
+            this.dgv.Columns["Name"].DisplayIndex                                   = 1;
+            this.dgv.Columns["Name"].FillWeight                                     = 100;
+            Font font                                                               = this.dgv.DefaultCellStyle.Font;
+            this.dgv.Columns["Name"].DefaultCellStyle.Font                          = new Font(font, FontStyle.Bold);
+            this.dgv.Columns["Used"].Width                                          = 50;
+            this.dgv.Columns["Used"].Resizable                                      = DataGridViewTriState.False;
+            this.dgv.Columns["Used"].DefaultCellStyle.Alignment                     = DataGridViewContentAlignment.MiddleCenter;
+
+            this.bd.Sort                                                            = "Name ASC";
+            this.dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
+            this.dgv.Focus();
+            if (this.bd.Position != -1)
+            {
+                this.dgv.Rows[this.bd.Position].Selected                            = true;
+                this.dgv.FirstDisplayedScrollingRowIndex                            = this.bd.Position;
+            }
+        }
+
+        private void dgv_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex == -1)
+                return;
+
+            tsbtnEdit_Click(sender, e);
+        }
+
+        private void tsbtnEdit_Click(object sender, EventArgs e)
+        {
+            if (this.bd.Current == null)
+                return;
+
+            using (PublishersEdit frm = new PublishersEdit(this.bd))
+            {
+                frm.Icon = this.Icon;
+                frm.ShowDialog(this);
+                this.dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
+            }
+        }
+
+        private void tsbtnNew_Click(object sender, EventArgs e)
+        {
+            // AddNew creates the row and makes it current; the editor sees it as new and cancels
+            // it again when closed without OK.
+            this.bd.AddNew();
+            using (PublishersEdit frm = new PublishersEdit(this.bd))
+            {
+                frm.Icon = this.Icon;
+                frm.ShowDialog(this);
+                this.dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
+            }
+        }
+
+        private void tsbtnDelete_Click(object sender, EventArgs e)
+        {
+            if (this.bd.Current == null)
+                return;
+
+            DataRowView drv = (DataRowView)this.bd.Current;
+            // Only a publisher that no book names may be removed.
+            if (Convert.ToInt32(drv.Row["Used"]) != 0)
+            {
+                string tx = string.Format(StringResources.Managed_pubused.Replace("\\r\\n", "\r\n"), drv.Row["Name"].ToString());
+                MessageBox.Show(tx, StringResources.AEM_exception_title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            this.bd.Remove(drv);
+            try
+            {
+                PublishersTableAdapter tableAdapter = new PublishersTableAdapter(Program.strFile);
+                tableAdapter.Update(Program.ds.Publishers);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(StringResources.Managed_errorsavepub.Replace("\\r\\n", "\r\n") + ex.Message, StringResources.AEM_exception_title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // Brings the removed row back.
+                Program.ds.Publishers.RejectChanges();
+            }
+            this.dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
+        }
+
+        private void dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (this.dgv.Columns[e.ColumnIndex].Name == "Used")
+            {
+                if (Convert.IsDBNull(e.Value) || e.Value == null)
+                    return;
+
+                // Entries no book uses get their name painted red.
+                if (Convert.ToInt32(e.Value) == 0)
+                {
+                    DataGridViewCell celda = this.dgv.Rows[e.RowIndex].Cells["Name"];
+                    celda.Style.ForeColor = Color.Red;
+                    celda.Style.SelectionForeColor = Color.Red;
+                }
+            }
+        }
+
+        private void dgv_Scroll(object sender, ScrollEventArgs e)
+        {
+            this.dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
+        }
+
+        private void dgv_Sorted(object sender, EventArgs e)
+        {
+            this.dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
+        }
+
+        private void tstxtFind_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right ||
+               e.KeyCode == Keys.Up || e.KeyCode == Keys.Down ||
+               e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown ||
+               e.KeyCode == Keys.Home || e.KeyCode == Keys.End ||
+               e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.Tab ||
+               e.KeyCode == Keys.Menu)
+            {
+                return;
+            }
+
+            string findtxt = this.tstxtFind.Text;
+            // The criterion is a column name; the id column takes whole numbers only.
+            string criteria = this.tscmbCriteria.SelectedItem.ToString();
+            int id;
+            if (criteria == "Pub_Id" && !int.TryParse(findtxt, out id))
+                return;
+
+            if (!string.IsNullOrEmpty(findtxt))
+            {
+                // Find looks for an equal value, so a name matches only once typed in full.
+                int index = this.bd.Find(criteria, findtxt);
+                if (index != -1)
+                    this.bd.Position = index;
+            }
+        }
+
+        private void tscmbCriteria_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            tstxtFind_KeyUp(this, new KeyEventArgs(Keys.Enter));
+        }
+    }
+}
