@@ -13,6 +13,8 @@ namespace solmeren
         public AuthorsManaged()
         {
             InitializeComponent();
+            // Mono sizes a tool strip text box by its text alone; the minimum keeps the designed width.
+            this.tstxtFind.TextBox.MinimumSize = new Size(150, 0);
             this.bd.DataSource = Program.ds.Authors;
         }
 
@@ -29,7 +31,7 @@ namespace solmeren
             this.dgv.Columns["Author_Id"].Resizable                                    = DataGridViewTriState.False;
             this.dgv.Columns["Author_Id"].DefaultCellStyle.Alignment                   = DataGridViewContentAlignment.MiddleRight;
             this.dgv.Columns["Name"].DisplayIndex                                   = 1;
-            this.dgv.Columns["Name"].FillWeight                                     = 100;
+            this.dgv.Columns["Name"].Width                                          = 360;
             Font font                                                               = this.dgv.DefaultCellStyle.Font;
             this.dgv.Columns["Name"].DefaultCellStyle.Font                          = new Font(font, FontStyle.Bold);
             this.dgv.Columns["Used"].Width                                          = 50;

@@ -16,6 +16,8 @@ namespace solmeren
             this.bd.DataSource = Program.ds.Genre;
 
             InitializeComponent();
+            // Mono sizes a tool strip text box by its text alone; the minimum keeps the designed width.
+            this.tstxtFind.TextBox.MinimumSize = new Size(150, 0);
         }
 
         private void GenreManaged_Load(object sender, EventArgs e)
@@ -25,6 +27,9 @@ namespace solmeren
             // The grid columns are generated from the bound table, so binding must come before
             // every lookup by column name below.
             this.dgv.DataSource = this.bd;
+            // Mono's grid makes no column for a byte[] field, so there the picture column is added here.
+            if (this.dgv.Columns["Image"] == null)
+                this.dgv.Columns.Add(new DataGridViewImageColumn() { Name = "Image", DataPropertyName = "Image" });
             // This raises tscmbCriteria_SelectedIndexChanged, which searches with the still empty
             // find text and so moves nothing.
             this.tscmbCriteria.SelectedIndex = 0;
@@ -205,6 +210,12 @@ namespace solmeren
 
         private void dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            // Mono's image cell cannot convert DBNull, so a genre without a picture shows none.
+            if (this.dgv.Columns[e.ColumnIndex].Name == "Image" && Convert.IsDBNull(e.Value))
+            {
+                e.Value = null;
+                e.FormattingApplied = true;
+            }
             if (this.dgv.Columns[e.ColumnIndex].Name == "Used")
             {
                 // Rows not yet saved may hold no Used value.

@@ -13,6 +13,8 @@ namespace solmeren
         public PublishersManaged()
         {
             InitializeComponent();
+            // Mono sizes a tool strip text box by its text alone; the minimum keeps the designed width.
+            this.tstxtFind.TextBox.MinimumSize = new Size(150, 0);
             this.bd.DataSource = Program.ds.Publishers;
         }
 
@@ -23,6 +25,9 @@ namespace solmeren
             this.dgv.DataSource = this.bd;
             this.tscmbCriteria.SelectedIndex = 0;
 
+            // Mono's grid makes no column for a byte[] field, so there the picture column is added here.
+            if (this.dgv.Columns["Image"] == null)
+                this.dgv.Columns.Add(new DataGridViewImageColumn() { Name = "Image", DataPropertyName = "Image" });
             DataGridViewImageColumn dgvimgcol_img = (DataGridViewImageColumn)this.dgv.Columns["Image"];
             dgvimgcol_img.Resizable                                                 = DataGridViewTriState.False;
             dgvimgcol_img.DefaultCellStyle.Alignment                                = DataGridViewContentAlignment.MiddleCenter;
@@ -39,7 +44,7 @@ namespace solmeren
             this.dgv.Columns["Pub_Id"].Resizable                                    = DataGridViewTriState.False;
             this.dgv.Columns["Pub_Id"].DefaultCellStyle.Alignment                   = DataGridViewContentAlignment.MiddleRight;
             this.dgv.Columns["Name"].DisplayIndex                                   = 1;
-            this.dgv.Columns["Name"].FillWeight                                     = 100;
+            this.dgv.Columns["Name"].Width                                          = 300;
             Font font                                                               = this.dgv.DefaultCellStyle.Font;
             this.dgv.Columns["Name"].DefaultCellStyle.Font                          = new Font(font, FontStyle.Bold);
             this.dgv.Columns["Used"].Width                                          = 50;
@@ -121,6 +126,12 @@ namespace solmeren
 
         private void dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            // Mono's image cell cannot convert DBNull, so a publisher without a picture shows none.
+            if (this.dgv.Columns[e.ColumnIndex].Name == "Image" && Convert.IsDBNull(e.Value))
+            {
+                e.Value = null;
+                e.FormattingApplied = true;
+            }
             if (this.dgv.Columns[e.ColumnIndex].Name == "Used")
             {
                 if (Convert.IsDBNull(e.Value) || e.Value == null)

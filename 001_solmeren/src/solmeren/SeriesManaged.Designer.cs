@@ -72,7 +72,7 @@ namespace solmeren
             // 
             this.tstxtFind.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.tstxtFind.Name = "tstxtFind";
-            this.tstxtFind.Size = new System.Drawing.Size(150, 39);
+            this.tstxtFind.Size = new System.Drawing.Size(150, 23);
             this.tstxtFind.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tstxtFind_KeyUp);
             // 
             // tscmbCriteria
