@@ -71,9 +71,9 @@ namespace solmeren
 
         private void tsbtnNew_Click(object sender, EventArgs e)
         {
-            // AddNew creates the row and makes it current; the editor sees it as new and cancels
-            // it again when closed without OK.
-            this.bd.AddNew();
+            // AddNew creates the row (Mono leaves the position where it was, so it is made current
+            // here); the editor sees it as new and cancels it again when closed without OK.
+            this.bd.Position = this.bd.IndexOf(this.bd.AddNew());
             using (AuthorsEdit frm = new AuthorsEdit(this.bd))
             {
                 frm.Icon = this.Icon;

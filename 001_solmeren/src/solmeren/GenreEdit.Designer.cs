@@ -177,6 +177,8 @@ namespace solmeren
             iCovercust.PanelPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
             Binding myBinding = new Binding("Image", bs, "Image", true, DataSourceUpdateMode.OnPropertyChanged);
             myBinding.Format += binding_Format;
+            // Mono casts a DBNull picture to Image despite the Format handler; a blank NullValue avoids it.
+            myBinding.NullValue = new Bitmap(1, 1);
             iCovercust.PanelPictureBox.DataBindings.Add(myBinding);
             txtGenreName.DataBindings.Add("Text", bs, "Name", false, DataSourceUpdateMode.OnPropertyChanged);
             txtGenreAbout.DataBindings.Add("Text", bs, "About", false, DataSourceUpdateMode.OnPropertyChanged);

@@ -121,7 +121,8 @@ namespace solmeren
         private void tsbNewGenre_Click(object sender, EventArgs e)
         {
             // AddNew creates the row and makes it current before the editor opens.
-            this.bd.AddNew();
+            // Mono's AddNew leaves the position where it was, so the new row is made current here.
+            this.bd.Position = this.bd.IndexOf(this.bd.AddNew());
             using (GenreEdit frm = new GenreEdit(this.bd, true))
             {
                 frm.Icon = this.Icon;
