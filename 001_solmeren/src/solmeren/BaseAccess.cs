@@ -69,7 +69,7 @@ namespace solmeren
             catch (Exception ex)
             {
                 ds.Clear();
-                label.Text = StringResources.BaseAccess_allerror + ex.Message;
+                label.Text = StringResources.BaseAccess_allerror + " " + ex.Message;
             }
         }
 

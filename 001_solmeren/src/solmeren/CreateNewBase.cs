@@ -45,7 +45,7 @@ namespace solmeren
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(StringResources.CreateNewBase_error + ex.Message, StringResources.AEM_exception_title,
+                    MessageBox.Show(StringResources.CreateNewBase_error + "\r\n" + ex.Message, StringResources.AEM_exception_title,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return null;
                 }

@@ -85,6 +85,7 @@ namespace solmeren
             return (T)value;
         }
 
+
         /// <summary>Table Books.</summary>
         public class BooksDataTable : DataTable, IEnumerable
         {
@@ -171,7 +172,6 @@ namespace solmeren
             public DataColumn SourcesColumn { get { return Columns["Sources"]; } }
             public BooksRow NewBooksRow() { return (BooksRow)NewRow(); }
             public void AddBooksRow(BooksRow row) { Rows.Add(row); }
-            public void RemoveBooksRow(BooksRow row) { Rows.Remove(row); }
             public BooksRow FindByBook_Id(int Book_Id) { return (BooksRow)Rows.Find(Book_Id); }
             public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
             protected override DataTable CreateInstance() { return new BooksDataTable(); }
@@ -221,77 +221,41 @@ namespace solmeren
             public int Type_Id { get { return Get<int>(this, "Type_Id"); } set { this["Type_Id"] = value; } }
             public bool Sources { get { return Get<bool>(this, "Sources"); } set { this["Sources"] = value; } }
             public bool IsTitleNull() { return IsNull("Title"); }
-            public void SetTitleNull() { this["Title"] = DBNull.Value; }
             public bool IsSubtitleNull() { return IsNull("Subtitle"); }
-            public void SetSubtitleNull() { this["Subtitle"] = DBNull.Value; }
             public bool IsPub_IdNull() { return IsNull("Pub_Id"); }
-            public void SetPub_IdNull() { this["Pub_Id"] = DBNull.Value; }
             public bool IsGen_IdNull() { return IsNull("Gen_Id"); }
-            public void SetGen_IdNull() { this["Gen_Id"] = DBNull.Value; }
             public bool IsDateNull() { return IsNull("Date"); }
-            public void SetDateNull() { this["Date"] = DBNull.Value; }
             public bool IsPagesNull() { return IsNull("Pages"); }
-            public void SetPagesNull() { this["Pages"] = DBNull.Value; }
             public bool IsSer_IdNull() { return IsNull("Ser_Id"); }
-            public void SetSer_IdNull() { this["Ser_Id"] = DBNull.Value; }
             public bool IsLanguageNull() { return IsNull("Language"); }
-            public void SetLanguageNull() { this["Language"] = DBNull.Value; }
             public bool IsEditionNull() { return IsNull("Edition"); }
-            public void SetEditionNull() { this["Edition"] = DBNull.Value; }
             public bool IsISBN_10Null() { return IsNull("ISBN_10"); }
-            public void SetISBN_10Null() { this["ISBN_10"] = DBNull.Value; }
             public bool IsISBN_13Null() { return IsNull("ISBN_13"); }
-            public void SetISBN_13Null() { this["ISBN_13"] = DBNull.Value; }
             public bool IsPaperbackNull() { return IsNull("Paperback"); }
-            public void SetPaperbackNull() { this["Paperback"] = DBNull.Value; }
             public bool IsWeightNull() { return IsNull("Weight"); }
-            public void SetWeightNull() { this["Weight"] = DBNull.Value; }
             public bool IsPriceNull() { return IsNull("Price"); }
-            public void SetPriceNull() { this["Price"] = DBNull.Value; }
             public bool IsDimensionNull() { return IsNull("Dimension"); }
-            public void SetDimensionNull() { this["Dimension"] = DBNull.Value; }
             public bool IsDescriptionNull() { return IsNull("Description"); }
-            public void SetDescriptionNull() { this["Description"] = DBNull.Value; }
             public bool IsTocNull() { return IsNull("Toc"); }
-            public void SetTocNull() { this["Toc"] = DBNull.Value; }
             public bool IsLocationNull() { return IsNull("Location"); }
-            public void SetLocationNull() { this["Location"] = DBNull.Value; }
             public bool IsSize_NatureNull() { return IsNull("Size_Nature"); }
-            public void SetSize_NatureNull() { this["Size_Nature"] = DBNull.Value; }
             public bool IsDrive_IdNull() { return IsNull("Drive_Id"); }
-            public void SetDrive_IdNull() { this["Drive_Id"] = DBNull.Value; }
             public bool IsFile_IdNull() { return IsNull("File_Id"); }
-            public void SetFile_IdNull() { this["File_Id"] = DBNull.Value; }
             public bool IsType_FileNull() { return IsNull("Type_File"); }
-            public void SetType_FileNull() { this["Type_File"] = DBNull.Value; }
             public bool IsFrontNull() { return IsNull("Front"); }
-            public void SetFrontNull() { this["Front"] = DBNull.Value; }
             public bool IsDrive_FrontNull() { return IsNull("Drive_Front"); }
-            public void SetDrive_FrontNull() { this["Drive_Front"] = DBNull.Value; }
             public bool IsBackNull() { return IsNull("Back"); }
-            public void SetBackNull() { this["Back"] = DBNull.Value; }
             public bool IsDrive_BackNull() { return IsNull("Drive_Back"); }
-            public void SetDrive_BackNull() { this["Drive_Back"] = DBNull.Value; }
             public bool IsCover_IdNull() { return IsNull("Cover_Id"); }
-            public void SetCover_IdNull() { this["Cover_Id"] = DBNull.Value; }
             public bool IsThumbsNull() { return IsNull("Thumbs"); }
-            public void SetThumbsNull() { this["Thumbs"] = DBNull.Value; }
             public bool IsWeb_linksNull() { return IsNull("Web_links"); }
-            public void SetWeb_linksNull() { this["Web_links"] = DBNull.Value; }
             public bool IsDate_AddNull() { return IsNull("Date_Add"); }
-            public void SetDate_AddNull() { this["Date_Add"] = DBNull.Value; }
             public bool IsDate_Last_AccessNull() { return IsNull("Date_Last_Access"); }
-            public void SetDate_Last_AccessNull() { this["Date_Last_Access"] = DBNull.Value; }
             public bool IsView_countNull() { return IsNull("View_count"); }
-            public void SetView_countNull() { this["View_count"] = DBNull.Value; }
             public bool IsRatingNull() { return IsNull("Rating"); }
-            public void SetRatingNull() { this["Rating"] = DBNull.Value; }
             public bool IsPrefix_IdNull() { return IsNull("Prefix_Id"); }
-            public void SetPrefix_IdNull() { this["Prefix_Id"] = DBNull.Value; }
             public bool IsType_IdNull() { return IsNull("Type_Id"); }
-            public void SetType_IdNull() { this["Type_Id"] = DBNull.Value; }
             public bool IsSourcesNull() { return IsNull("Sources"); }
-            public void SetSourcesNull() { this["Sources"] = DBNull.Value; }
         }
 
         /// <summary>Table Genre.</summary>
@@ -318,7 +282,6 @@ namespace solmeren
             public DataColumn Genre_LinksColumn { get { return Columns["Genre_Links"]; } }
             public GenreRow NewGenreRow() { return (GenreRow)NewRow(); }
             public void AddGenreRow(GenreRow row) { Rows.Add(row); }
-            public void RemoveGenreRow(GenreRow row) { Rows.Remove(row); }
             public GenreRow FindByGen_Id(int Gen_Id) { return (GenreRow)Rows.Find(Gen_Id); }
             public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
             protected override DataTable CreateInstance() { return new GenreDataTable(); }
@@ -337,15 +300,10 @@ namespace solmeren
             public string About { get { return Get<string>(this, "About"); } set { this["About"] = value; } }
             public string Genre_Links { get { return Get<string>(this, "Genre_Links"); } set { this["Genre_Links"] = value; } }
             public bool IsNameNull() { return IsNull("Name"); }
-            public void SetNameNull() { this["Name"] = DBNull.Value; }
             public bool IsParent_IdNull() { return IsNull("Parent_Id"); }
-            public void SetParent_IdNull() { this["Parent_Id"] = DBNull.Value; }
             public bool IsImageNull() { return IsNull("Image"); }
-            public void SetImageNull() { this["Image"] = DBNull.Value; }
             public bool IsAboutNull() { return IsNull("About"); }
-            public void SetAboutNull() { this["About"] = DBNull.Value; }
             public bool IsGenre_LinksNull() { return IsNull("Genre_Links"); }
-            public void SetGenre_LinksNull() { this["Genre_Links"] = DBNull.Value; }
         }
 
         /// <summary>Table Publishers.</summary>
@@ -366,7 +324,6 @@ namespace solmeren
             public DataColumn ImageColumn { get { return Columns["Image"]; } }
             public PublishersRow NewPublishersRow() { return (PublishersRow)NewRow(); }
             public void AddPublishersRow(PublishersRow row) { Rows.Add(row); }
-            public void RemovePublishersRow(PublishersRow row) { Rows.Remove(row); }
             public PublishersRow FindByPub_Id(int Pub_Id) { return (PublishersRow)Rows.Find(Pub_Id); }
             public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
             protected override DataTable CreateInstance() { return new PublishersDataTable(); }
@@ -382,9 +339,7 @@ namespace solmeren
             public string Name { get { return Get<string>(this, "Name"); } set { this["Name"] = value; } }
             public byte[] Image { get { return Get<byte[]>(this, "Image"); } set { this["Image"] = value; } }
             public bool IsNameNull() { return IsNull("Name"); }
-            public void SetNameNull() { this["Name"] = DBNull.Value; }
             public bool IsImageNull() { return IsNull("Image"); }
-            public void SetImageNull() { this["Image"] = DBNull.Value; }
         }
 
         /// <summary>Table Series.</summary>
@@ -403,7 +358,6 @@ namespace solmeren
             public DataColumn NameColumn { get { return Columns["Name"]; } }
             public SeriesRow NewSeriesRow() { return (SeriesRow)NewRow(); }
             public void AddSeriesRow(SeriesRow row) { Rows.Add(row); }
-            public void RemoveSeriesRow(SeriesRow row) { Rows.Remove(row); }
             public SeriesRow FindBySer_Id(int Ser_Id) { return (SeriesRow)Rows.Find(Ser_Id); }
             public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
             protected override DataTable CreateInstance() { return new SeriesDataTable(); }
@@ -418,7 +372,6 @@ namespace solmeren
             public int Ser_Id { get { return Get<int>(this, "Ser_Id"); } set { this["Ser_Id"] = value; } }
             public string Name { get { return Get<string>(this, "Name"); } set { this["Name"] = value; } }
             public bool IsNameNull() { return IsNull("Name"); }
-            public void SetNameNull() { this["Name"] = DBNull.Value; }
         }
 
         /// <summary>Table Authors.</summary>
@@ -437,7 +390,6 @@ namespace solmeren
             public DataColumn NameColumn { get { return Columns["Name"]; } }
             public AuthorsRow NewAuthorsRow() { return (AuthorsRow)NewRow(); }
             public void AddAuthorsRow(AuthorsRow row) { Rows.Add(row); }
-            public void RemoveAuthorsRow(AuthorsRow row) { Rows.Remove(row); }
             public AuthorsRow FindByAuthor_Id(int Author_Id) { return (AuthorsRow)Rows.Find(Author_Id); }
             public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
             protected override DataTable CreateInstance() { return new AuthorsDataTable(); }
@@ -452,7 +404,6 @@ namespace solmeren
             public int Author_Id { get { return Get<int>(this, "Author_Id"); } set { this["Author_Id"] = value; } }
             public string Name { get { return Get<string>(this, "Name"); } set { this["Name"] = value; } }
             public bool IsNameNull() { return IsNull("Name"); }
-            public void SetNameNull() { this["Name"] = DBNull.Value; }
         }
 
         /// <summary>Table Book_Author.</summary>
@@ -471,7 +422,6 @@ namespace solmeren
             public DataColumn Author_IdColumn { get { return Columns["Author_Id"]; } }
             public Book_AuthorRow NewBook_AuthorRow() { return (Book_AuthorRow)NewRow(); }
             public void AddBook_AuthorRow(Book_AuthorRow row) { Rows.Add(row); }
-            public void RemoveBook_AuthorRow(Book_AuthorRow row) { Rows.Remove(row); }
             public Book_AuthorRow FindByBook_IdAuthor_Id(int Book_Id, int Author_Id) { return (Book_AuthorRow)Rows.Find(new object[] { Book_Id, Author_Id }); }
             public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
             protected override DataTable CreateInstance() { return new Book_AuthorDataTable(); }
@@ -507,7 +457,6 @@ namespace solmeren
             public DataColumn TypeColumn { get { return Columns["Type"]; } }
             public DrivesRow NewDrivesRow() { return (DrivesRow)NewRow(); }
             public void AddDrivesRow(DrivesRow row) { Rows.Add(row); }
-            public void RemoveDrivesRow(DrivesRow row) { Rows.Remove(row); }
             public DrivesRow FindByDrive_Id(int Drive_Id) { return (DrivesRow)Rows.Find(Drive_Id); }
             public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
             protected override DataTable CreateInstance() { return new DrivesDataTable(); }
@@ -524,11 +473,8 @@ namespace solmeren
             public string Serial { get { return Get<string>(this, "Serial"); } set { this["Serial"] = value; } }
             public string Type { get { return Get<string>(this, "Type"); } set { this["Type"] = value; } }
             public bool IsNameNull() { return IsNull("Name"); }
-            public void SetNameNull() { this["Name"] = DBNull.Value; }
             public bool IsSerialNull() { return IsNull("Serial"); }
-            public void SetSerialNull() { this["Serial"] = DBNull.Value; }
             public bool IsTypeNull() { return IsNull("Type"); }
-            public void SetTypeNull() { this["Type"] = DBNull.Value; }
         }
 
         /// <summary>Table DriveHistory.</summary>
@@ -545,7 +491,6 @@ namespace solmeren
             public DataColumn Drive_IdColumn { get { return Columns["Drive_Id"]; } }
             public DriveHistoryRow NewDriveHistoryRow() { return (DriveHistoryRow)NewRow(); }
             public void AddDriveHistoryRow(DriveHistoryRow row) { Rows.Add(row); }
-            public void RemoveDriveHistoryRow(DriveHistoryRow row) { Rows.Remove(row); }
             public DriveHistoryRow FindByDrive_Id(int Drive_Id) { return (DriveHistoryRow)Rows.Find(Drive_Id); }
             public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
             protected override DataTable CreateInstance() { return new DriveHistoryDataTable(); }
@@ -576,7 +521,6 @@ namespace solmeren
             public DataColumn FilePathColumn { get { return Columns["FilePath"]; } }
             public FilesRow NewFilesRow() { return (FilesRow)NewRow(); }
             public void AddFilesRow(FilesRow row) { Rows.Add(row); }
-            public void RemoveFilesRow(FilesRow row) { Rows.Remove(row); }
             public FilesRow FindByFile_Id(int File_Id) { return (FilesRow)Rows.Find(File_Id); }
             public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
             protected override DataTable CreateInstance() { return new FilesDataTable(); }
@@ -591,7 +535,6 @@ namespace solmeren
             public int File_Id { get { return Get<int>(this, "File_Id"); } set { this["File_Id"] = value; } }
             public string FilePath { get { return Get<string>(this, "FilePath"); } set { this["FilePath"] = value; } }
             public bool IsFilePathNull() { return IsNull("FilePath"); }
-            public void SetFilePathNull() { this["FilePath"] = DBNull.Value; }
         }
 
         /// <summary>Table LocationHistory.</summary>
@@ -608,7 +551,6 @@ namespace solmeren
             public DataColumn LocationColumn { get { return Columns["Location"]; } }
             public LocationHistoryRow NewLocationHistoryRow() { return (LocationHistoryRow)NewRow(); }
             public void AddLocationHistoryRow(LocationHistoryRow row) { Rows.Add(row); }
-            public void RemoveLocationHistoryRow(LocationHistoryRow row) { Rows.Remove(row); }
             public LocationHistoryRow FindByLocation(string Location) { return (LocationHistoryRow)Rows.Find(Location); }
             public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
             protected override DataTable CreateInstance() { return new LocationHistoryDataTable(); }
@@ -641,7 +583,6 @@ namespace solmeren
             public DataColumn LanguageColumn { get { return Columns["Language"]; } }
             public ISBNPrefixRow NewISBNPrefixRow() { return (ISBNPrefixRow)NewRow(); }
             public void AddISBNPrefixRow(ISBNPrefixRow row) { Rows.Add(row); }
-            public void RemoveISBNPrefixRow(ISBNPrefixRow row) { Rows.Remove(row); }
             public ISBNPrefixRow FindByPrefix_Id(int Prefix_Id) { return (ISBNPrefixRow)Rows.Find(Prefix_Id); }
             public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
             protected override DataTable CreateInstance() { return new ISBNPrefixDataTable(); }
@@ -657,9 +598,7 @@ namespace solmeren
             public string Prefix { get { return Get<string>(this, "Prefix"); } set { this["Prefix"] = value; } }
             public string Language { get { return Get<string>(this, "Language"); } set { this["Language"] = value; } }
             public bool IsPrefixNull() { return IsNull("Prefix"); }
-            public void SetPrefixNull() { this["Prefix"] = DBNull.Value; }
             public bool IsLanguageNull() { return IsNull("Language"); }
-            public void SetLanguageNull() { this["Language"] = DBNull.Value; }
         }
     }
 }
