@@ -110,6 +110,10 @@ namespace solmeren
         public static void CompactAccessDB(string connectionString, string file)
         {
             string temp = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mdb");
+            // OleDb keeps closed connections in a pool, which holds the file open.
+            MethodInfo releasePool = Factory.CreateConnection().GetType().GetMethod("ReleaseObjectPool", BindingFlags.Public | BindingFlags.Static);
+            if (releasePool != null)
+                releasePool.Invoke(null, null);
             object engine = Microsoft.VisualBasic.Interaction.CreateObject("JRO.JetEngine", "");
             try
             {
