@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 
 namespace solmeren
@@ -87,7 +88,7 @@ namespace solmeren
 
 
         /// <summary>Table Books.</summary>
-        public class BooksDataTable : DataTable, IEnumerable
+        public class BooksDataTable : DataTable, IEnumerable<BooksRow>
         {
             public BooksDataTable() : base("Books")
             {
@@ -173,7 +174,8 @@ namespace solmeren
             public BooksRow NewBooksRow() { return (BooksRow)NewRow(); }
             public void AddBooksRow(BooksRow row) { Rows.Add(row); }
             public BooksRow FindByBook_Id(int Book_Id) { return (BooksRow)Rows.Find(Book_Id); }
-            public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
+            public IEnumerator<BooksRow> GetEnumerator() { foreach (BooksRow row in Rows) yield return row; }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
             protected override DataTable CreateInstance() { return new BooksDataTable(); }
             protected override Type GetRowType() { return typeof(BooksRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new BooksRow(builder); }
@@ -259,7 +261,7 @@ namespace solmeren
         }
 
         /// <summary>Table Genre.</summary>
-        public class GenreDataTable : DataTable, IEnumerable
+        public class GenreDataTable : DataTable, IEnumerable<GenreRow>
         {
             public GenreDataTable() : base("Genre")
             {
@@ -283,7 +285,8 @@ namespace solmeren
             public GenreRow NewGenreRow() { return (GenreRow)NewRow(); }
             public void AddGenreRow(GenreRow row) { Rows.Add(row); }
             public GenreRow FindByGen_Id(int Gen_Id) { return (GenreRow)Rows.Find(Gen_Id); }
-            public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
+            public IEnumerator<GenreRow> GetEnumerator() { foreach (GenreRow row in Rows) yield return row; }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
             protected override DataTable CreateInstance() { return new GenreDataTable(); }
             protected override Type GetRowType() { return typeof(GenreRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new GenreRow(builder); }
@@ -307,7 +310,7 @@ namespace solmeren
         }
 
         /// <summary>Table Publishers.</summary>
-        public class PublishersDataTable : DataTable, IEnumerable
+        public class PublishersDataTable : DataTable, IEnumerable<PublishersRow>
         {
             public PublishersDataTable() : base("Publishers")
             {
@@ -325,7 +328,8 @@ namespace solmeren
             public PublishersRow NewPublishersRow() { return (PublishersRow)NewRow(); }
             public void AddPublishersRow(PublishersRow row) { Rows.Add(row); }
             public PublishersRow FindByPub_Id(int Pub_Id) { return (PublishersRow)Rows.Find(Pub_Id); }
-            public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
+            public IEnumerator<PublishersRow> GetEnumerator() { foreach (PublishersRow row in Rows) yield return row; }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
             protected override DataTable CreateInstance() { return new PublishersDataTable(); }
             protected override Type GetRowType() { return typeof(PublishersRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new PublishersRow(builder); }
@@ -343,7 +347,7 @@ namespace solmeren
         }
 
         /// <summary>Table Series.</summary>
-        public class SeriesDataTable : DataTable, IEnumerable
+        public class SeriesDataTable : DataTable, IEnumerable<SeriesRow>
         {
             public SeriesDataTable() : base("Series")
             {
@@ -359,7 +363,8 @@ namespace solmeren
             public SeriesRow NewSeriesRow() { return (SeriesRow)NewRow(); }
             public void AddSeriesRow(SeriesRow row) { Rows.Add(row); }
             public SeriesRow FindBySer_Id(int Ser_Id) { return (SeriesRow)Rows.Find(Ser_Id); }
-            public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
+            public IEnumerator<SeriesRow> GetEnumerator() { foreach (SeriesRow row in Rows) yield return row; }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
             protected override DataTable CreateInstance() { return new SeriesDataTable(); }
             protected override Type GetRowType() { return typeof(SeriesRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new SeriesRow(builder); }
@@ -375,7 +380,7 @@ namespace solmeren
         }
 
         /// <summary>Table Authors.</summary>
-        public class AuthorsDataTable : DataTable, IEnumerable
+        public class AuthorsDataTable : DataTable, IEnumerable<AuthorsRow>
         {
             public AuthorsDataTable() : base("Authors")
             {
@@ -391,7 +396,8 @@ namespace solmeren
             public AuthorsRow NewAuthorsRow() { return (AuthorsRow)NewRow(); }
             public void AddAuthorsRow(AuthorsRow row) { Rows.Add(row); }
             public AuthorsRow FindByAuthor_Id(int Author_Id) { return (AuthorsRow)Rows.Find(Author_Id); }
-            public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
+            public IEnumerator<AuthorsRow> GetEnumerator() { foreach (AuthorsRow row in Rows) yield return row; }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
             protected override DataTable CreateInstance() { return new AuthorsDataTable(); }
             protected override Type GetRowType() { return typeof(AuthorsRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new AuthorsRow(builder); }
@@ -407,7 +413,7 @@ namespace solmeren
         }
 
         /// <summary>Table Book_Author.</summary>
-        public class Book_AuthorDataTable : DataTable, IEnumerable
+        public class Book_AuthorDataTable : DataTable, IEnumerable<Book_AuthorRow>
         {
             public Book_AuthorDataTable() : base("Book_Author")
             {
@@ -423,7 +429,8 @@ namespace solmeren
             public Book_AuthorRow NewBook_AuthorRow() { return (Book_AuthorRow)NewRow(); }
             public void AddBook_AuthorRow(Book_AuthorRow row) { Rows.Add(row); }
             public Book_AuthorRow FindByBook_IdAuthor_Id(int Book_Id, int Author_Id) { return (Book_AuthorRow)Rows.Find(new object[] { Book_Id, Author_Id }); }
-            public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
+            public IEnumerator<Book_AuthorRow> GetEnumerator() { foreach (Book_AuthorRow row in Rows) yield return row; }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
             protected override DataTable CreateInstance() { return new Book_AuthorDataTable(); }
             protected override Type GetRowType() { return typeof(Book_AuthorRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Book_AuthorRow(builder); }
@@ -438,7 +445,7 @@ namespace solmeren
         }
 
         /// <summary>Table Drives.</summary>
-        public class DrivesDataTable : DataTable, IEnumerable
+        public class DrivesDataTable : DataTable, IEnumerable<DrivesRow>
         {
             public DrivesDataTable() : base("Drives")
             {
@@ -458,7 +465,8 @@ namespace solmeren
             public DrivesRow NewDrivesRow() { return (DrivesRow)NewRow(); }
             public void AddDrivesRow(DrivesRow row) { Rows.Add(row); }
             public DrivesRow FindByDrive_Id(int Drive_Id) { return (DrivesRow)Rows.Find(Drive_Id); }
-            public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
+            public IEnumerator<DrivesRow> GetEnumerator() { foreach (DrivesRow row in Rows) yield return row; }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
             protected override DataTable CreateInstance() { return new DrivesDataTable(); }
             protected override Type GetRowType() { return typeof(DrivesRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new DrivesRow(builder); }
@@ -478,7 +486,7 @@ namespace solmeren
         }
 
         /// <summary>Table DriveHistory.</summary>
-        public class DriveHistoryDataTable : DataTable, IEnumerable
+        public class DriveHistoryDataTable : DataTable, IEnumerable<DriveHistoryRow>
         {
             public DriveHistoryDataTable() : base("DriveHistory")
             {
@@ -492,7 +500,8 @@ namespace solmeren
             public DriveHistoryRow NewDriveHistoryRow() { return (DriveHistoryRow)NewRow(); }
             public void AddDriveHistoryRow(DriveHistoryRow row) { Rows.Add(row); }
             public DriveHistoryRow FindByDrive_Id(int Drive_Id) { return (DriveHistoryRow)Rows.Find(Drive_Id); }
-            public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
+            public IEnumerator<DriveHistoryRow> GetEnumerator() { foreach (DriveHistoryRow row in Rows) yield return row; }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
             protected override DataTable CreateInstance() { return new DriveHistoryDataTable(); }
             protected override Type GetRowType() { return typeof(DriveHistoryRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new DriveHistoryRow(builder); }
@@ -506,7 +515,7 @@ namespace solmeren
         }
 
         /// <summary>Table Files.</summary>
-        public class FilesDataTable : DataTable, IEnumerable
+        public class FilesDataTable : DataTable, IEnumerable<FilesRow>
         {
             public FilesDataTable() : base("Files")
             {
@@ -522,7 +531,8 @@ namespace solmeren
             public FilesRow NewFilesRow() { return (FilesRow)NewRow(); }
             public void AddFilesRow(FilesRow row) { Rows.Add(row); }
             public FilesRow FindByFile_Id(int File_Id) { return (FilesRow)Rows.Find(File_Id); }
-            public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
+            public IEnumerator<FilesRow> GetEnumerator() { foreach (FilesRow row in Rows) yield return row; }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
             protected override DataTable CreateInstance() { return new FilesDataTable(); }
             protected override Type GetRowType() { return typeof(FilesRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new FilesRow(builder); }
@@ -538,7 +548,7 @@ namespace solmeren
         }
 
         /// <summary>Table LocationHistory.</summary>
-        public class LocationHistoryDataTable : DataTable, IEnumerable
+        public class LocationHistoryDataTable : DataTable, IEnumerable<LocationHistoryRow>
         {
             public LocationHistoryDataTable() : base("LocationHistory")
             {
@@ -552,7 +562,8 @@ namespace solmeren
             public LocationHistoryRow NewLocationHistoryRow() { return (LocationHistoryRow)NewRow(); }
             public void AddLocationHistoryRow(LocationHistoryRow row) { Rows.Add(row); }
             public LocationHistoryRow FindByLocation(string Location) { return (LocationHistoryRow)Rows.Find(Location); }
-            public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
+            public IEnumerator<LocationHistoryRow> GetEnumerator() { foreach (LocationHistoryRow row in Rows) yield return row; }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
             protected override DataTable CreateInstance() { return new LocationHistoryDataTable(); }
             protected override Type GetRowType() { return typeof(LocationHistoryRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new LocationHistoryRow(builder); }
@@ -566,7 +577,7 @@ namespace solmeren
         }
 
         /// <summary>Table ISBNPrefix.</summary>
-        public class ISBNPrefixDataTable : DataTable, IEnumerable
+        public class ISBNPrefixDataTable : DataTable, IEnumerable<ISBNPrefixRow>
         {
             public ISBNPrefixDataTable() : base("ISBNPrefix")
             {
@@ -584,7 +595,8 @@ namespace solmeren
             public ISBNPrefixRow NewISBNPrefixRow() { return (ISBNPrefixRow)NewRow(); }
             public void AddISBNPrefixRow(ISBNPrefixRow row) { Rows.Add(row); }
             public ISBNPrefixRow FindByPrefix_Id(int Prefix_Id) { return (ISBNPrefixRow)Rows.Find(Prefix_Id); }
-            public IEnumerator GetEnumerator() { return Rows.GetEnumerator(); }
+            public IEnumerator<ISBNPrefixRow> GetEnumerator() { foreach (ISBNPrefixRow row in Rows) yield return row; }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
             protected override DataTable CreateInstance() { return new ISBNPrefixDataTable(); }
             protected override Type GetRowType() { return typeof(ISBNPrefixRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ISBNPrefixRow(builder); }
