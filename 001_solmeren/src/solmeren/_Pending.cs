@@ -10,7 +10,6 @@ namespace solmeren
     public class QueueList { }
 
 
-    public class CustomPicBox : System.Windows.Forms.UserControl { }
 }
 
 namespace RelatedObjects.ExternalObjects.ExternalDB
