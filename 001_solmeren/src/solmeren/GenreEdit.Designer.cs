@@ -318,7 +318,9 @@ namespace solmeren
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
-                bs.CancelEdit();
+                // Mono closes after OK as UserClosing too, and its BindingSource.CancelEdit would
+                // then remove a row just added; the row's own CancelEdit leaves a saved row alone.
+                ((DataRowView)(bs.Current)).CancelEdit();
             }
         }
 

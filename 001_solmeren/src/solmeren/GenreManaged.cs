@@ -211,8 +211,8 @@ namespace solmeren
 
         private void dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Mono's image cell cannot convert DBNull, so a genre without a picture shows none.
-            if (this.dgv.Columns[e.ColumnIndex].Name == "Image" && Convert.IsDBNull(e.Value))
+            // Mono's image cell cannot convert null or DBNull, so a genre without a picture shows none.
+            if (this.dgv.Columns[e.ColumnIndex].Name == "Image" && (e.Value == null || Convert.IsDBNull(e.Value)))
             {
                 e.Value = null;
                 e.FormattingApplied = true;

@@ -45,7 +45,7 @@ namespace solmeren
 
         void btnCancel_Click(object sender, EventArgs e)
         {
-            bs.CancelEdit();
+            ((DataRowView)(bs.Current)).CancelEdit();
         }
 
         void btnOK_Click(object sender, EventArgs e)
@@ -89,7 +89,9 @@ namespace solmeren
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
-                bs.CancelEdit();
+                // Mono closes after OK as UserClosing too, and its BindingSource.CancelEdit would
+                // then remove a row just added; the row's own CancelEdit leaves a saved row alone.
+                ((DataRowView)(bs.Current)).CancelEdit();
             }
         }
     }
