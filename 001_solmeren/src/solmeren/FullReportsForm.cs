@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Text;
@@ -13,7 +14,7 @@ namespace solmeren
     /// </summary>
     public partial class FullReportsForm : Form
     {
-        private delegate object BookField(GetParametersBook gpb);
+        private delegate object BookField(GetParametersBook gpb, DataRow row);
 
         public List<SelectedBooks> selectedbooks;
 
@@ -25,25 +26,25 @@ namespace solmeren
         public FullReportsForm()
         {
             InitializeComponent();
-            AddField(StringResources.AEM_Title, true, delegate(GetParametersBook gpb) { return gpb.Title; });
-            AddField(StringResources.AEM_Authors, true, delegate(GetParametersBook gpb) { return gpb.AuthorsToString(); });
-            AddField(StringResources.AEM_Genre, true, delegate(GetParametersBook gpb) { return gpb.Genre; });
-            AddField(StringResources.AEM_Publisher, true, delegate(GetParametersBook gpb) { return gpb.Publishers; });
-            AddField(StringResources.AEM_Series, true, delegate(GetParametersBook gpb) { return gpb.Series; });
-            AddField(StringResources.AEM_Publication_Date, true, delegate(GetParametersBook gpb) { return gpb.Date; });
-            AddField(StringResources.AEM_Edition, false, delegate(GetParametersBook gpb) { return gpb.Edition; });
-            AddField(StringResources.AEM_Pages, false, delegate(GetParametersBook gpb) { return gpb.Pages; });
-            AddField("ISBN-10", false, delegate(GetParametersBook gpb) { return gpb.Isbn_10; });
-            AddField("ISBN-13", false, delegate(GetParametersBook gpb) { return gpb.Isbn_13; });
-            AddField(StringResources.AEM_Paperback, false, delegate(GetParametersBook gpb) { return gpb.Paperback; });
-            AddField(StringResources.AEM_Dimension, false, delegate(GetParametersBook gpb) { return gpb.Dimension == null ? null : string.Join(" x ", gpb.Dimension); });
-            AddField(StringResources.AEM_Weight, false, delegate(GetParametersBook gpb) { return gpb.Weight; });
-            AddField(StringResources.AEM_Price, false, delegate(GetParametersBook gpb) { return gpb.Price; });
-            AddField(StringResources.AEM_Rating, false, delegate(GetParametersBook gpb) { return gpb.Rating; });
-            AddField(StringResources.AEM_Date_Add, false, delegate(GetParametersBook gpb) { return gpb.Date_Add; });
-            AddField(StringResources.TreeView_Location, false, delegate(GetParametersBook gpb) { return gpb.Location; });
-            AddField(StringResources.AEM_Size, false, delegate(GetParametersBook gpb) { return gpb.Size_nature; });
-            AddField(StringResources.AEM_description, false, delegate(GetParametersBook gpb) { return gpb.Description; });
+            AddField(StringResources.AEM_Title, true, delegate(GetParametersBook gpb, DataRow row) { return gpb.Title; });
+            AddField(StringResources.AEM_Authors, true, delegate(GetParametersBook gpb, DataRow row) { return gpb.AuthorsToString(); });
+            AddField(StringResources.AEM_Genre, true, delegate(GetParametersBook gpb, DataRow row) { return gpb.Genre; });
+            AddField(StringResources.AEM_Publisher, true, delegate(GetParametersBook gpb, DataRow row) { return gpb.Publishers; });
+            AddField(StringResources.AEM_Series, true, delegate(GetParametersBook gpb, DataRow row) { return gpb.Series; });
+            AddField(StringResources.AEM_Publication_Date, true, delegate(GetParametersBook gpb, DataRow row) { return row["Date"]; });
+            AddField(StringResources.AEM_Edition, false, delegate(GetParametersBook gpb, DataRow row) { return gpb.Edition; });
+            AddField(StringResources.AEM_Pages, false, delegate(GetParametersBook gpb, DataRow row) { return gpb.Pages; });
+            AddField("ISBN-10", false, delegate(GetParametersBook gpb, DataRow row) { return gpb.Isbn_10; });
+            AddField("ISBN-13", false, delegate(GetParametersBook gpb, DataRow row) { return gpb.Isbn_13; });
+            AddField(StringResources.AEM_Paperback, false, delegate(GetParametersBook gpb, DataRow row) { return gpb.Paperback; });
+            AddField(StringResources.AEM_Dimension, false, delegate(GetParametersBook gpb, DataRow row) { return gpb.Dimension == null ? null : string.Join(" x ", gpb.Dimension); });
+            AddField(StringResources.AEM_Weight, false, delegate(GetParametersBook gpb, DataRow row) { return gpb.Weight; });
+            AddField(StringResources.AEM_Price, false, delegate(GetParametersBook gpb, DataRow row) { return gpb.Price; });
+            AddField(StringResources.AEM_Rating, false, delegate(GetParametersBook gpb, DataRow row) { return row["Rating"]; });
+            AddField(StringResources.AEM_Date_Add, false, delegate(GetParametersBook gpb, DataRow row) { return gpb.Date_Add; });
+            AddField(StringResources.TreeView_Location, false, delegate(GetParametersBook gpb, DataRow row) { return gpb.Location; });
+            AddField(StringResources.AEM_Size, false, delegate(GetParametersBook gpb, DataRow row) { return gpb.Size_nature; });
+            AddField(StringResources.AEM_description, false, delegate(GetParametersBook gpb, DataRow row) { return gpb.Description; });
             clbFields.ItemCheck += new ItemCheckEventHandler(clbFields_ItemCheck);
         }
 
@@ -80,13 +81,14 @@ namespace solmeren
             int n = 0;
             foreach (SelectedBooks book in selectedbooks)
             {
-                if (Program.ds.Books.FindByBook_Id(book.Book_Id) == null)
+                DataRow row = Program.ds.Books.FindByBook_Id(book.Book_Id);
+                if (row == null)
                     continue;
                 GetParametersBook gpb = new GetParametersBook(book.Book_Id);
                 sb.AppendLine((++n).ToString() + ".");
                 foreach (int i in clbFields.CheckedIndices)
                 {
-                    string value = FieldText(fields[i].Value(gpb));
+                    string value = FieldText(fields[i].Value(gpb, row));
                     if (!string.IsNullOrEmpty(value))
                         sb.AppendLine("    " + fields[i].Key + ": " + value);
                 }
@@ -97,6 +99,9 @@ namespace solmeren
 
         private static string FieldText(object value)
         {
+            // GetParametersBook names a missing genre, publisher or series by NoValue.
+            if (value as string == GetParametersBook.NoValue)
+                return null;
             if (value is DateTime)
                 return ((DateTime)value).ToShortDateString();
             return Convert.ToString(value);
