@@ -16,6 +16,7 @@ namespace solmeren
         private readonly string source;
         private readonly string target;
         private bool complete;
+        private int lastPercent = -1;
         private ProgressChanged OnChange;
 
         public CopyFileForm(string source, string target)
@@ -45,7 +46,10 @@ namespace solmeren
         {
             // Percent of the file copied so far; an empty file counts as done.
             int percent = totalFileSize == 0 ? 100 : (int)(totalBytesTransferred * 100 / totalFileSize);
-            BeginInvoke(OnChange, new UIProgress(source.FullName, destination.FullName, totalFileSize, percent, true));
+            // Only a change of the percent is posted, so the window is not flooded and still paints.
+            if (percent != lastPercent)
+                BeginInvoke(OnChange, new UIProgress(source.FullName, destination.FullName, totalFileSize, percent, true));
+            lastPercent = percent;
             return bw.CancellationPending ? CopyFileCallbackAction.Cancel : CopyFileCallbackAction.Continue;
         }
 

@@ -32,6 +32,7 @@ namespace solmeren
         private ProgressChanged OnChange;
         private CopyError OnError;
         private FileProgressChanged OnFileChange;
+        private int lastPercent = -1;
         // Book_Id and the file's new path of every book whose file was moved.
         private readonly List<KeyValuePair<int, string>> moved = new List<KeyValuePair<int, string>>();
 
@@ -140,6 +141,7 @@ namespace solmeren
                         continue;
 
                     bool complete = false;
+                    lastPercent = -1;
                     CopyFileExtended.CopyFile(new FileInfo(source), new FileInfo(target), CopyFileOptions.None,
                         new CopyFileCallback(CopyProgress), ref complete);
                     // A failed copy has already been shown by CopyFileExtended.
@@ -167,7 +169,10 @@ namespace solmeren
         private CopyFileCallbackAction CopyProgress(FileInfo source, FileInfo destination, object state, long totalFileSize, long totalBytesTransferred)
         {
             int percent = totalFileSize == 0 ? 100 : (int)(totalBytesTransferred * 100 / totalFileSize);
-            BeginInvoke(OnFileChange, percent);
+            // Only a change of the percent is posted, so the window is not flooded and still paints.
+            if (percent != lastPercent)
+                BeginInvoke(OnFileChange, percent);
+            lastPercent = percent;
             return bw.CancellationPending ? CopyFileCallbackAction.Cancel : CopyFileCallbackAction.Continue;
         }
 

@@ -57,10 +57,9 @@ namespace solmeren
             this.txtReport.Multiline = true;
             this.txtReport.Name = "txtReport";
             this.txtReport.ReadOnly = true;
-            this.txtReport.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.txtReport.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtReport.Size = new System.Drawing.Size(564, 441);
             this.txtReport.TabIndex = 1;
-            this.txtReport.WordWrap = false;
             // 
             // panel1
             // 
