@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -15,7 +16,7 @@ namespace solmeren
         private string letter;
         private string driveType;
         private string name;
-        private uint serial;
+        private string serial;
         private long freeSpace;
 
         [DllImport("Kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
@@ -44,13 +45,17 @@ namespace solmeren
                     break;
             }
             name = "";
+            serial = "";
             // A drive without a medium (an empty CD drive) has no label, serial or free space.
             if (di.IsReady)
             {
                 StringBuilder label = new StringBuilder(261);
-                uint maxLength, flags;
-                if (GetVolumeInformation(letter, label, label.Capacity, out serial, out maxLength, out flags, null, 0))
+                uint number, maxLength, flags;
+                if (GetVolumeInformation(letter, label, label.Capacity, out number, out maxLength, out flags, null, 0))
+                {
                     name = label.ToString();
+                    serial = (number >> 16).ToString("X4") + "-" + (number & 0xFFFF).ToString("X4");
+                }
                 freeSpace = di.AvailableFreeSpace;
             }
         }
@@ -80,9 +85,10 @@ namespace solmeren
         }
 
         /// <summary>
-        /// Volume serial number, the same each time the same volume is read.
+        /// Volume serial number as Windows shows it, e.g. "1A2B-3C4D"; the same each time the same volume
+        /// is read, empty for a drive without a medium.
         /// </summary>
-        public uint Serial
+        public string Serial
         {
             get { return serial; }
         }
@@ -107,6 +113,35 @@ namespace solmeren
                 list.Add(new LogicalDrives(di));
             }
             drives = list;
+        }
+
+        /// <summary>
+        /// Drive_Id of the disk that holds path, found in the Drives table by serial and type; a disk the
+        /// catalogue does not know yet is added there and saved, so the id is the file's own.
+        /// </summary>
+        public static int GetDrive_Id(string path)
+        {
+            List<LogicalDrives> drives = null;
+            LoadInfo(ref drives);
+            // The drive whose root is the longest start of the path (on Windows there is only one).
+            LogicalDrives drive = null;
+            foreach (LogicalDrives d in drives)
+            {
+                if (path.StartsWith(d.Letter, StringComparison.OrdinalIgnoreCase) && (drive == null || d.Letter.Length > drive.Letter.Length))
+                    drive = d;
+            }
+
+            DataRow[] rows = Program.ds.Drives.Select("Serial = '" + drive.Serial + "' AND Type = '" + drive.DriveType + "'");
+            if (rows.Length > 0)
+                return (int)rows[0]["Drive_Id"];
+
+            DataSet1.DrivesRow row = Program.ds.Drives.NewDrivesRow();
+            row.Name = drive.Name;
+            row.Serial = drive.Serial;
+            row.Type = drive.DriveType;
+            Program.ds.Drives.AddDrivesRow(row);
+            new DrivesTableAdapter(Program.strFile).Update(Program.ds.Drives);
+            return row.Drive_Id;
         }
 
         /// <summary>
