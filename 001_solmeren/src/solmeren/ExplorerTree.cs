@@ -7,6 +7,8 @@ using System.Runtime.InteropServices;
 using System.IO;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using solmeren.Controls;
+using CustomTreeView = solmeren.Controls.TreeViewWithPaint;
 
 namespace solmeren
 {
