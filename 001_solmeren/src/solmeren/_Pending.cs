@@ -7,13 +7,5 @@ namespace solmeren
     public class GetParametersBook { }
 
 
-    public class QueueList { }
-
-
     public class CustomPicBox : System.Windows.Forms.UserControl { }
-}
-
-namespace RelatedObjects.ExternalObjects.ExternalDB
-{
-    public class Result { }
 }
