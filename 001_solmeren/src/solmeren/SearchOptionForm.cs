@@ -24,6 +24,8 @@ namespace solmeren
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            if (cmbSearchFirst.Enabled && cmbSearchFirst.SelectedValue != null)
+                Program.qQueue.SearchFirst = cmbSearchFirst.SelectedValue.ToString();
             dgv.EndEdit();
             bs.EndEdit();
             foreach (DataRow row in Program.tbl.Rows)
@@ -31,8 +33,6 @@ namespace solmeren
             HashAccess.SaveHash(ref Program.hUseLib, Properties.Settings.Default.SearchUse);
             Properties.Settings.Default.Save();
             Program.tbl.AcceptChanges();
-            if (cmbSearchFirst.Enabled && cmbSearchFirst.SelectedValue != null)
-                Program.qQueue.SearchFirst = cmbSearchFirst.SelectedValue.ToString();
         }
 
         private void SearchOptionForm_FormClosed(object sender, FormClosedEventArgs e)
