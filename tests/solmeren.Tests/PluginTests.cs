@@ -290,9 +290,9 @@ namespace solmeren.Tests
             Assert.True(new Query("a", Query.Condition.Title).CompareTo(new Query("b", Query.Condition.Title)) < 0);
 
             Query same = new Query("9781234567897", Query.Condition.Isbn);
-            Assert.Equal(byIsbn, same);
+            Assert.True(byIsbn.Equals(same));
             same.type = Query.Type.Completed;
-            Assert.NotEqual(byIsbn, same);
+            Assert.False(byIsbn.Equals(same));   // xunit's Equal would go by IComparable
 
             XmlDocument x = new XmlDocument();
             x.LoadXml("<Books><Item><Title>T</Title><Author>A</Author></Item></Books>");
