@@ -654,7 +654,7 @@ namespace solmeren
 
             // Profile entries in the combo are FileInfo objects, and the file name serves as the
             // profile name.
-            tsStatus.Text = StringResources.Main_applyprofile + ((FileInfo)cmbViewBook.SelectedItem).Name;
+            tsStatus.Text = StringResources.Main_applyprofile + ((FileInfo)cmbViewBook.SelectedItem)?.Name;
             
             dgvBook.SuspendLayout();
              
