@@ -91,7 +91,10 @@ namespace solmeren
             {
                 // Mono closes after OK as UserClosing too, and its BindingSource.CancelEdit would
                 // then remove a row just added; the row's own CancelEdit leaves a saved row alone.
-                ((DataRowView)(bs.Current)).CancelEdit();
+                // After Cancel on a new row there may be no current row left.
+                DataRowView current = bs.Current as DataRowView;
+                if (current != null)
+                    current.CancelEdit();
             }
         }
     }
