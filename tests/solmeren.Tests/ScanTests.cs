@@ -114,9 +114,9 @@ public class ScanTests : IDisposable
         Assert.Contains(StringResources.Scan_ignore + " (1):", message);
         Assert.Contains("stray.txt", message);
         Reload();
-        DataSet1.BooksRow row = (DataSet1.BooksRow)Program.ds.Books.Rows[0];
-        Assert.Equal(book, row.Location);
-        Assert.Equal(cover, row.Front);
+        GetParametersBook gpb = new GetParametersBook(((DataSet1.BooksRow)Program.ds.Books.Rows[0]).Book_Id);
+        Assert.Equal(book, gpb.Location);
+        Assert.Equal(cover, gpb.Front_cover);
     }
 
     [Fact]
@@ -136,15 +136,12 @@ public class ScanTests : IDisposable
         Assert.StartsWith(StringResources.FolderScan_found + "2", message);
         Reload();
         Assert.Equal(3, Program.ds.Books.Count);
-        DataRow[] added = Program.ds.Books.Select("Title = 'first book' OR Title = 'second'");
+        DataRow[] added = Program.ds.Books.Select("Title = 'first book' OR Title = 'second'", "Title");
         Assert.Equal(2, added.Length);
-        DataSet1.BooksRow book = (DataSet1.BooksRow)Program.ds.Books.Select("Title = 'first book'")[0];
-        Assert.Equal(first, book.Location);
-        Assert.Equal((int)new FileInfo(first).Length, book.Size_Nature);
-        // Both files lie on one disk: its Drives row is made for the first and found again for the second.
-        int drive = (int)added[0]["Drive_Id"];
-        Assert.Equal(drive, (int)added[1]["Drive_Id"]);
-        Assert.NotEqual("", Program.ds.Drives.FindByDrive_Id(drive).Serial);
+        GetParametersBook gpb = new GetParametersBook((int)added[0]["Book_Id"]);
+        Assert.Equal(first, gpb.Location);
+        Assert.Equal(new FileInfo(first).Length.ToString(), gpb.Size_nature);
+        Assert.Equal(second, new GetParametersBook((int)added[1]["Book_Id"]).Location);
     }
 
     [Fact]
@@ -159,6 +156,6 @@ public class ScanTests : IDisposable
         }
 
         Reload();
-        Assert.Equal(deeper, ((DataSet1.BooksRow)Program.ds.Books.Rows[0]).Location);
+        Assert.Equal(deeper, new GetParametersBook(((DataSet1.BooksRow)Program.ds.Books.Rows[0]).Book_Id).Location);
     }
 }

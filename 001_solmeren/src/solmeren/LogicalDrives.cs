@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -113,35 +112,6 @@ namespace solmeren
                 list.Add(new LogicalDrives(di));
             }
             drives = list;
-        }
-
-        /// <summary>
-        /// Drive_Id of the disk that holds path, found in the Drives table by serial and type; a disk the
-        /// catalogue does not know yet is added there and saved, so the id is the file's own.
-        /// </summary>
-        public static int GetDrive_Id(string path)
-        {
-            List<LogicalDrives> drives = null;
-            LoadInfo(ref drives);
-            // The drive whose root is the longest start of the path (on Windows there is only one).
-            LogicalDrives drive = null;
-            foreach (LogicalDrives d in drives)
-            {
-                if (path.StartsWith(d.Letter, StringComparison.OrdinalIgnoreCase) && (drive == null || d.Letter.Length > drive.Letter.Length))
-                    drive = d;
-            }
-
-            DataRow[] rows = Program.ds.Drives.Select("Serial = '" + drive.Serial + "' AND Type = '" + drive.DriveType + "'");
-            if (rows.Length > 0)
-                return (int)rows[0]["Drive_Id"];
-
-            DataSet1.DrivesRow row = Program.ds.Drives.NewDrivesRow();
-            row.Name = drive.Name;
-            row.Serial = drive.Serial;
-            row.Type = drive.DriveType;
-            Program.ds.Drives.AddDrivesRow(row);
-            new DrivesTableAdapter(Program.strFile).Update(Program.ds.Drives);
-            return row.Drive_Id;
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace solmeren.Scan
 {
     /// <summary>
     /// Adds the book files of a folder that the catalogue does not hold yet as new books: the title is
-    /// the file name, Location, Drive_Id and Size_Nature come from the file.
+    /// the file name, the location (with its drive) and the size come from the file.
     /// </summary>
     public partial class FolderScan : Form
     {
@@ -18,6 +18,7 @@ namespace solmeren.Scan
         private readonly List<string> extensions = new List<string>();
         // Files the worker found that no book's Location names yet.
         private readonly List<FileInfo> found = new List<FileInfo>();
+        private readonly List<string> held = new List<string>();
 
         public FolderScan()
         {
@@ -72,12 +73,20 @@ namespace solmeren.Scan
             Thread.CurrentThread.CurrentUICulture = Properties.Settings.Default.language;
             BeginScanArguments args = (BeginScanArguments)e.Argument;
             found.Clear();
+            // The books' files as full paths (a Books row keeps its path relative to its drive).
+            held.Clear();
+            foreach (DataSet1.BooksRow row in Program.ds.Books.Select())
+            {
+                string location = new GetParametersBook(row.Book_Id).Location;
+                if (!string.IsNullOrEmpty(location))
+                    held.Add(location);
+            }
             FindBooks(new DirectoryInfo(args.Path), args.bSubDirectory, e);
         }
 
         /// <summary>
-        /// Collects the files of the chosen kinds in di (and its subfolders when sub is set) whose full
-        /// path is no book's Location.
+        /// Collects the files of the chosen kinds in di (and its subfolders when sub is set) that are
+        /// no book's file yet.
         /// </summary>
         private void FindBooks(DirectoryInfo di, bool sub, DoWorkEventArgs e)
         {
@@ -92,7 +101,7 @@ namespace solmeren.Scan
                 if (!extensions.Contains(file.Extension.ToLower()))
                     continue;
                 bw.ReportProgress(0, StringResources.FolderScan_prossf + file.Name);
-                if (Program.ds.Books.Select("Location = '" + file.FullName.Replace("'", "''") + "'").Length == 0)
+                if (!held.Contains(file.FullName))
                     found.Add(file);
             }
             if (sub)
@@ -142,7 +151,8 @@ namespace solmeren.Scan
         }
 
         /// <summary>
-        /// Adds a book for each found file and saves them in the catalogue; false when saving failed.
+        /// Adds a book for each found file and saves it in the catalogue, as the book editor saves a new
+        /// book; false when saving failed.
         /// </summary>
         private bool AddBooks()
         {
@@ -150,15 +160,12 @@ namespace solmeren.Scan
             {
                 foreach (FileInfo file in found)
                 {
-                    DataSet1.BooksRow row = Program.ds.Books.NewBooksRow();
-                    row.Title = Path.GetFileNameWithoutExtension(file.Name);
-                    row.Location = file.FullName;
-                    row.Size_Nature = Convert.ToInt32(file.Length);
-                    row.Drive_Id = LogicalDrives.GetDrive_Id(file.FullName);
-                    row.Date_Add = DateTime.Now;
-                    Program.ds.Books.AddBooksRow(row);
+                    GetParametersBook gpb = new GetParametersBook(0);
+                    gpb.Title = Path.GetFileNameWithoutExtension(file.Name);
+                    gpb.Location = file.FullName;
+                    gpb.Size_nature = file.Length.ToString();
+                    gpb.ModifyBook();
                 }
-                new BooksDataTableAdapter(Program.strFile).Update(Program.ds.Books);
                 return true;
             }
             catch (Exception ex)
