@@ -308,7 +308,7 @@ namespace solmeren
             // Book_Id 0 marks a new book, and then the caption is not bound to the title.
             if (Book_Id != 0)
             {
-                Binding titleBinding = new Binding("Text", gpb, "Title", false, DataSourceUpdateMode.OnPropertyChanged);
+                Binding titleBinding = new Binding("Text", gpb, "Title", false, DataSourceUpdateMode.Never);
                 // The caption is formatted through binding_Format, which adds a prefix to the
                 // title.
                 titleBinding.Format += new ConvertEventHandler(binding_Format);
@@ -339,7 +339,8 @@ namespace solmeren
             txtPrice.DataBindings.Add("Text", gpb, "Price", false, DataSourceUpdateMode.OnPropertyChanged);
 
             // One to three dimension parts fill height, width and depth in that order; any other
-            // count, or null, leaves the fields as they were.
+            // count, or null, leaves the fields empty.
+            txtHeight.Text = txtWidth.Text = txtDepth.Text = "";
             string[] dims = gpb.Dimension;
             if (dims != null)
                 switch (dims.Length)
