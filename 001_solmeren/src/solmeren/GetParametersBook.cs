@@ -427,7 +427,9 @@ namespace solmeren
 
             Set(row, "Title", Title);
             Set(row, "Subtitle", Subtitle);
-            row["Date"] = Date;
+            // A book without a date keeps none unless another date was chosen (moves and rescans save too).
+            if (Book_Id == 0 || !Convert.IsDBNull(row["Date"]) || Date != DateTime.Today)
+                row["Date"] = Date;
             Set(row, "Pages", Pages);
             row["Gen_Id"] = Gen_Id == 0 ? DBNull.Value : (object)Gen_Id;
             row["Pub_Id"] = IdByName(Program.ds.Publishers, Publishers, StringResources.GPB_addnewpublisher, StringResources.GPB_addnewpubmess);
