@@ -75,7 +75,7 @@ namespace solmeren
 							Image I = Image.FromFile(filew);
 							MemoryStream ms2 = new MemoryStream();
 							I.Save(ms2, System.Drawing.Imaging.ImageFormat.Jpeg);
-							e.Value = ms2.ToArray();
+							e.Value = Image.FromStream(new MemoryStream(ms2.ToArray()));
 							ms2.Flush();
 							ms2.Close();
 						}
@@ -671,10 +671,9 @@ namespace solmeren
 								break;
 
 							case ManagedLists.EType.Years:
-								// Builds the year range as text in day.month.year order; the
-								// comparison relies on the DataView parsing those strings as dates
-								// for the Date column.
-								strFilter = "Date <='31.12." + e.Node.Text + "' AND Date >= '01.01." + e.Node.Text + "'";
+								// The year range as #month/day/year# date literals, which the
+								// filter reads the same in every culture.
+								strFilter = "Date <= #12/31/" + e.Node.Text + "# AND Date >= #01/01/" + e.Node.Text + "#";
 								break;
 
 							case ManagedLists.EType.Series:

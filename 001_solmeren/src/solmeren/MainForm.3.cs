@@ -67,9 +67,8 @@ namespace solmeren
 								TreeNode[] arrnts = tvMain.Nodes.Find(path, true);
 								arrnts[0].ImageIndex = 3;
 								arrnts[0].SelectedImageIndex = 11;
-								// A single segment is a file, and the node tag becomes a book row;
-								// note it takes drbooks[0], not the current book.
-								arrnts[0].Tag = drbooks[0];
+								// A single segment is a file, and the node tag becomes its book row.
+								arrnts[0].Tag = book;
 							}
 						}
 					}
