@@ -13,7 +13,7 @@ namespace solmeren
 		{
 			// Formatting runs for every cell; skipping ones off screen avoids loading books and
 			// images that are not visible.
-			if(!dgvBook.Rows[e.RowIndex].Cells[e.ColumnIndex].Displayed)
+			if(!dgvBook.Rows[e.RowIndex].Displayed)
 				return;
 			
 			if(!TableThubnailView)
@@ -32,10 +32,10 @@ namespace solmeren
 					sbsearch.Checked = true;
 					// Contains relies on SelectedBooks equality, so the probe must set Book_Id and
 					// Checked just as stored entries do.
-					if(selectedbooks.Contains(sbsearch))
-						dgvBook.Rows[e.RowIndex].Cells["Check"].Value = true;
-					else
-						dgvBook.Rows[e.RowIndex].Cells["Check"].Value = false;
+					// Setting the value repaints the cell, so it is set only when it changes.
+					bool check = selectedbooks.Contains(sbsearch);
+					if(!check.Equals(dgvBook.Rows[e.RowIndex].Cells["Check"].Value))
+						dgvBook.Rows[e.RowIndex].Cells["Check"].Value = check;
 				}
 				
 				if(dgvBook.Columns[e.ColumnIndex].Name == "Title" && Properties.Settings.Default.bDisplayTitleFileExists)
@@ -53,7 +53,7 @@ namespace solmeren
 			{
 				if(	dgvBook.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag != null && dgvBook.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
 				{
-					if(!dgvBook.Rows[e.RowIndex].Cells[e.ColumnIndex].Displayed)
+					if(!dgvBook.Rows[e.RowIndex].Displayed)
 						return;
 					
 					DataRow dr = Program.ds.Books.FindByBook_Id(Convert.ToInt32(dgvBook.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag));

@@ -654,11 +654,13 @@ namespace solmeren
 
             // Profile entries in the combo are FileInfo objects, and the file name serves as the
             // profile name.
-            tsStatus.Text = StringResources.Main_applyprofile + ((FileInfo)cmbViewBook.SelectedItem).Name;
+            if (cmbViewBook.SelectedItem != null)
+                tsStatus.Text = StringResources.Main_applyprofile + ((FileInfo)cmbViewBook.SelectedItem).Name;
             
             dgvBook.SuspendLayout();
              
-            if (!TableThubnailView && cmbViewBook.SelectedIndex != -1)
+            // With no profile file at all the default layout below is used.
+            if (!TableThubnailView && (cmbViewBook.SelectedIndex != -1 || cmbViewBook.Items.Count == 0))
             {
                 pCover.Visible = false;
                 // Only the vertical bar is kept while the columns are rebuilt. Both bars are
@@ -750,6 +752,8 @@ namespace solmeren
                 cmbViewBook.SelectedIndex = cmbViewBook.SelectedIndex + 1;
                 return false;
             }
+            if (cmbViewBook.SelectedItem == null)
+                return false;
 
             // A null result means no saved layout could be loaded, and the caller then falls back
             // to the default layout.
