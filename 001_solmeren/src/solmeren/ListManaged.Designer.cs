@@ -1,6 +1,6 @@
 namespace solmeren
 {
-    partial class SeriesManaged
+    partial class ListManaged
     {
         /// <summary>
         /// Required designer variable.
@@ -79,9 +79,6 @@ namespace solmeren
             // 
             this.tscmbCriteria.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.tscmbCriteria.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.tscmbCriteria.Items.AddRange(new object[] {
-            "Name",
-            "Ser_Id"});
             this.tscmbCriteria.Name = "tscmbCriteria";
             this.tscmbCriteria.Size = new System.Drawing.Size(90, 39);
             this.tscmbCriteria.SelectedIndexChanged += new System.EventHandler(this.tscmbCriteria_SelectedIndexChanged);
@@ -198,7 +195,7 @@ namespace solmeren
             this.tsbtnDelete.Text = "Delete";
             this.tsbtnDelete.Click += new System.EventHandler(this.tsbtnDelete_Click);
             // 
-            // SeriesManaged
+            // ListManaged
             // 
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(520, 420);
@@ -209,10 +206,10 @@ namespace solmeren
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(420, 300);
-            this.Name = "SeriesManaged";
+            this.Name = "ListManaged";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Load += new System.EventHandler(this.SeriesManaged_Load);
+            this.Load += new System.EventHandler(this.ListManaged_Load);
             ((System.ComponentModel.ISupportInitialize)(this.bd)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
             this.panel1.ResumeLayout(false);

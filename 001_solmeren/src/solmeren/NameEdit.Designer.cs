@@ -1,6 +1,6 @@
 namespace solmeren
 {
-    partial class AuthorsEdit
+    partial class NameEdit
     {
         /// <summary>
         /// Required designer variable.
@@ -90,7 +90,7 @@ namespace solmeren
             this.txtName.TabIndex = 1;
             this.txtName.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             // 
-            // AuthorsEdit
+            // NameEdit
             // 
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
@@ -101,11 +101,11 @@ namespace solmeren
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "AuthorsEdit";
+            this.Name = "NameEdit";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AuthorsEdit_FormClosing);
-            this.Load += new System.EventHandler(this.AuthorsEdit_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.NameEdit_FormClosing);
+            this.Load += new System.EventHandler(this.NameEdit_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.ResumeLayout(false);
