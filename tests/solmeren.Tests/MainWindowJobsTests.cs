@@ -51,6 +51,7 @@ public class MainWindowJobsTests : IDisposable
     {
         foreach (Timer t in timers)
             t.Dispose();
+        timers.Clear();
         mf.Dispose();
         // the tree's icon indexes are kept for the one main window a program has
         ExplorerTree.hash.Clear();
@@ -119,7 +120,6 @@ public class MainWindowJobsTests : IDisposable
 
     static string[] TitlesInFile()
     {
-        DataSet1.BooksDataTable t = new DataSet1.BooksDataTable();
         using (var c = System.Data.Common.DbProviderFactories.GetFactory("solmeren.Catalogue").CreateConnection())
         {
             c.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Program.strFile;
