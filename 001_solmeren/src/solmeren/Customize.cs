@@ -24,7 +24,6 @@ namespace solmeren
             dgvBook.RowHeadersVisible = false;
             dgvBook.SelectionMode = DataGridViewSelectionMode.CellSelect;
             dgvBook.CellBorderStyle = DataGridViewCellBorderStyle.None;
-            dgvBook.RowTemplate.Height = tbThumb.Value;
             for (int i = 0; i < columns; i++)
             {
                 DataGridViewImageColumn col = new DataGridViewImageColumn();
@@ -37,6 +36,9 @@ namespace solmeren
             int rows = (dv.Count + columns - 1) / columns;
             if (rows > 0)
                 dgvBook.Rows.Add(rows);
+            // the heights are set per row: the row template is the table view's too
+            foreach (DataGridViewRow row in dgvBook.Rows)
+                row.Height = tbThumb.Value;
             for (int i = 0; i < dv.Count; i++)
             {
                 DataGridViewCell cell = dgvBook.Rows[i / columns].Cells[i % columns];
