@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using solmeren.Properties;
 
@@ -10,50 +11,38 @@ namespace solmeren
 
         private void tsmiGenreStat_Click(object sender, EventArgs e)
         {
-            using (StatisticsForm f = new StatisticsForm(StatisticsForm.Grouping.Genre))
-            {
-                f.Text = tsmiGenreStat.Text;
-                f.Icon = Program.BitmapToIcon(Resources.column_chart_genre);
-                f.ShowDialog(this);
-            }
+            ShowStatistics(StatisticsForm.Grouping.Genre, tsmiGenreStat, Resources.column_chart_genre);
         }
 
         private void tsmipublisher_Click(object sender, EventArgs e)
         {
-            using (StatisticsForm f = new StatisticsForm(StatisticsForm.Grouping.Publisher))
-            {
-                f.Text = tsmipublisher.Text;
-                f.Icon = Program.BitmapToIcon(Resources.column_chart_pub);
-                f.ShowDialog(this);
-            }
+            ShowStatistics(StatisticsForm.Grouping.Publisher, tsmipublisher, Resources.column_chart_pub);
         }
 
         private void tsmiseries_Click(object sender, EventArgs e)
         {
-            using (StatisticsForm f = new StatisticsForm(StatisticsForm.Grouping.Series))
-            {
-                f.Text = tsmiseries.Text;
-                f.Icon = Program.BitmapToIcon(Resources.column_chart_series);
-                f.ShowDialog(this);
-            }
+            ShowStatistics(StatisticsForm.Grouping.Series, tsmiseries, Resources.column_chart_series);
         }
 
         private void tsmidateAddToDatabase_Click(object sender, EventArgs e)
         {
-            using (StatisticsForm f = new StatisticsForm(StatisticsForm.Grouping.DateAdd))
-            {
-                f.Text = tsmidateAddToDatabase.Text;
-                f.Icon = Program.BitmapToIcon(Resources.column_chart_dateadd);
-                f.ShowDialog(this);
-            }
+            ShowStatistics(StatisticsForm.Grouping.DateAdd, tsmidateAddToDatabase, Resources.column_chart_dateadd);
         }
 
         private void tsnipublishedDate_Click(object sender, EventArgs e)
         {
-            using (StatisticsForm f = new StatisticsForm(StatisticsForm.Grouping.PublishedDate))
+            ShowStatistics(StatisticsForm.Grouping.PublishedDate, tsnipublishedDate, Resources.column_chart_pubdate);
+        }
+
+        /// <summary>
+        /// One statistics window for the grouping, titled as its menu item.
+        /// </summary>
+        private void ShowStatistics(StatisticsForm.Grouping grouping, ToolStripMenuItem item, Bitmap icon)
+        {
+            using (StatisticsForm f = new StatisticsForm(grouping))
             {
-                f.Text = tsnipublishedDate.Text;
-                f.Icon = Program.BitmapToIcon(Resources.column_chart_pubdate);
+                f.Text = item.Text;
+                f.Icon = Program.BitmapToIcon(icon);
                 f.ShowDialog(this);
             }
         }
