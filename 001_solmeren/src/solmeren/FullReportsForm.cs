@@ -145,7 +145,11 @@ namespace solmeren
                 {
                     pd.Document = pdReport;
                     if (pd.ShowDialog(this) == DialogResult.OK)
+                    {
+                        // A preview leaves its own print controller on the document; printing goes to the printer.
+                        pdReport.PrintController = new StandardPrintController();
                         pdReport.Print();
+                    }
                 }
             }
             catch (Exception ex)
@@ -167,7 +171,15 @@ namespace solmeren
         {
             RectangleF area = e.MarginBounds;
             float y = area.Top;
+            // Mono's printer surface counts in points (1/72 inch), the page's bounds in hundredths of an
+            // inch; its pages share one Graphics, so the scale is set anew for each.
+            if (Type.GetType("Mono.Runtime") != null && !pdReport.PrintController.IsPreview)
+            {
+                e.Graphics.ResetTransform();
+                e.Graphics.ScaleTransform(0.72F, 0.72F);
+            }
             using (Font font = new Font(txtReport.Font.FontFamily, 10F))
+            using (StringFormat noClip = new StringFormat(StringFormatFlags.NoClip))
             {
                 while (printLine < printLines.Length)
                 {
@@ -177,7 +189,8 @@ namespace solmeren
                     // empty (a line taller than a page is cut off).
                     if (y + height > area.Bottom && y > area.Top)
                         break;
-                    e.Graphics.DrawString(line, font, Brushes.Black, new RectangleF(area.Left, y, area.Width, height));
+                    // Unclipped: on Mono's printer surface the clip to the line's rectangle drops the line.
+                    e.Graphics.DrawString(line, font, Brushes.Black, new RectangleF(area.Left, y, area.Width, height), noClip);
                     y += height;
                     printLine++;
                 }
