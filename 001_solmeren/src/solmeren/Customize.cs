@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace solmeren
@@ -20,6 +21,11 @@ namespace solmeren
             dgvBook.SuspendLayout();
             dgvBook.DataSource = null;
             dgvBook.Columns.Clear();
+            // Mono's grid keeps the table view's first shown column (a private index) after the
+            // columns are cleared and then reads past the fewer thumbnail columns; it starts at 0.
+            FieldInfo firstColumn = typeof(DataGridView).GetField("first_col_index", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (firstColumn != null)
+                firstColumn.SetValue(dgvBook, 0);
             dgvBook.ColumnHeadersVisible = false;
             dgvBook.RowHeadersVisible = false;
             dgvBook.SelectionMode = DataGridViewSelectionMode.CellSelect;
