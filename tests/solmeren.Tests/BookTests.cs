@@ -7,6 +7,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
+using RelatedObjects.ExternalObjects.ExternalDB;
 using solmeren;
 using Xunit;
 
@@ -54,7 +56,7 @@ public class BookTests : IDisposable
         timer.Tick += (s, e) =>
         {
             foreach (Form f in new ArrayList(Application.OpenForms))
-                if (!(f is BookEdit))
+                if (!(f is BookEdit) && !(f is ProgressArchForm))
                 {
                     captions.Add(f.Text);
                     f.DialogResult = answer;
@@ -191,12 +193,77 @@ public class BookTests : IDisposable
     [Fact]
     public void ArchiverRunReportsItsExitCode()
     {
-        foreach (string command in new[] { "exit 0", "exit 3" })
-            using (ProgressArchForm fr = new ProgressArchForm())
+        List<string> captions = new List<string>();
+        using (Answer(DialogResult.OK, captions))
+            foreach (string command in new[] { "exit 0", "exit 3" })
+                using (ProgressArchForm fr = new ProgressArchForm())
+                {
+                    fr.procInfo = new ProcessStartInfo("/bin/sh", "-c \"" + command + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+                    DialogResult dr = fr.ShowDialog();
+                    Assert.Equal(command == "exit 0", dr == DialogResult.OK && fr.returnValue);
+                }
+        // the failed run is reported, not closed silently
+        Assert.Equal(new[] { StringResources.AEM_exception_title }, captions);
+    }
+
+    [Fact]
+    public void RemovingTheLastAuthorKeepsTheOthers()
+    {
+        GetParametersBook gpb = new GetParametersBook(0);
+        gpb.al.AddRange(new[] { "Gogol", "Pushkin" });
+        using (BookEdit be = NewBookEdit())
+        {
+            be.FormBinding(gpb);
+            ListBox lb = Field<ListBox>(be, "lbAuthors");
+            lb.ClearSelected();
+            lb.SelectedIndex = 1;
+            Call(be, "btnDelete_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "Gogol" }, lb.Items.Cast<string>());
+        }
+    }
+
+    [Fact]
+    public void LookedUpContentsAndEditionAreSaved()
+    {
+        XmlDocument xml = new XmlDocument();
+        xml.LoadXml("<Item><Title>Dune</Title><TOC>1. Desert</TOC><Edition>2</Edition></Item>");
+        using (BookEdit be = NewBookEdit())
+        {
+            Call(be, "FillFromResult", new Result(xml.DocumentElement, "Barnes"));
+            Field<TabControl>(be, "tabControl1").SelectedTab = Field<TabPage>(be, "tpToc");
+            Call(be, "btnOK_Click", null, EventArgs.Empty);
+        }
+        Load();
+        Assert.Equal("1. Desert", Program.ds.Books[0]["Toc"]);
+        Assert.Equal("2", Program.ds.Books[0]["Edition"]);
+    }
+
+    [Fact]
+    public void PackingWithZipLinksTheBookToItsArchive()
+    {
+        string path = Path.Combine(dir, "book.pdf");
+        File.WriteAllText(path, "pdf");
+        GetParametersBook gpb = new GetParametersBook(0) { Title = "Packed", Location = path };
+        gpb.ModifyBook();
+        solmeren.Properties.Settings s = solmeren.Properties.Settings.Default;
+        bool rar = s.bRar, zip = s.bZip;
+        string zipPath = s.strZipPath;
+        s.bRar = false; s.bZip = true; s.strZipPath = "/usr/bin/zip";
+        try
+        {
+            using (BookEdit be = new BookEdit { Book_Id = gpb.Book_Id })
             {
-                fr.procInfo = new ProcessStartInfo("/bin/sh", "-c \"" + command + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
-                DialogResult dr = fr.ShowDialog();
-                Assert.Equal(command == "exit 0", dr == DialogResult.OK && fr.returnValue);
+                be.Show();
+                Call(be, "tsbArchive_Click", null, EventArgs.Empty);
+                Call(be, "btnOK_Click", null, EventArgs.Empty);
             }
+        }
+        finally
+        {
+            s.bRar = rar; s.bZip = zip; s.strZipPath = zipPath;
+        }
+        Load();
+        Assert.Equal(Path.Combine(dir, "book.zip"), new GetParametersBook(gpb.Book_Id).Location);
+        Assert.True(File.Exists(Path.Combine(dir, "book.zip")));
     }
 }

@@ -523,6 +523,7 @@ namespace solmeren
             this.lbAuthors.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
             this.lbAuthors.Name = "lbAuthors";
             this.lbAuthors.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.lbAuthors_DrawItem);
+            this.lbAuthors.DataSourceChanged += new System.EventHandler(this.lbAuthors_DataSourceChanged);
             this.lbAuthors.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lbAuthors_MouseDoubleClick);
             // 
             // tsbtnAddAuthor

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 using RelatedObjects.ExternalObjects.ExternalDB;
 
@@ -122,6 +123,7 @@ namespace solmeren
             if (DateTime.TryParse(r.PublicationDate, out date))
                 dtp.Value = date;
             SetInetText(txtPages, r.NumberOfPages);
+            SetInetText(txtEdition, r.Edition);
 
             // Ozon gives a single ISBN, of either length; the missing form is converted.
             string isbn10 = r.ISBN.Replace("-", string.Empty);
@@ -148,10 +150,15 @@ namespace solmeren
             SetInetText(txtDepth, r.Length);
         }
 
-        private static void SetInetText(Control c, string text)
+        // A bound control is written through gpb too: one on a tab not yet shown would otherwise
+        // get gpb's old value back when the tab is first opened.
+        private void SetInetText(Control c, string text)
         {
-            if (!string.IsNullOrEmpty(text))
-                c.Text = text.Trim();
+            if (string.IsNullOrEmpty(text))
+                return;
+            c.Text = text.Trim();
+            foreach (Binding b in c.DataBindings)
+                TypeDescriptor.GetProperties(gpb)[b.BindingMemberInfo.BindingField].SetValue(gpb, c.Text);
         }
     }
 }

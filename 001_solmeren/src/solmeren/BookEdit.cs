@@ -171,9 +171,9 @@ namespace solmeren
 
 
 
-            // The working directory is fixed, and both paths passed in the arguments are full
-            // paths.
-            procInfo.WorkingDirectory = @"C:\Temp";
+            // The working directory is the system's temporary folder, which exists on every
+            // machine; both paths passed in the arguments are full paths.
+            procInfo.WorkingDirectory = Path.GetTempPath();
             //чтобы окошко запуска не отображалось
             procInfo.WindowStyle = ProcessWindowStyle.Hidden;
             //настраиваем переназначение стандартных потоков ввода-вывода
@@ -181,6 +181,7 @@ namespace solmeren
             // Redirecting standard output requires UseShellExecute to be false, which the next
             // line sets.
             procInfo.RedirectStandardOutput = true;
+            procInfo.RedirectStandardError = true;
             procInfo.UseShellExecute = false;
             procInfo.CreateNoWindow = true;
 
@@ -196,6 +197,7 @@ namespace solmeren
             if (dr == DialogResult.OK && fr.returnValue)
                 if (new FileInfo(location).Exists)
                 {
+                    gpb.Location = location;
                     txtFileFullPath.Text = location;
                     // The file details are refreshed for the new archive path.
                     ChangeFileAttributes(location);
@@ -554,6 +556,14 @@ namespace solmeren
             // The DataSource is set to null and back so the listbox rereads the changed list.
             lbAuthors.DataSource = null;
             lbAuthors.DataSource = gpb.al;
+        }
+
+        private void lbAuthors_DataSourceChanged(object sender, EventArgs e)
+        {
+            // Mono keeps the old position of a list bound again and selects it even past the end
+            // of the shorter list, so DataSource = null fits that position to the list as it is now.
+            if (lbAuthors.DataSource == null)
+                ((CurrencyManager)BindingContext[gpb.al]).Refresh();
         }
 
         private void btnUpAuthors_Click(object sender, EventArgs e)

@@ -28,10 +28,13 @@ namespace solmeren
                 proc.StartInfo = procInfo;
                 proc.EnableRaisingEvents = true;
                 proc.OutputDataReceived += new DataReceivedEventHandler(proc_OutputDataReceived);
+                proc.ErrorDataReceived += new DataReceivedEventHandler(proc_OutputDataReceived);
                 proc.Exited += new EventHandler(proc_Exited);
                 proc.Start();
                 if (procInfo.RedirectStandardOutput)
                     proc.BeginOutputReadLine();
+                if (procInfo.RedirectStandardError)
+                    proc.BeginErrorReadLine();
             }
             catch (Exception ex)
             {
@@ -58,6 +61,13 @@ namespace solmeren
             // The output may still be draining; WaitForExit returns once it has been read.
             proc.WaitForExit();
             returnValue = proc.ExitCode == 0;
+            // A failed run is reported with the archiver's output, whose last lines are still
+            // queued behind this call, and its exit code.
+            if (!returnValue)
+            {
+                Application.DoEvents();
+                MessageBox.Show(this, txtOutput.Text + "Exit code: " + proc.ExitCode, StringResources.AEM_exception_title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             DialogResult = returnValue ? DialogResult.OK : DialogResult.Abort;
         }
 

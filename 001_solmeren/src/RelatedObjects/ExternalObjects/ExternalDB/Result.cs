@@ -20,6 +20,7 @@ namespace RelatedObjects.ExternalObjects.ExternalDB
             Publisher = Text(item, "Publisher");
             PublicationDate = Text(item, "PublicationDate");
             NumberOfPages = Text(item, "NumberOfPages");
+            Edition = Text(item, "Edition");
             Description = Text(item, "Description");
             TOC = Text(item, "TOC");
             FormattedPrice = Text(item, "FormattedPrice");
@@ -44,6 +45,7 @@ namespace RelatedObjects.ExternalObjects.ExternalDB
         public string Publisher { get; set; }
         public string PublicationDate { get; set; }
         public string NumberOfPages { get; set; }
+        public string Edition { get; set; }
         public string Description { get; set; }
         public string TOC { get; set; }
         public string FormattedPrice { get; set; }
