@@ -178,8 +178,8 @@ namespace solmeren
             procInfo.WindowStyle = ProcessWindowStyle.Hidden;
             //настраиваем переназначение стандартных потоков ввода-вывода
             procInfo.ErrorDialog = true;
-            // Redirecting standard output requires UseShellExecute to be false, which the next
-            // line sets.
+            // Redirecting standard output and error requires UseShellExecute to be false, which
+            // the line after them sets.
             procInfo.RedirectStandardOutput = true;
             procInfo.RedirectStandardError = true;
             procInfo.UseShellExecute = false;
