@@ -169,6 +169,20 @@ public class MainWindowJobsTests : IDisposable
     }
 
     [Fact]
+    public void ColumnPropertiesOpenForTheColumnWhoseHeaderWasRightClicked()
+    {
+        Field<ToolStripButton>("tsbThumbView").Checked = false;
+        Call("tsbThumbView_Click");
+        System.Drawing.Rectangle header = Grid.GetCellDisplayRectangle(Grid.Columns["Title"].Index, -1, false);
+        Grid.ContextMenuStrip.Show(Grid, header.X + header.Width / 2, header.Y + header.Height / 2);
+        Grid.ContextMenuStrip.Close();
+        string title = null;
+        WhenOpen(f => f is ColumnProperties, f => { title = f.Text; f.Close(); });
+        Call("tsmiColumn_Click");
+        Assert.Equal(StringResources.ColumnProperties_Text + "Title", title);
+    }
+
+    [Fact]
     public void DeletingTheCurrentBookRemovesItFromTheFile()
     {
         Grid.CurrentCell = Grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())

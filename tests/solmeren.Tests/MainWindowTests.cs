@@ -272,6 +272,37 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
+    public void TheDefaultViewChosenInOptionsOpensAtStartAndIsListedOnce()
+    {
+        string name = "test-" + Guid.NewGuid().ToString("N") + ".profile";
+        Program.serializationOperation.SaveSerializationObject(new List<PropertyColumn>(), name);
+        Settings.Default.strDefaultView = name;
+        try
+        {
+            Open();
+            Call("RefreshCMBView");
+            ToolStripComboBox views = Field<ToolStripComboBox>("cmbViewBook");
+            Assert.False(Field<ToolStripButton>("tsbThumbView").Checked);
+            Assert.Equal(name, ((FileInfo)views.SelectedItem).Name);
+            Assert.Single(views.Items.Cast<FileInfo>(), f => f.Name == name);
+        }
+        finally
+        {
+            File.Delete(Path.Combine(Application.StartupPath, name));
+        }
+    }
+
+    [Fact]
+    public void TheEmptyCellAfterTheLastThumbnailIsNotCountedAsABook()
+    {
+        Open();
+        Field<NumericUpDown>("numColl").Value = 2;
+        form.dgvBook.CurrentCell = form.dgvBook.Rows[1].Cells[0];
+        form.dgvBook.CurrentCell = form.dgvBook.Rows[1].Cells[1];
+        Assert.Equal(string.Format(StringResources.Main_currenttotal, 3, 3), Field<ToolStripStatusLabel>("tsslDisplaybooks").Text);
+    }
+
+    [Fact]
     public void SortingTheTableIsSavedForTheNextStart()
     {
         Open();

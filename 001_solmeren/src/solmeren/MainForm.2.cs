@@ -342,7 +342,7 @@ namespace solmeren
 				// Thumbnail view lays books out row by row, so the flat index is row * columns +
 				// column; e.g. row 2, column 1 with 4 columns is book 9 (shown as 10).
 				int pos = dgvBook.CurrentCell.RowIndex * dgvBook.ColumnCount + dgvBook.CurrentCell.ColumnIndex;
-				if(pos <= bd.Count)
+				if(pos < bd.Count)
 					tsslDisplaybooks.Text =  String.Format(StringResources.Main_currenttotal, pos+1, bd.Count);
 			}
 			else

@@ -480,9 +480,10 @@ namespace solmeren
         private void tsmiColumn_Click(object sender, EventArgs e)
         {
 
-            // The column is found from the mouse position at click time, which is where the
-            // context menu was opened. Clicks outside any column give index -1 and do nothing.
-            Point p = dgvBook.PointToClient(Control.MousePosition);
+            // The column is found from the point where the context menu was opened; the mouse is
+            // over the menu by the time the item is clicked. Points outside any column give index
+            // -1 and do nothing.
+            Point p = dgvBook.PointToClient(conmsDataGrid.Location);
             DataGridView.HitTestInfo htInfo = dgvBook.HitTest(p.X, p.Y);
             if (htInfo.ColumnIndex == -1)
                 return;
@@ -500,7 +501,7 @@ namespace solmeren
 
         private void tsmiresetCurrentColumnToDefault_Click(object sender, EventArgs e)
         {
-            Point p = dgvBook.PointToClient(Control.MousePosition);
+            Point p = dgvBook.PointToClient(conmsDataGrid.Location);
             DataGridView.HitTestInfo htInfo = dgvBook.HitTest(p.X, p.Y);
             if (htInfo.ColumnIndex == -1)
                 return;
@@ -734,6 +735,8 @@ namespace solmeren
 
         private void RefreshCMBView()
         {
+            // The entries are FileInfo objects, shown and found by their file name.
+            cmbViewBook.ComboBox.DisplayMember = "Name";
             foreach (FileInfo fileinfo in Program.serializationOperation.GetProfileFiles())
             {
                 // Duplicates are skipped using FindString. This is a prefix match, so a new
