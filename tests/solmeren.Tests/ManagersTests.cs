@@ -184,4 +184,62 @@ public class ManagersTests : IDisposable
         Assert.Equal(proseId, novels["Parent_Id"]);
         Assert.Equal(Program.ds.Genre.Select("Name = 'Genres'").Single()["Gen_Id"], prose["Parent_Id"]);
     }
+
+    [Fact]
+    public void AGenreUnderTheRootStaysThereWhenRenamed()
+    {
+        using (GenreManaged gm = new GenreManaged())
+        {
+            gm.Show();
+            AddThroughManager<GenreEdit>(gm, "tsbNewGenre_Click", e => e.txtGenreName.Text = "Harbor Sagas");
+            AddThroughManager<GenreEdit>(gm, "tsbtnEdit_Click", e => e.txtGenreName.Text = "Sea Sagas");
+        }
+
+        Reload();
+
+        Assert.Equal(Program.ds.Genre.Select("Name = 'Genres'").Single()["Gen_Id"], Program.ds.Genre.Select("Name = 'Sea Sagas'").Single()["Parent_Id"]);
+    }
+
+    [Fact]
+    public void DeleteAfterACancelledNewRemovesTheHighlightedPublisherFromGridAndFile()
+    {
+        using (PublishersManaged pm = new PublishersManaged())
+        {
+            pm.Show();
+            AddThroughManager<PublishersEdit>(pm, "tsbtnNew_Click", e => e.txtName.Text = "Lantern House");
+            AddThroughManager<PublishersEdit>(pm, "tsbtnNew_Click", e => e.txtName.Text = "Tidewater Press");
+            WhenOpen(f => f is PublishersEdit, f => { Call(f, "btnCancel_Click"); f.Close(); });
+            Call(pm, "tsbtnNew_Click");
+            Assert.Equal(2, pm.dgv.Rows.Count);
+            pm.dgv.Rows[0].Selected = true;   // Lantern House, the list is sorted by name
+            Call(pm, "tsbtnDelete_Click");
+            Assert.Equal("Tidewater Press", pm.dgv.Rows.Cast<DataGridViewRow>().Single().Cells["Name"].Value);
+        }
+
+        Reload();
+
+        Assert.Equal("Tidewater Press", Program.ds.Publishers.Rows.Cast<DataRow>().Single()["Name"]);
+    }
+
+    [Fact]
+    public void TypingANameIntoAGenreSavedWithoutOneNamesOnlyThatGenre()
+    {
+        Exception error = null;
+        using (GenreManaged gm = new GenreManaged())
+        {
+            gm.Show();
+            AddThroughManager<GenreEdit>(gm, "tsbNewGenre_Click", e => { });
+            AddThroughManager<GenreEdit>(gm, "tsbtnEdit_Click", e =>
+            {
+                try { foreach (char c in "Starlit Almanacs") e.txtGenreName.Text += c; }
+                catch (Exception ex) { error = ex; }
+            });
+        }
+
+        Reload();
+
+        Assert.Null(error);
+        Assert.Single(Program.ds.Genre.Select("Name = 'Starlit Almanacs'"));
+        Assert.Single(Program.ds.Genre.Select("Name = 'Genres'"));
+    }
 }

@@ -158,6 +158,7 @@ namespace solmeren
             Name = "GenreEdit";
             ShowInTaskbar = false;
             FormClosing += GenreEdit_FormClosing;
+            Load += GenreEdit_Load;
             panel1.ResumeLayout(false);
             panel1.PerformLayout();
             groupBox1.ResumeLayout(false);
@@ -169,7 +170,6 @@ namespace solmeren
         {
             _fnew = fnew;
             bs = bd;
-            ((DataRowView)(bs.Current)).BeginEdit();
             InitializeComponent();
 
             iCovercust.pbName.Text = StringResources.AEM_Image;
@@ -192,10 +192,9 @@ namespace solmeren
             if (!fnew)
             {
                 cmbParentGenre.DataBindings.Add("SelectedValue", bs, "Parent_Id", false,
-                    DataSourceUpdateMode.OnPropertyChanged);
+                    DataSourceUpdateMode.Never);
             }
 
-            name = ((DataRowView)(bs.Current)).Row["Name"].ToString();
             if (!((DataRowView)(bs.Current)).IsNew)
             {
                 DataBindings.Add("Text", bs, "Name", false,
@@ -206,6 +205,17 @@ namespace solmeren
             {
                 Text = StringResources.Managed_Add_New_Genre;
             }
+        }
+
+        /// <summary>
+        /// Callers may move bs.Position after the constructor, and Mono ends the row's edit when
+        /// the parent combo is bound, so the edit of the shown row starts here.
+        /// </summary>
+        void GenreEdit_Load(object sender, EventArgs e)
+        {
+            DataRowView currentRow = (DataRowView)(bs.Current);
+            name = currentRow.Row["Name"].ToString();
+            currentRow.BeginEdit();
         }
 
         void binding_Format(object sender, ConvertEventArgs e)

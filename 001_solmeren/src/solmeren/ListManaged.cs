@@ -112,16 +112,20 @@ namespace solmeren
             {
                 frm.Icon = this.Icon;
                 frm.ShowDialog(this);
+                // Mono's grid keeps a blank row for each added row, saved or cancelled; rebuilding
+                // its rows drops it.
+                this.bd.ResetBindings(false);
                 this.dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
             }
         }
 
         protected void tsbtnDelete_Click(object sender, EventArgs e)
         {
-            if (this.bd.Current == null)
+            // MultiSelect is off, so this holds at most one row.
+            if (this.dgv.SelectedRows.Count == 0)
                 return;
 
-            DataRowView drv = (DataRowView)this.bd.Current;
+            DataRowView drv = (DataRowView)this.dgv.SelectedRows[0].DataBoundItem;
             // Only an entry that no book uses may be removed.
             if (Convert.ToInt32(drv.Row["Used"]) != 0)
             {
