@@ -174,6 +174,7 @@ public class ManagersTests : IDisposable
                 e.chbRoot.Checked = false;
                 e.cmbParentGenre.SelectedValue = proseId;
             });
+            Assert.Equal(3, gm.dgv.Rows.Count);   // no blank row is left for an added genre
         }
 
         Reload();

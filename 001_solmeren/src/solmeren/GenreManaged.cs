@@ -127,6 +127,9 @@ namespace solmeren
             {
                 frm.Icon = this.Icon;
                 frm.ShowDialog();
+                // Mono's grid keeps a blank row for each added row, saved or cancelled; rebuilding
+                // its rows drops it.
+                this.bd.ResetBindings(false);
                 this.dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
             }
         }
