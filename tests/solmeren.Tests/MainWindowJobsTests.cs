@@ -90,14 +90,14 @@ public class MainWindowJobsTests : IDisposable
         return timer;
     }
 
-    // answers every message box that opens with answer
-    static Timer Answer(DialogResult answer)
+    // answers every message box that opens (with that caption, when one is given) with answer
+    static Timer Answer(DialogResult answer, string caption = null)
     {
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                if (f.GetType().Name == "MessageBoxForm")
+                if (f.GetType().Name == "MessageBoxForm" && (caption == null || f.Text == caption))
                     f.DialogResult = answer;
         };
         timer.Start();
@@ -265,6 +265,65 @@ public class MainWindowJobsTests : IDisposable
         Assert.True(File.Exists(Path.Combine(dir, "books_backup.mdb")));
         Assert.Equal(3, Program.ds.Books.Count);
         Assert.Equal(3, Shown().Length);
+    }
+
+    [Fact]
+    public void CancelAtTheBackupsOverwriteQuestionKeepsTheOldBackup()
+    {
+        string old = solmeren.Properties.Settings.Default.txtBackup;
+        bool oldTime = solmeren.Properties.Settings.Default.fAddTimeBackup;
+        solmeren.Properties.Settings.Default.txtBackup = dir;
+        solmeren.Properties.Settings.Default.fAddTimeBackup = false;
+        string backup = Path.Combine(dir, "books_backup.mdb");
+        File.WriteAllText(backup, "old");
+        try
+        {
+            using (Answer(DialogResult.OK, StringResources.Main_backuptitle))
+            using (Answer(DialogResult.Cancel, StringResources.AEM_exception_title))
+                Call("tsmiBackup_Click");
+        }
+        finally
+        {
+            solmeren.Properties.Settings.Default.txtBackup = old;
+            solmeren.Properties.Settings.Default.fAddTimeBackup = oldTime;
+        }
+        Assert.Equal("old", File.ReadAllText(backup));
+    }
+
+    [Fact]
+    public void CancelInNewCatalogueKeepsTheOpenCatalogueForTheNextStart()
+    {
+        string old = solmeren.Properties.Settings.Default.sDatabasepath;
+        solmeren.Properties.Settings.Default.sDatabasepath = Program.strFile;
+        WhenOpen(f => !(f is MainForm), f => f.Close());
+        Call("tsmiNew_Click");
+        string saved = solmeren.Properties.Settings.Default.sDatabasepath;
+        solmeren.Properties.Settings.Default.sDatabasepath = old;
+        solmeren.Properties.Settings.Default.Save();
+
+        Assert.Equal(Path.Combine(dir, "books.mdb"), saved);
+        Assert.Equal(3, Shown().Length);
+    }
+
+    [Fact]
+    public void BooksAddedFromAFolderAreShownWhenTheDialogCloses()
+    {
+        string folder = Path.Combine(dir, "found");
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "Mono Handbook.pdf"), "pdf");
+        WhenOpen(f => f is solmeren.Scan.FolderScan, f =>
+        {
+            Private<TextBox>(f, "txtFolder").Text = folder;
+            Private<Button>(f, "btnScan").PerformClick();
+        });
+        WhenOpen(f => f is solmeren.Scan.ScanMessage, f =>
+        {
+            f.Close();
+            Application.OpenForms.OfType<solmeren.Scan.FolderScan>().Single().Close();
+        });
+        Call("tsmiAddBookFormFolder_Click");
+
+        Assert.Contains(IdOf("Mono Handbook"), Shown());
     }
 
     [Fact]

@@ -24,8 +24,8 @@ namespace solmeren
         };
 
         /// <summary>
-        /// Asks for the name of the new catalogue and makes it; returns its path, or null when the
-        /// dialog is cancelled or the file cannot be made.
+        /// Asks for the name of the new catalogue and makes it; returns its path, or the open
+        /// catalogue's path when the dialog is cancelled or the file cannot be made.
         /// </summary>
         public static string Create()
         {
@@ -34,7 +34,7 @@ namespace solmeren
                 dialog.Filter = StringResources.Main_openfilter;
                 dialog.DefaultExt = "mdb";
                 if (dialog.ShowDialog() != DialogResult.OK)
-                    return null;
+                    return Program.strFile;
                 try
                 {
                     // The dialog has asked whether to replace it; ADOX makes only new files.
@@ -47,7 +47,7 @@ namespace solmeren
                 {
                     MessageBox.Show(StringResources.CreateNewBase_error + "\r\n" + ex.Message, StringResources.AEM_exception_title,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return null;
+                    return Program.strFile;
                 }
             }
         }

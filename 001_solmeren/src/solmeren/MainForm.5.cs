@@ -285,8 +285,8 @@ namespace solmeren
                     {
                         try
                         {
-                            // If the user cancels the overwrite, or the delete fails, the copy
-                            // below still runs against the existing file.
+                            // If the delete fails, the copy below still runs against the existing
+                            // file; a cancelled overwrite copies nothing.
                             File.Delete(strPath);
                         }
                         catch (Exception ex)
@@ -294,6 +294,8 @@ namespace solmeren
                             MessageBox.Show(ex.Message, StringResources.AEM_exception_title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
+                    else
+                        return;
                 }
 
 
@@ -793,6 +795,7 @@ namespace solmeren
                 sf.Icon = Program.BitmapToIcon(Resources.image_folderbook);
                 sf.ShowDialog(this);
             }
+            RefreshDataGridView();
         }
 
         private void btnOpenBook_Click(object sender, EventArgs e)
@@ -859,7 +862,7 @@ namespace solmeren
                             string strcopyfile = Path.Combine(fbd.SelectedPath, Path.GetFileName(filename));
                             File.Copy(filename, strcopyfile);
                             MessageBox.Show(StringResources.Main_filebeencopy.Replace(@"\r\n", "\r\n") + strcopyfile, 
-                                "Alfa Ebooks Manager", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                StringResources.AEM_exception_title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         catch (Exception ex)
                         {
