@@ -197,12 +197,21 @@ public class MainWindowTests : IDisposable
         Select(Branch("Years").Nodes.Cast<TreeNode>().Single(n => n.Text == "1842"));
         Assert.Equal(new[] { souls }, Cells());
 
-        // Location: the drive holds every book, and a book's own node shows that book only.
+        // Location: the drive holds every book, its folders nest as stored, a folder shows the
+        // books in it and a book's own node shows that book only.
         TreeNode drive = Branch("Location").Nodes[0];
         drive.Expand();
         Select(drive);
         Assert.Equal(new[] { souls, nose, physics }, Cells());
-        Select(drive.Nodes.Cast<TreeNode>().Single(n => n.Text.EndsWith("Physics.pdf")));
+        TreeNode node = drive;
+        foreach (string part in Program.ds.Books.FindByBook_Id(physics).Location.Split(Path.DirectorySeparatorChar))
+        {
+            node = node.Nodes.Cast<TreeNode>().Single(n => n.Text == part);
+            node.Expand();
+        }
+        Select(node.Parent);
+        Assert.Equal(new[] { souls, nose, physics }, Cells());
+        Select(node);
         Assert.Equal(new[] { physics }, Cells());
 
         Select(form.tvMain.Nodes[0]);

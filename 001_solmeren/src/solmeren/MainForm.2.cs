@@ -429,11 +429,11 @@ namespace solmeren
 						string s = null;
 						
 						// The first three path segments belong to the root, section and drive
-						// nodes; the rest form the folder path relative to the drive, e.g.
-						// "Root\Drives\D\Books\Sci" gives "Books\Sci\".
+						// nodes; the rest form the folder path relative to the drive, joined with
+						// the system's separator as stored, e.g. "Root\Drives\D\Books\Sci" gives "Books\Sci\".
 						for (int i = 3; i < Pathone.Length; i++)// начинаем с 3-его элемента, т.к. первые три - "БАЗА ДАННЫХ" и т.д.
 						{
-							s += Pathone[i] + "\\";
+							s += Pathone[i] + Path.DirectorySeparatorChar;
 						}
 						
 						TreeNode tn = e.Node;

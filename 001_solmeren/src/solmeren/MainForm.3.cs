@@ -42,9 +42,10 @@ namespace solmeren
 					foreach (DataRow book in drbooks)
 					{
 						// Only the first segment of each book's Location becomes a child here,
-						// e.g. "Books\Prose\a.pdf" yields "Books"; ContainsKey below stops
-						// duplicates when many books share it.
-						string[] arrdir = Regex.Split(Convert.ToString(book["Location"]), "\\\\");
+						// e.g. "Books\Prose\a.pdf" (or "Books/Prose/a.pdf", as stored where the
+						// separator is '/') yields "Books"; ContainsKey below stops duplicates when
+						// many books share it.
+						string[] arrdir = Regex.Split(Convert.ToString(book["Location"]), "[\\\\/]");
 						string path = e.Node.Text + "\\" + arrdir[0];
 						if (!e.Node.Nodes.ContainsKey(path))
 						{
@@ -82,12 +83,12 @@ namespace solmeren
 					if (arrnt.Length > 0)
 					{
 						string path = "";
-						// The drive segment is skipped; each remaining segment is joined with an
-						// escaped backslash so the path can be used as a regex prefix.
+						// The drive segment is skipped; each remaining segment is joined with a
+						// pattern for either separator so the path can be used as a regex prefix.
 						for (int i = 0; i < arrpath.Length; i++)
 						{
 							if (i != 0)
-								path += arrpath[i] + "\\\\";
+								path += arrpath[i] + "[\\\\/]";
 						}
 						
 						string[] arrnt2 = Convert.ToString(arrnt[0].Tag).Split(':');
@@ -100,7 +101,7 @@ namespace solmeren
 							string reg = "^" + path;
 							if (Regex.IsMatch(loc, reg))
 							{
-								string[] arrdir = Regex.Split(Regex.Replace(loc, reg, ""), "\\\\");
+								string[] arrdir = Regex.Split(Regex.Replace(loc, reg, ""), "[\\\\/]");
 								string path2 = Convert.ToString(e.Node.Tag) + "\\" + arrdir[0];
 								if (!e.Node.Nodes.ContainsKey(path2))
 								{
