@@ -61,7 +61,10 @@ namespace solmeren.Jet
 
         internal static SqliteConnection OpenSqlite(string path, bool create)
         {
-            var b = new SqliteConnectionStringBuilder { DataSource = path, FailIfMissing = !create };
+            // Mono.Data.Sqlite reads each ',' of a connection string as ';', so the path goes through
+            // |DataDirectory|, which it expands only after parsing.
+            AppDomain.CurrentDomain.SetData("DataDirectory", path);
+            var b = new SqliteConnectionStringBuilder { DataSource = "|DataDirectory|", FailIfMissing = !create };
             var c = new SqliteConnection(b.ConnectionString);
             c.Open();
             return c;

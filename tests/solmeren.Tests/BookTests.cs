@@ -207,7 +207,7 @@ public class BookTests : IDisposable
     }
 
     [Fact]
-    public void RemovingTheLastAuthorKeepsTheOthers()
+    public void AuthorButtonsActOnTheSelectedAuthorOnly()
     {
         GetParametersBook gpb = new GetParametersBook(0);
         gpb.al.AddRange(new[] { "Gogol", "Pushkin" });
@@ -216,6 +216,11 @@ public class BookTests : IDisposable
             be.FormBinding(gpb);
             ListBox lb = Field<ListBox>(be, "lbAuthors");
             lb.ClearSelected();
+            // with none selected, Up and Down leave the order
+            Call(be, "btnDownAuthors_Click", null, EventArgs.Empty);
+            Call(be, "btnUpAuthors_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "Gogol", "Pushkin" }, lb.Items.Cast<string>());
+            // removing the last author keeps the others
             lb.SelectedIndex = 1;
             Call(be, "btnDelete_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "Gogol" }, lb.Items.Cast<string>());

@@ -174,7 +174,11 @@ public class MainWindowJobsTests : IDisposable
         Field<ToolStripButton>("tsbThumbView").Checked = false;
         Call("tsbThumbView_Click");
         System.Drawing.Rectangle header = Grid.GetCellDisplayRectangle(Grid.Columns["Title"].Index, -1, false);
-        Grid.ContextMenuStrip.Show(Grid, header.X + header.Width / 2, header.Y + header.Height / 2);
+        // a right-click on the header; Mono may then sort and scroll the grid sideways, and a menu
+        // near the screen's edge opens away from the click, so the menu's place shows no column
+        MouseEventArgs click = new MouseEventArgs(MouseButtons.Right, 1, header.X + 5, header.Y + 5, 0);
+        typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid, new object[] { click });
+        Grid.ContextMenuStrip.Show(Grid, 1, click.Y);
         Grid.ContextMenuStrip.Close();
         string title = null;
         WhenOpen(f => f is ColumnProperties, f => { title = f.Text; f.Close(); });

@@ -16,7 +16,8 @@ using Xunit;
 // properties side, each driven through MainForm's own handlers.
 public class MainWindowTests : IDisposable
 {
-    readonly string dir = Path.Combine(Path.GetTempPath(), "mainwindow-" + Guid.NewGuid().ToString("N"));
+    // a comma, brackets and '+' in the folder of the catalogue and its books, as in a dated backup
+    readonly string dir = Path.Combine(Path.GetTempPath(), "mainwindow, (shelf)+" + Guid.NewGuid().ToString("N"));
     readonly SynchronizationContext oldContext = SynchronizationContext.Current;
     readonly Dictionary<string, object> settings = new Dictionary<string, object>();
     readonly string[] saved = { "bAutoload", "sDatabasepath", "txtSort", "tbNumberColumns", "tbThumbCurrentValue", "strDefaultView" };

@@ -111,16 +111,22 @@ public class ManagersTests : IDisposable
     [Fact]
     public void CancelInTheEditorLeavesNoNewEntry()
     {
+        // Mono closes the dialog of the Cancel button before its Click handler runs; the lists are empty
         using (SeriesManaged sm = new SeriesManaged())
+        using (PublishersManaged pm = new PublishersManaged())
         {
             sm.Show();
-            WhenOpen(f => f is SeriesEdit, f => { ((SeriesEdit)f).txtName.Text = "Dropped"; Call(f, "btnCancel_Click"); f.Close(); });
+            WhenOpen(f => f is SeriesEdit, f => { ((SeriesEdit)f).txtName.Text = "Dropped"; f.Close(); Call(f, "btnCancel_Click"); });
             Call(sm, "tsbtnNew_Click");
+            pm.Show();
+            WhenOpen(f => f is PublishersEdit, f => { ((PublishersEdit)f).txtName.Text = "Dropped"; f.Close(); Call(f, "btnCancel_Click"); });
+            Call(pm, "tsbtnNew_Click");
         }
 
         Reload();
 
         Assert.Empty(Program.ds.Series.Select("Name = 'Dropped'"));
+        Assert.Empty(Program.ds.Publishers.Select("Name = 'Dropped'"));
     }
 
     [Fact]
@@ -220,6 +226,21 @@ public class ManagersTests : IDisposable
         Reload();
 
         Assert.Equal("Tidewater Press", Program.ds.Publishers.Rows.Cast<DataRow>().Single()["Name"]);
+    }
+
+    [Fact]
+    public void DeletingTheLastSeriesLeavesNoBlankRowAndHighlightsTheEntryEditOpens()
+    {
+        using (SeriesManaged sm = new SeriesManaged())
+        {
+            sm.Show();
+            foreach (string name in new[] { "Ember Road", "Kestrel Saga", "Zephyr Ends" })
+                AddThroughManager<SeriesEdit>(sm, "tsbtnNew_Click", e => e.txtName.Text = name);
+            sm.dgv.Rows[2].Selected = true;
+            Call(sm, "tsbtnDelete_Click");
+            Assert.Equal(new object[] { "Ember Road", "Kestrel Saga" }, sm.dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
+            Assert.Same(sm.bd.Current, sm.dgv.SelectedRows.Cast<DataGridViewRow>().Single().DataBoundItem);
+        }
     }
 
     [Fact]

@@ -568,7 +568,7 @@ namespace solmeren
 
         private void btnUpAuthors_Click(object sender, EventArgs e)
         {
-            if (lbAuthors.SelectedItems == null)
+            if (lbAuthors.SelectedItems.Count == 0)
                 return;
 
             string ob = lbAuthors.SelectedItems[0].ToString();
@@ -590,7 +590,7 @@ namespace solmeren
 
         private void btnDownAuthors_Click(object sender, EventArgs e)
         {
-            if (lbAuthors.SelectedItems == null)
+            if (lbAuthors.SelectedItems.Count == 0)
                 return;
 
             string ob = lbAuthors.SelectedItems[0].ToString();

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -145,6 +145,11 @@ namespace solmeren
                 // Brings the removed row back.
                 table.RejectChanges();
             }
+            // As after New, Mono's grid may keep a blank row in place of the removed one; rebuilt,
+            // it highlights the current row, the one Edit opens.
+            this.bd.ResetBindings(false);
+            if (this.bd.Position != -1)
+                this.dgv.Rows[this.bd.Position].Selected = true;
             this.dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
         }
 

@@ -88,7 +88,7 @@ namespace solmeren
 						for (int i = 0; i < arrpath.Length; i++)
 						{
 							if (i != 0)
-								path += arrpath[i] + "[\\\\/]";
+								path += Regex.Escape(arrpath[i]) + "[\\\\/]";
 						}
 						
 						string[] arrnt2 = Convert.ToString(arrnt[0].Tag).Split(':');

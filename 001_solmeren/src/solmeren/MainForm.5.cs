@@ -479,14 +479,20 @@ namespace solmeren
             RefreshDataGridView();
         }
 
+        private void dgvBook_MouseDown(object sender, MouseEventArgs e)
+        {
+            // Mono sorts on a right-click of a header too and may then scroll the grid sideways,
+            // so the column is taken here, before that.
+            if (e.Button == MouseButtons.Right)
+                conmsDataGrid.Tag = dgvBook.HitTest(e.X, e.Y);
+        }
+
         private void tsmiColumn_Click(object sender, EventArgs e)
         {
 
-            // The column is found from the point where the context menu was opened; the mouse is
-            // over the menu by the time the item is clicked. Points outside any column give index
-            // -1 and do nothing.
-            Point p = dgvBook.PointToClient(conmsDataGrid.Location);
-            DataGridView.HitTestInfo htInfo = dgvBook.HitTest(p.X, p.Y);
+            // The column is the one under the right-click that opened the context menu (see
+            // dgvBook_MouseDown). Points outside any column give index -1 and do nothing.
+            DataGridView.HitTestInfo htInfo = conmsDataGrid.Tag as DataGridView.HitTestInfo ?? DataGridView.HitTestInfo.Nowhere;
             if (htInfo.ColumnIndex == -1)
                 return;
             DataGridViewColumn col = dgvBook.Columns[htInfo.ColumnIndex];
@@ -503,8 +509,7 @@ namespace solmeren
 
         private void tsmiresetCurrentColumnToDefault_Click(object sender, EventArgs e)
         {
-            Point p = dgvBook.PointToClient(conmsDataGrid.Location);
-            DataGridView.HitTestInfo htInfo = dgvBook.HitTest(p.X, p.Y);
+            DataGridView.HitTestInfo htInfo = conmsDataGrid.Tag as DataGridView.HitTestInfo ?? DataGridView.HitTestInfo.Nowhere;
             if (htInfo.ColumnIndex == -1)
                 return;
             if (DialogResult.OK == MessageBox.Show(StringResources.Main_resetcolmes, StringResources.Main_resetcoltitle, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))

@@ -258,6 +258,7 @@ namespace solmeren
             this.dgvBook.ShowRowErrors = false;
             this.dgvBook.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dgvBook_Scroll);
             this.dgvBook.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvBook_CellMouseClick);
+            this.dgvBook.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgvBook_MouseDown);
             this.dgvBook.Sorted += new System.EventHandler(this.dgvBook_Sorted);
             this.dgvBook.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvBook_CellDoubleClick);
             this.dgvBook.ColumnStateChanged += new System.Windows.Forms.DataGridViewColumnStateChangedEventHandler(this.dgvBook_ColumnStateChanged);

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Windows.Forms;
 
@@ -53,7 +53,10 @@ namespace solmeren
 
         protected void btnCancel_Click(object sender, EventArgs e)
         {
-            ((DataRowView)(bs.Current)).CancelEdit();
+            // Under Mono FormClosing may have cancelled a new row already, so there may be none.
+            DataRowView current = bs.Current as DataRowView;
+            if (current != null)
+                current.CancelEdit();
         }
 
         protected void btnOK_Click(object sender, EventArgs e)

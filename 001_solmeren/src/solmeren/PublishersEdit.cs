@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -64,7 +64,10 @@ namespace solmeren
 
         void btnCancel_Click(object sender, EventArgs e)
         {
-            ((DataRowView)(bs.Current)).CancelEdit();
+            // Under Mono FormClosing may have cancelled a new row already, so there may be none.
+            DataRowView current = bs.Current as DataRowView;
+            if (current != null)
+                current.CancelEdit();
         }
 
         void btnOK_Click(object sender, EventArgs e)
