@@ -59,14 +59,20 @@ namespace solmeren.Jet
             return path;
         }
 
+        static readonly object opening = new object();
+
         internal static SqliteConnection OpenSqlite(string path, bool create)
         {
             // Mono.Data.Sqlite reads each ',' of a connection string as ';', so the path goes through
-            // |DataDirectory|, which it expands only after parsing.
-            AppDomain.CurrentDomain.SetData("DataDirectory", path);
+            // |DataDirectory|, which it expands only after parsing; the lock keeps each thread's path
+            // there until its connection is open.
             var b = new SqliteConnectionStringBuilder { DataSource = "|DataDirectory|", FailIfMissing = !create };
             var c = new SqliteConnection(b.ConnectionString);
-            c.Open();
+            lock (opening)
+            {
+                AppDomain.CurrentDomain.SetData("DataDirectory", path);
+                c.Open();
+            }
             return c;
         }
 

@@ -55,7 +55,8 @@ public class MainWindowJobsTests : IDisposable
         mf.Dispose();
         // the tree's icon indexes are kept for the one main window a program has
         ExplorerTree.hash.Clear();
-        Program.ds.Clear();
+        // a new set, so the window's relations and computed columns go with the old one
+        Program.ds = new DataSet1();
         Directory.Delete(dir, true);
     }
 

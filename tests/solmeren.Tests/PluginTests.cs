@@ -124,6 +124,9 @@ namespace solmeren.Tests
             server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs/booksites/booksites.py") + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true });
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", int.Parse(server.StandardOutput.ReadLine()));
+            // The program reads its provider table when it opens the catalogue, before any lookup;
+            // read later, Mono may find it lost once the queue has aborted a lookup thread.
+            System.Data.Common.DbProviderFactories.GetFactory("solmeren.Catalogue");
             Program.qQueue = new QueueList();
             Program.hUseLib = HashAccess.CreateHash(Properties.Settings.Default.SearchUse);
             Program.tbl = LoadDll.GetDllsInfo();

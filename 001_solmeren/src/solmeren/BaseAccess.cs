@@ -46,19 +46,19 @@ namespace solmeren
             {
                 using (DbConnection connection = OpenConnection(Program.strFile))
                 {
-                    label.Text = StringResources.BaseAccess_loadingbook;
+                    ShowStatus(label, StringResources.BaseAccess_loadingbook);
                     Fill(connection, ds.Books);
-                    label.Text = StringResources.BaseAccess_loadinggenre;
+                    ShowStatus(label, StringResources.BaseAccess_loadinggenre);
                     Fill(connection, ds.Genre);
-                    label.Text = StringResources.BaseAccess_loadingpub;
+                    ShowStatus(label, StringResources.BaseAccess_loadingpub);
                     Fill(connection, ds.Publishers);
-                    label.Text = StringResources.BaseAccess_loadingseries;
+                    ShowStatus(label, StringResources.BaseAccess_loadingseries);
                     Fill(connection, ds.Series);
-                    label.Text = StringResources.BaseAccess_loadingauthor;
+                    ShowStatus(label, StringResources.BaseAccess_loadingauthor);
                     Fill(connection, ds.Authors);
-                    label.Text = StringResources.BaseAccess_loadingauthorbook;
+                    ShowStatus(label, StringResources.BaseAccess_loadingauthorbook);
                     Fill(connection, ds.Book_Author);
-                    label.Text = StringResources.BaseAccess_formatingtable;
+                    ShowStatus(label, StringResources.BaseAccess_formatingtable);
                     Fill(connection, ds.Drives);
                     Fill(connection, ds.DriveHistory);
                     Fill(connection, ds.Files);
@@ -69,8 +69,18 @@ namespace solmeren
             catch (Exception ex)
             {
                 ds.Clear();
-                label.Text = StringResources.BaseAccess_allerror + " " + ex.Message;
+                ShowStatus(label, StringResources.BaseAccess_allerror + " " + ex.Message);
             }
+        }
+
+        // The main window reads the catalogue on a background thread; its status label is set on
+        // the window's own thread, as Mono's controls may not be drawn from two threads at once.
+        static void ShowStatus(ToolStripStatusLabel label, string text)
+        {
+            if (label.Owner != null && label.Owner.InvokeRequired)
+                label.Owner.BeginInvoke(new MethodInvoker(delegate { label.Text = text; }));
+            else
+                label.Text = text;
         }
 
         static void Fill(DbConnection connection, DataTable table)

@@ -1,4 +1,4 @@
-﻿using System;
+using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -65,9 +65,8 @@ namespace solmeren
         void btnCancel_Click(object sender, EventArgs e)
         {
             // Under Mono FormClosing may have cancelled a new row already, so there may be none.
-            DataRowView current = bs.Current as DataRowView;
-            if (current != null)
-                current.CancelEdit();
+            if (bs.Position >= 0 && bs.Position < bs.Count)
+                ((DataRowView)(bs.Current)).CancelEdit();
         }
 
         void btnOK_Click(object sender, EventArgs e)
@@ -152,10 +151,10 @@ namespace solmeren
             {
                 // Mono closes after OK as UserClosing too, and its BindingSource.CancelEdit would
                 // then remove a row just added; the row's own CancelEdit leaves a saved row alone.
-                // After Cancel on a new row there may be no current row left.
-                DataRowView current = bs.Current as DataRowView;
-                if (current != null)
-                    current.CancelEdit();
+                // After Cancel on a new row there may be no current row left, and Mono may then
+                // keep a position past the end of the list.
+                if (bs.Position >= 0 && bs.Position < bs.Count)
+                    ((DataRowView)(bs.Current)).CancelEdit();
             }
         }
     }
