@@ -210,7 +210,7 @@ public class BookTests : IDisposable
     public void AuthorButtonsActOnTheSelectedAuthorOnly()
     {
         GetParametersBook gpb = new GetParametersBook(0);
-        gpb.al.AddRange(new[] { "Gogol", "Pushkin" });
+        gpb.al.AddRange(new[] { "Gogol", "Pushkin", "Tolstoy" });
         using (BookEdit be = NewBookEdit())
         {
             be.FormBinding(gpb);
@@ -219,11 +219,18 @@ public class BookTests : IDisposable
             // with none selected, Up and Down leave the order
             Call(be, "btnDownAuthors_Click", null, EventArgs.Empty);
             Call(be, "btnUpAuthors_Click", null, EventArgs.Empty);
-            Assert.Equal(new[] { "Gogol", "Pushkin" }, lb.Items.Cast<string>());
+            Assert.Equal(new[] { "Gogol", "Pushkin", "Tolstoy" }, lb.Items.Cast<string>());
+            // two Ups in a row bring the last author to the top, two Downs take it back
+            lb.SelectedIndex = 2;
+            Call(be, "btnUpAuthors_Click", null, EventArgs.Empty);
+            Call(be, "btnUpAuthors_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "Tolstoy", "Gogol", "Pushkin" }, lb.Items.Cast<string>());
+            Call(be, "btnDownAuthors_Click", null, EventArgs.Empty);
+            Call(be, "btnDownAuthors_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "Gogol", "Pushkin", "Tolstoy" }, lb.Items.Cast<string>());
             // removing the last author keeps the others
-            lb.SelectedIndex = 1;
             Call(be, "btnDelete_Click", null, EventArgs.Empty);
-            Assert.Equal(new[] { "Gogol" }, lb.Items.Cast<string>());
+            Assert.Equal(new[] { "Gogol", "Pushkin" }, lb.Items.Cast<string>());
         }
     }
 
@@ -231,16 +238,20 @@ public class BookTests : IDisposable
     public void LookedUpContentsAndEditionAreSaved()
     {
         XmlDocument xml = new XmlDocument();
-        xml.LoadXml("<Item><Title>Dune</Title><TOC>1. Desert</TOC><Edition>2</Edition></Item>");
+        xml.LoadXml("<Item><Title>Dune</Title><TOC>1. Desert</TOC><Edition>2</Edition><Serie>Dune Saga</Serie><Binding>Paperback</Binding></Item>");
         using (BookEdit be = NewBookEdit())
         {
             Call(be, "FillFromResult", new Result(xml.DocumentElement, "Barnes"));
             Field<TabControl>(be, "tabControl1").SelectedTab = Field<TabPage>(be, "tpToc");
-            Call(be, "btnOK_Click", null, EventArgs.Empty);
+            // the new series is added when asked
+            using (Answer(DialogResult.Yes, new List<string>()))
+                Call(be, "btnOK_Click", null, EventArgs.Empty);
         }
         Load();
         Assert.Equal("1. Desert", Program.ds.Books[0]["Toc"]);
         Assert.Equal("2", Program.ds.Books[0]["Edition"]);
+        Assert.Equal("Paperback", Program.ds.Books[0]["Paperback"]);
+        Assert.Equal("Dune Saga", Program.ds.Series.FindBySer_Id(Convert.ToInt32(Program.ds.Books[0]["Ser_Id"])).Name);
     }
 
     [Fact]

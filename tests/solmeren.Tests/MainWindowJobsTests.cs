@@ -203,6 +203,9 @@ public class MainWindowJobsTests : IDisposable
     [InlineData("authorToolStripMenuItem", "Wall", "Programming Perl")]
     [InlineData("iSBN10ToolStripMenuItem", "0-596-00", "Programming Perl|Python Cookbook")]
     [InlineData("iSBN13ToolStripMenuItem", "978059615", "Learning Python")]
+    // '*' and '%' are text, not wildcards
+    [InlineData("titleToolStripMenuItem", "r*h", "")]
+    [InlineData("authorToolStripMenuItem", "Wall%", "")]
     public void ASearchShowsOnlyTheMatchingBooks(string mode, string text, string titles)
     {
         // the mode from the search button's menu, then the text typed into the box
@@ -210,7 +213,7 @@ public class MainWindowJobsTests : IDisposable
         Field<ToolStripComboBox>("cmbCriteria").Text = text;
         Call("cmbCriteria_KeyUp", mf, new KeyEventArgs(Keys.Return));
 
-        Assert.Equal(titles.Split('|').Select(IdOf).OrderBy(i => i), Shown());
+        Assert.Equal(titles.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(IdOf).OrderBy(i => i), Shown());
     }
 
     [Fact]

@@ -17,7 +17,7 @@ using Xunit;
 public class MainWindowTests : IDisposable
 {
     // a comma, brackets and '+' in the folder of the catalogue and its books, as in a dated backup
-    readonly string dir = Path.Combine(Path.GetTempPath(), "mainwindow, (shelf)+" + Guid.NewGuid().ToString("N"));
+    readonly string dir = Path.Combine(Path.GetTempPath(), "mainwindow, (shelf)+[a]" + Guid.NewGuid().ToString("N"));
     readonly SynchronizationContext oldContext = SynchronizationContext.Current;
     readonly Dictionary<string, object> settings = new Dictionary<string, object>();
     readonly string[] saved = { "bAutoload", "sDatabasepath", "txtSort", "tbNumberColumns", "tbThumbCurrentValue", "strDefaultView" };
@@ -161,6 +161,11 @@ public class MainWindowTests : IDisposable
         return form.dgvBook.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).OrderBy(n => n).ToArray();
     }
 
+    string[] Order()
+    {
+        return form.dgvBook.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name).ToArray();
+    }
+
     void TableView()
     {
         Field<ToolStripButton>("tsbThumbView").Checked = false;
@@ -261,7 +266,9 @@ public class MainWindowTests : IDisposable
         Assert.Contains("Authors", VisibleColumns());
         form.dgvBook.Columns["Genre"].Visible = false;
         form.dgvBook.Columns["Pages"].Visible = true;
-        string[] columns = VisibleColumns();
+        // a column from the collection's end dragged to the front
+        form.dgvBook.Columns["Date_Add"].DisplayIndex = 0;
+        string[] columns = Order();
 
         string name = "test-" + Guid.NewGuid().ToString("N") + ".profile";
         List<PropertyColumn> profile = form.dgvBook.Columns.Cast<DataGridViewColumn>()
@@ -273,7 +280,7 @@ public class MainWindowTests : IDisposable
             ToolStripComboBox views = Field<ToolStripComboBox>("cmbViewBook");
             views.SelectedIndex = views.FindString(name);
             Application.DoEvents();
-            Assert.Equal(columns, VisibleColumns());
+            Assert.Equal(columns, Order());
         }
         finally
         {

@@ -324,6 +324,7 @@ namespace solmeren.Tests
                 Assert.Equal(new[] { "Anna Petrova", "John Miller" }, be.gpb.Alauthors.ToArray());
                 Assert.Equal("Northwind Press", Field<LinkLabel>(be, "linkPub").Text);
                 Assert.Equal("Northwind Press", be.gpb.Publishers);
+                Assert.Equal("Developer Library", be.gpb.Series);
                 Assert.Equal(2007, Field<DateTimePicker>(be, "dtp").Value.Year);
                 Assert.Equal("352", Field<TextBox>(be, "txtPages").Text);
                 // Ozon gives only the ISBN-10: the ISBN-13 is converted from it.

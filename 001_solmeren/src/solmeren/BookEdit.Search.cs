@@ -95,7 +95,7 @@ namespace solmeren
             cmsInetResults.Items.Clear();
             foreach (Result r in results)
             {
-                ToolStripItem item = cmsInetResults.Items.Add(r.ToString() + "  " + (r.ISBN13 != string.Empty ? r.ISBN13 : r.ISBN));
+                ToolStripItem item = cmsInetResults.Items.Add(r.ToString().Replace("&", "&&") + "  " + (r.ISBN13 != string.Empty ? r.ISBN13 : r.ISBN));
                 item.Tag = r;
                 item.Click += delegate(object s, EventArgs ev) { FillFromResult((Result)((ToolStripItem)s).Tag); };
             }
@@ -119,6 +119,9 @@ namespace solmeren
             lbAuthors.DataSource = null;
             lbAuthors.DataSource = gpb.al;
             SetInetText(linkPub, r.Publisher);
+            if (!string.IsNullOrEmpty(r.Serie))
+                SetSeries(r.Serie);
+            SetInetText(txtPaperBack, r.Binding);
             DateTime date;
             if (DateTime.TryParse(r.PublicationDate, out date))
                 dtp.Value = date;

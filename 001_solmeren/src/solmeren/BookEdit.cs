@@ -581,10 +581,10 @@ namespace solmeren
                 gpb.al.Insert(index - 1, ob);
                 lbAuthors.DataSource = null;
                 lbAuthors.DataSource = gpb.al;
-                // Clearing and then setting the selection keeps the moved author selected after
-                // the rebind.
-                lbAuthors.SelectedItem = null;
+                // The rebind selects the old row again; selecting the moved author and then
+                // deselecting the old row keeps only the moved author selected.
                 lbAuthors.SelectedItem = ob;
+                lbAuthors.SetSelected(index, false);
             }
         }
 
@@ -602,8 +602,8 @@ namespace solmeren
                 gpb.al.Insert(index + 1, ob);
                 lbAuthors.DataSource = null;
                 lbAuthors.DataSource = gpb.al;
-                lbAuthors.SelectedItem = null;
                 lbAuthors.SelectedItem = ob;
+                lbAuthors.SetSelected(index, false);
             }
         }
 

@@ -446,7 +446,8 @@ namespace solmeren
 						}
 
 						string[] raz = tn.Tag.ToString().Split(':');
-						strFilter = "Location LIKE '" + (s == null ? null : s.Replace("'", "''")) + "*' AND Drive_Id = " + raz[1];
+						// '[', ']', '*' and '%' of a folder name are bracketed so that LIKE takes them as text.
+						strFilter = "Location LIKE '" + (s == null ? null : System.Text.RegularExpressions.Regex.Replace(s.Replace("'", "''"), @"[\[\]*%]", "[$0]")) + "*' AND Drive_Id = " + raz[1];
 					}
 					else//если 3-го узла
 					{

@@ -402,13 +402,15 @@ namespace solmeren
                 ToolStripMenuItem tsmitsddbsearchitem = (ToolStripMenuItem)tsddbsearchitem;
                 if (tsmitsddbsearchitem.Checked)
                 {
-                    // Quotes are doubled, and brackets and hyphens are removed, before the text
-                    // goes into a RowFilter LIKE expression. A bare quote or a bracket would break
-                    // the expression's syntax.
+                    // Quotes are doubled, brackets and hyphens are removed, and '*' and '%' are
+                    // bracketed before the text goes into a RowFilter LIKE expression. A bare quote
+                    // or a bracket would break the expression's syntax, a bare wildcard its pattern.
                     string seastr = cmbCriteria.Text
                             .Replace("'", "''")
                             .Replace("[", "")
                             .Replace("]", "")
+                            .Replace("*", "[*]")
+                            .Replace("%", "[%]")
                             .Replace("-", string.Empty)
                             .TrimEnd()
                             .TrimStart();

@@ -762,6 +762,8 @@ namespace solmeren
             {
                 return false;
             }
+            // Applied in ascending saved position: setting a DisplayIndex moves the columns after it.
+            listPCol.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
             foreach (var o in listPCol)
             {
                 // Only entries marked visible are applied. All other columns stay hidden from the

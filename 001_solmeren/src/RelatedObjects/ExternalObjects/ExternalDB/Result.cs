@@ -18,6 +18,8 @@ namespace RelatedObjects.ExternalObjects.ExternalDB
             ISBN = Text(item, "ISBN");
             ISBN13 = Text(item, "ISBN13");
             Publisher = Text(item, "Publisher");
+            Serie = Text(item, "Serie");
+            Binding = Text(item, "Binding");
             PublicationDate = Text(item, "PublicationDate");
             NumberOfPages = Text(item, "NumberOfPages");
             Edition = Text(item, "Edition");
@@ -43,6 +45,8 @@ namespace RelatedObjects.ExternalObjects.ExternalDB
         public string ISBN { get; set; }
         public string ISBN13 { get; set; }
         public string Publisher { get; set; }
+        public string Serie { get; set; }
+        public string Binding { get; set; }
         public string PublicationDate { get; set; }
         public string NumberOfPages { get; set; }
         public string Edition { get; set; }
