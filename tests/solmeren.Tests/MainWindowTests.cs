@@ -266,8 +266,9 @@ public class MainWindowTests : IDisposable
         Assert.Contains("Authors", VisibleColumns());
         form.dgvBook.Columns["Genre"].Visible = false;
         form.dgvBook.Columns["Pages"].Visible = true;
-        // a column from the collection's end dragged to the front
-        form.dgvBook.Columns["Date_Add"].DisplayIndex = 0;
+        // the shown columns put in reverse order
+        foreach (DataGridViewColumn c in form.dgvBook.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList())
+            c.DisplayIndex = 0;
         string[] columns = Order();
 
         string name = "test-" + Guid.NewGuid().ToString("N") + ".profile";

@@ -762,8 +762,11 @@ namespace solmeren
             {
                 return false;
             }
-            // Applied in ascending saved position: setting a DisplayIndex moves the columns after it.
+            // The shown columns are placed in ascending saved position, each just after the one
+            // placed before it: setting a DisplayIndex moves other columns, and Mono's grid may put
+            // a column on either side of one that already has that index.
             listPCol.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            DataGridViewColumn last = null;
             foreach (var o in listPCol)
             {
                 // Only entries marked visible are applied. All other columns stay hidden from the
@@ -771,6 +774,8 @@ namespace solmeren
                 if (o.ColumnVisible)
                 {
                     o.SetDataGridViewColumnProperties(dgvBook.Columns[o.ColumnName]);
+                    dgvBook.Columns[o.ColumnName].DisplayIndex = last == null ? 0 : last.DisplayIndex + 1;
+                    last = dgvBook.Columns[o.ColumnName];
                 }
             }
 
