@@ -331,6 +331,12 @@ public class MainWindowTests : IDisposable
         Assert.Equal("Title DESC", Settings.Default.txtSort);
         Assert.Equal(new[] { nose, physics, souls },
             form.dgvBook.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["Book_Id"].Value)).ToArray());
+
+        // the Authors column has no values of its own: a click on its header leaves the rows as they are
+        typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.dgvBook,
+            new object[] { new DataGridViewCellMouseEventArgs(form.dgvBook.Columns["Authors"].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+        Assert.Equal(new[] { nose, physics, souls },
+            form.dgvBook.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["Book_Id"].Value)).ToArray());
     }
 
     [Fact]

@@ -678,6 +678,7 @@ namespace solmeren
                 dgvBook.Columns.Add(chk);
                 DataGridViewTextBoxColumn tbAuthor = new DataGridViewTextBoxColumn();
                 tbAuthor.Name = "Authors";
+                tbAuthor.SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgvBook.Columns.Add(tbAuthor);
 
                 tlsbtnPanelthumbs.Enabled = false;
