@@ -157,6 +157,29 @@ public class BookTests : IDisposable
     }
 
     [Fact]
+    public void AnIsbnOfAnotherBookIsFlaggedWhenASavedBookIsEdited()
+    {
+        foreach (string[] b in new[] { new[] { "First", "0306406152", "9780306406157" }, new[] { "Second", "123456789X", "9781234567897" } })
+            new GetParametersBook(0) { Title = b[0], Isbn_10 = b[1], Isbn_13 = b[2] }.ModifyBook();
+        Load();
+
+        using (BookEdit be = new BookEdit())
+        {
+            be.Book_Id = (int)Program.ds.Books.Select("Title = 'Second'")[0]["Book_Id"];
+            be.Show();
+            ErrorProvider errors = Field<ErrorProvider>(be, "errorProvider");
+            foreach (string box in new[] { "txtISBN_10", "txtISBN_13" })
+            {
+                TextBox txt = Field<TextBox>(be, box);
+                // its own number is no duplicate, the one number of the other book is
+                Assert.Equal("", errors.GetError(txt));
+                txt.Text = box == "txtISBN_10" ? "0306406152" : "9780306406157";
+                Assert.Equal(box == "txtISBN_10" ? StringResources.BookEdit_isbn10_exists : StringResources.BookEdit_isbn13_exists, errors.GetError(txt));
+            }
+        }
+    }
+
+    [Fact]
     public void ModifyBookWritesTheTitleToTheFile()
     {
         GetParametersBook gpb = new GetParametersBook(0) { Title = "Old title" };

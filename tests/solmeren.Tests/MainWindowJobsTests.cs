@@ -217,6 +217,27 @@ public class MainWindowJobsTests : IDisposable
     }
 
     [Fact]
+    public void ARegularExpressionStillBeingTypedFindsNothingUntilItIsWhole()
+    {
+        bool regex = solmeren.Properties.Settings.Default.bUseRegex;
+        solmeren.Properties.Settings.Default.bUseRegex = true;
+        try
+        {
+            Call("authorToolStripMenuItem_Click");
+            foreach (string text in new[] { "(Wall", "(Wall)" })
+            {
+                Field<ToolStripComboBox>("cmbCriteria").Text = text;
+                Call("cmbCriteria_KeyUp", mf, new KeyEventArgs(Keys.L));
+                Assert.Equal(text == "(Wall" ? new int[0] : new[] { IdOf("Programming Perl") }, Shown());
+            }
+        }
+        finally
+        {
+            solmeren.Properties.Settings.Default.bUseRegex = regex;
+        }
+    }
+
+    [Fact]
     public void MarkedBooksAreShownAndDeletedFromTheFile()
     {
         Call("titleToolStripMenuItem_Click");
@@ -230,9 +251,13 @@ public class MainWindowJobsTests : IDisposable
         Call("tsmidisplaySelectedBooks_Click");
         Assert.Equal(new[] { IdOf("Learning Python"), IdOf("Python Cookbook") }.OrderBy(i => i), Shown());
 
+        // an edit of another book that is not written yet stays pending
+        DataSet1.BooksRow perl = Program.ds.Books.FindByBook_Id(IdOf("Programming Perl"));
+        perl.Title = "Programming Perl, 3rd";
         using (Answer(DialogResult.OK))
             Call("tsmideleteSelectedBooks_Click");
         Assert.Equal(new[] { "Programming Perl" }, TitlesInFile());
+        Assert.Equal(DataRowState.Modified, perl.RowState);
     }
 
     // each opener of the main window shows its form; the timer closes it again

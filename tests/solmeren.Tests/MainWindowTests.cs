@@ -225,6 +225,27 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
+    public void AFolderThatCannotBeListedExpandsWithNoSubfolders()
+    {
+        Open();
+        // a folder that is gone by the time it is expanded, as an empty disc drive
+        TreeNode folder = new TreeNode("gone") { Tag = new DirectoryInfo(Path.Combine(dir, "gone")) };
+        folder.Nodes.Add("*");
+        form.tvMain.Nodes.Add(folder);
+        folder.Expand();
+        Assert.Equal(0, folder.Nodes.Count);
+    }
+
+    [Fact]
+    public void ChoosingAViewInThumbnailViewLeavesTheGridsLayoutResumed()
+    {
+        Open();
+        Call("cmbViewBook_TextChanged", form, EventArgs.Empty);
+        // Mono's count of SuspendLayout calls not yet resumed
+        Assert.Equal(0, typeof(Control).GetField("layout_suspended", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.dgvBook));
+    }
+
+    [Fact]
     public void ThumbnailViewPutsEachBookInACellTaggedWithItsId()
     {
         Open();

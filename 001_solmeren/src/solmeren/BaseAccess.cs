@@ -75,7 +75,7 @@ namespace solmeren
 
         // The main window reads the catalogue on a background thread; its status label is set on
         // the window's own thread, as Mono's controls may not be drawn from two threads at once.
-        static void ShowStatus(ToolStripStatusLabel label, string text)
+        internal static void ShowStatus(ToolStripStatusLabel label, string text)
         {
             if (label.Owner != null && label.Owner.InvokeRequired)
                 label.Owner.BeginInvoke(new MethodInvoker(delegate { label.Text = text; }));

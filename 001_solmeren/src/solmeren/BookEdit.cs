@@ -168,6 +168,12 @@ namespace solmeren
                                         return; //пользователь сделал аборт
                                     }
                                 }
+                                else
+                                {
+                                    // No archiver is switched on in the options.
+                                    MessageBox.Show("Please choose an archivator first!", "Archivator not choosen", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    return;
+                                }
 
 
 
@@ -217,7 +223,7 @@ namespace solmeren
             // example "C:\books\a.pdf" with ".zip" gives "C:\books\a.zip"; a file with no
             // extension gets ".zip" appended.
             string extension = new FileInfo(txtFileFullPath.Text).Extension;
-            string newname = extension.Length > 0 ? txtFileFullPath.Text.Replace(extension, ext) : txtFileFullPath.Text + ext;
+            string newname = extension.Length > 0 ? Path.ChangeExtension(txtFileFullPath.Text, ext) : txtFileFullPath.Text + ext;
             string dir = new FileInfo(txtFileFullPath.Text).DirectoryName;
 
             // With bArchSame set, the archive goes beside the source file and no dialog is shown.
@@ -256,11 +262,12 @@ namespace solmeren
         }
 
         /// <summary>
-        /// Binds the form to an already loaded parameter object; Book_Id is taken from it later in
-        /// RealBind.
+        /// Binds the form to an already loaded parameter object and takes Book_Id from it, so
+        /// RealBind binds the caption of a saved book.
         /// </summary>
         public void FormBinding(GetParametersBook gp)
         {
+            Book_Id = gp.Book_Id;
             gpb = gp;
             RealBind();
         }
@@ -793,9 +800,10 @@ namespace solmeren
                 // Hyphens and outer spaces are removed, and single quotes are doubled so the text
                 // stays a valid filter literal.
                 DataRow[] res = Program.ds.Books.Select("ISBN_10 = '" + txtISBN_10.Text.TrimEnd().TrimStart().Replace("-", "").Replace("'", "''") + "'");
-                // A duplicate is flagged only if the first match belongs to another book; pink
-                // marks a duplicate as distinct from red for an invalid number.
-                if (res != null && res.Length > kind && Book_Id != Convert.ToInt32(res[0]["Book_Id"]))
+                // A duplicate is flagged when another book has the number: more matches than the
+                // allowance, or one match that is not this book; pink marks a duplicate as
+                // distinct from red for an invalid number.
+                if (res != null && res.Length > 0 && (res.Length > kind || Book_Id != Convert.ToInt32(res[0]["Book_Id"])))
                 {
                     errorProvider.SetError(txtISBN_10, StringResources.BookEdit_isbn10_exists);
                     txtISBN_10.ForeColor = Color.Pink;
@@ -835,7 +843,7 @@ namespace solmeren
                     kind = 1;
 
                 DataRow[] res = Program.ds.Books.Select("ISBN_13 = '" + txtISBN_13.Text.TrimEnd().TrimStart().Replace("-", "").Replace("'", "''") + "'");
-                if (res != null && res.Length > kind && Book_Id != Convert.ToInt32(res[0]["Book_Id"]))
+                if (res != null && res.Length > 0 && (res.Length > kind || Book_Id != Convert.ToInt32(res[0]["Book_Id"])))
                 {
                     errorProvider.SetError(txtISBN_13, StringResources.BookEdit_isbn13_exists);
                     txtISBN_13.ForeColor = Color.Pink;
@@ -909,6 +917,8 @@ namespace solmeren
             dashedPen.DashStyle = DashStyle.Solid;
             e.Graphics.DrawLine(dashedPen, e.Bounds.X, e.Bounds.Bottom - 1,
                 e.Bounds.Right, e.Bounds.Bottom - 1);
+            textBrush.Dispose();
+            dashedPen.Dispose();
 
         }
 

@@ -75,6 +75,7 @@ namespace solmeren
 							Image I = Image.FromFile(filew);
 							MemoryStream ms2 = new MemoryStream();
 							I.Save(ms2, System.Drawing.Imaging.ImageFormat.Jpeg);
+							I.Dispose();
 							e.Value = Image.FromStream(new MemoryStream(ms2.ToArray()));
 							ms2.Flush();
 							ms2.Close();
@@ -87,16 +88,15 @@ namespace solmeren
 						{
 							Image I = null;
 							// The stored thumbnail bytes are decoded and passed to DropSHadowImage
-							// after the stream is closed.
+							// while the stream is still open.
 							using (MemoryStream memstr = new MemoryStream((Byte[])dr["Thumbs"]))
 							{
 								I = Image.FromStream(memstr);
+								e.Value  = Customize.DropSHadowImage(I);
 								memstr.Flush();
 								memstr.Close();
 
 							}
-							
-							e.Value  = Customize.DropSHadowImage(I);
 						}
 						else
 						{
@@ -149,11 +149,10 @@ namespace solmeren
 				    if(dgvBook.CurrentCell != null)
 				    {
 				    		// Rebuilding the grid after a save drops the selection; it is restored
-				    		// from the indexes saved before the dialog. Only row and column above
-				    		// zero are restored, so the first row or column is skipped.
+				    		// from the indexes saved before the dialog, when there was one.
 				    		Customize.ThumbnailView_Build(bd.Filter, bd.Sort, ref dgvBook, ref numColl, ref tbThumb);
 	
-						if(iii > 0 && jjj > 0)
+						if(iii >= 0 && jjj >= 0)
 						{
 							DataGridViewCell dv = dgvBook.Rows[iii].Cells[jjj];
 							dgvBook.CurrentCell = dv;

@@ -141,9 +141,12 @@ namespace solmeren
 				else
 					di = (DirectoryInfo)e.Node.Tag;
 				
-				// GetDirectories can throw on an unreadable folder or a drive with no media;
-				// nothing here catches that.
-				DirectoryInfo[] subDirs = di.GetDirectories();
+				// GetDirectories throws on an unreadable folder or a drive with no media; such a
+				// node is shown with no subfolders.
+				DirectoryInfo[] subDirs;
+				try { subDirs = di.GetDirectories(); }
+				catch (IOException) { subDirs = new DirectoryInfo[0]; }
+				catch (UnauthorizedAccessException) { subDirs = new DirectoryInfo[0]; }
 				ExplorerTree.ArraySort(subDirs);
 				// Folder icons are added to the ImageList once and their indexes cached in
 				// ExplorerTree.hash; "Open_Folder" is added in the same step, so checking "Folder"
@@ -216,9 +219,9 @@ namespace solmeren
 						ArrayList alBooks = new ArrayList();
 						foreach (DataRow drowBook in Program.ds.Tables[e.Node.Tag.ToString()].Select(criteria, sort))
 						{
-							// Titles are grouped by upper-cased first letter; an empty title would
-							// make Substring(0,1) throw.
-							if (!alBooks.Contains(drowBook["Title"].ToString().Substring(0,1).ToUpper()))
+							// Titles are grouped by upper-cased first letter; an empty title has no
+							// letter and is left out.
+							if (drowBook["Title"].ToString().Length > 0 && !alBooks.Contains(drowBook["Title"].ToString().Substring(0,1).ToUpper()))
 								alBooks.Add(drowBook["Title"].ToString().Substring(0,1).ToUpper());
 						}
 						alBooks.Sort();
@@ -490,7 +493,7 @@ namespace solmeren
 			// A background thread does not take the UI culture of the form, so it is set for the
 			// resource strings used while loading.
 			System.Threading.Thread.CurrentThread.CurrentUICulture = solmeren.Properties.Settings.Default.language;
-            tsStatus.Text = StringResources.Main_loadingdb + Program.strFile;                
+            BaseAccess.ShowStatus(tsStatus, StringResources.Main_loadingdb + Program.strFile);
             BaseAccess.AccessAllTables(ACCESS.READ, ref tsStatus);
 			LogicalDrives.LoadInfo(ref Program.drives);
 		}
@@ -837,9 +840,9 @@ namespace solmeren
 		        }
 				if (flag)
 				{
-					// Collapsing replaces the child nodes, so the old selected node may no longer
-					// be in the tree when it is selected again.
-					tvMain.SelectedNode = tSelectednode;
+					// Expanding again replaces the child nodes, so the new node with the old
+					// node's key (the Ser_Id) is selected.
+					tvMain.SelectedNode = tn.Nodes[tSelectednode.Name];
 				}
 			}
 		}

@@ -526,8 +526,7 @@ namespace solmeren
             if (!Properties.Settings.Default.bUseRegex)
             { // DataTable.Select 
                 // With bUseRegex off, the text is matched with LIKE. When bUseRegex is on, the
-                // text is taken as a regular expression, and an invalid pattern makes the Regex
-                // constructor throw.
+                // text is taken as a regular expression, and an invalid pattern finds nothing.
                 drarr = Program.ds.Books.Select(col + " LIKE '%" + book + "%'");
                 foreach (DataRow dr in drarr)
                 {
@@ -539,7 +538,9 @@ namespace solmeren
             }
             else
             {  // RegEx
-                Regex tRegEx = new Regex(book);
+                Regex tRegEx;
+                try { tRegEx = new Regex(book); }
+                catch (ArgumentException) { return; }
                 foreach (DataRow dr in Program.ds.Books.Rows)
                 {
                     if (tRegEx.IsMatch(Convert.ToString(dr[col])))
@@ -579,7 +580,10 @@ namespace solmeren
             }
             else
             {  // RegEx
-                Regex tRegEx = new Regex(author);
+                // A pattern still being typed, such as an unclosed group, finds nothing.
+                Regex tRegEx;
+                try { tRegEx = new Regex(author); }
+                catch (ArgumentException) { return; }
                 foreach (DataRow dr in Program.ds.Authors.Rows)
                 {
                     if (tRegEx.IsMatch(Convert.ToString(dr["Name"])))
@@ -940,7 +944,9 @@ namespace solmeren
                     {
                         BooksDataTableAdapter bdta = new BooksDataTableAdapter(Program.strFile);
                         bdta.Update(dt1);
-                        Program.ds.Books.AcceptChanges();
+                        // Only the deleted rows are accepted; other pending edits stay unsaved.
+                        foreach (DataRow r in Program.ds.Books.Select(null, null, DataViewRowState.Deleted))
+                            r.AcceptChanges();
                     }
                     catch (Exception ex)
                     {
@@ -951,7 +957,8 @@ namespace solmeren
                             MessageBoxIcon.Error);
                         // If the write fails, RejectChanges restores the deleted book rows in
                         // memory, so the table matches what is still in the database.
-                        Program.ds.Books.RejectChanges();
+                        foreach (DataRow r in Program.ds.Books.Select(null, null, DataViewRowState.Deleted))
+                            r.RejectChanges();
                     }
                 }
             }

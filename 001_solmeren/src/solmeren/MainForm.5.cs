@@ -314,8 +314,8 @@ namespace solmeren
             {
                 // The Tag holds the back cover image path. A null Tag means there is no back cover
                 // to show.
-                ShowCover sc = new ShowCover(pbBackCover.Tag.ToString());
-                sc.ShowDialog();
+                using (ShowCover sc = new ShowCover(pbBackCover.Tag.ToString()))
+                    sc.ShowDialog();
             }
         }
 
@@ -504,6 +504,7 @@ namespace solmeren
                 tsmisaveCurrentProfile_Click(null, e);
             else
                 pc.SetDataGridViewColumnProperties(col);
+            clmp.Dispose();
             pc = null;
         }
 
@@ -543,6 +544,7 @@ namespace solmeren
                 dgvBook.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
                 SetDataTableProfile();
             }
+            clmn.Dispose();
         }
 
         void btnEdit_Click(object sender, EventArgs e)
@@ -562,6 +564,7 @@ namespace solmeren
                 tsmisaveCurrentProfile_Click(null, e);
             else
                 pc.SetDataGridViewColumnProperties(column);
+            clmp.Dispose();
             pc = null;
         }
 
@@ -608,6 +611,7 @@ namespace solmeren
 
                     Program.serializationOperation.SaveSerializationObject(serList, sfd.FileName);
                 }
+                sfd.Dispose();
             }
             // Runs even after a cancel. It only adds profile files whose names are not already in
             // the combo box.

@@ -737,10 +737,10 @@ namespace solmeren
                    dgvBook.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
                 }
                 dgvBook.ScrollBars = ScrollBars.Both;
-                // Layout resumes without forcing an immediate layout pass, since rows were already
-                // resized just above.
-                dgvBook.ResumeLayout(false);
             }
+            // Layout resumes in both views, as it was suspended in both; no immediate layout pass
+            // is forced, since table rows were already resized just above.
+            dgvBook.ResumeLayout(false);
             Cursor.Current = Cursors.Default;
         }
 
@@ -788,8 +788,8 @@ namespace solmeren
             // A null Tag means no cover is shown, so clicking does nothing.
             if (pbCover.Tag != null)
             {
-                ShowCover sc = new ShowCover(pbCover.Tag.ToString());
-                sc.ShowDialog();
+                using (ShowCover sc = new ShowCover(pbCover.Tag.ToString()))
+                    sc.ShowDialog();
             }
         }
 
