@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Text;
 using System.Net;
 using System.IO;
+using System.Globalization;
 
 namespace Barnes
 {
@@ -80,7 +81,7 @@ namespace Barnes
 					 * This part for title or author. Barnes&Noble given UPC(which is not same as ISBN-13), we have to get ISBN-10 and 13 from Barnes&Noble.
 					 * There are many possibility to  show correct ISBN. ISBN on title,inside and Back cover image, list price, is not same.
 					 */
-					GetPage(strBarnesSearchTitle + strQueryItem);
+					GetPage(strBarnesSearchTitle + System.Web.HttpUtility.UrlEncode(strQueryItem));
 					//Find ISBNs from page. Because we have to get all ISBN from page.
 					FindListISBNs();
 
@@ -120,8 +121,8 @@ namespace Barnes
 				try
 				{
 					stream = client.OpenRead( url ) ;
-					// The page bytes are decoded with code page 1251.
-					reader = new StreamReader(stream,System.Text.Encoding.GetEncoding(1251));
+					// The page bytes are decoded with the Western code page 1252.
+					reader = new StreamReader(stream,System.Text.Encoding.GetEncoding(1252));
 					sbBarnes.Append(reader.ReadToEnd());
 				}
 				catch(Exception e)
@@ -173,6 +174,9 @@ namespace Barnes
 
 		private void FillXmlfromResult()
 		{
+			// Items written by an earlier call are removed first, so each result is written once.
+			if (xml != null)
+				xml.DocumentElement.RemoveAll();
 			// IDs are 1-based and follow the order in which results were added.
 			for (int i=0; i<listResults.Count; i++)
 			{
@@ -255,12 +259,13 @@ namespace Barnes
 				result.ISBN13 = FindItemsWebPage(regISBN13).Trim() ;
 				result.ISBN = FindItemsWebPage(regISBN).Trim() ;
 				// Whichever ISBN form is missing is derived from the other. When both are missing,
-				// both stay empty and the image URLs and DetailUrl carry an empty ISBN.
+				// both stay empty and the image URLs and DetailUrl carry an empty ISBN. A 979 ISBN-13
+				// has no ISBN-10 form, so ISBN then stays empty.
 				if (string.IsNullOrEmpty(result.ISBN13) && !string.IsNullOrEmpty(result.ISBN))
 				{
 					result.ISBN13 = ConvertISBN10toISBN13(result.ISBN) ;
 				}
-				if (!string.IsNullOrEmpty(result.ISBN13) && string.IsNullOrEmpty(result.ISBN))
+				if (!string.IsNullOrEmpty(result.ISBN13) && string.IsNullOrEmpty(result.ISBN) && result.ISBN13.StartsWith("978"))
 				{
 					result.ISBN = ConvertISBN13toISBN10(result.ISBN13) ;
 				}
@@ -278,12 +283,17 @@ namespace Barnes
 				result.Serie = FindItemsWebPage(regSerie).Trim() ;
 				result.NumberOfPages = FindItemsWebPage(regNumberofPages).Trim() ;
 				result.DetailUrl = strBarnesSearchISBN + result.ISBN13 ;
+				// The EAN is the site's product id, which Result.Equals compares.
+				result.ProductId = result.ISBN13 ;
 				result.SmallImage = FindItemsWebPage(regSmallImage);
 				//We are putting date with format
 				string date = FindItemsWebPage(regDate);
 				// Dates are stored as "yyyy-MM-dd" whatever form the page shows, so a page date
-				// read as 15 March 2007 becomes "2007-03-15".
-				result.PublicationDate = DateTime.Parse(date).ToString("yyyy-MM-dd") ;
+				// read as 15 March 2007 becomes "2007-03-15". The site's dates are read in the
+				// invariant (English) culture; a page without a date leaves it empty.
+				DateTime pubDate;
+				if (DateTime.TryParse(date, CultureInfo.InvariantCulture, DateTimeStyles.None, out pubDate))
+					result.PublicationDate = pubDate.ToString("yyyy-MM-dd") ;
 
 				// Removing CRLF pairs here lets the TOC and synopsis patterns match across what
 				// were line breaks. The fields above are read before this point, from the
@@ -407,8 +417,10 @@ namespace Barnes
 				int correct;
 				if (string.Compare(isbn.Substring(9, 1).ToUpper(), "X") == 0)
 					correct = 10;
-				else
+				else if (Char.IsDigit(cha[9]))
 					correct = Convert.ToInt32(isbn.Substring(9, 1));
+				else
+					return false;
 				if ((check == 11) && (correct == 0))
 					return true;
 				else if (correct == check)
@@ -441,6 +453,8 @@ namespace Barnes
 					sum += number;
 				}
 			}
+			if (!Char.IsDigit(cha[12]))
+				return false;
 			int correct = Convert.ToInt32(isbn13.Substring(12, 1));
 			int check = 10 - (sum % 10);
 			// A check of 10 comes from a sum divisible by 10 and corresponds to a check digit of
@@ -691,9 +705,10 @@ namespace Barnes
 		//Result should be distingushed, because there is possibility to add same product with Barnes&Noble
 		public override bool Equals(object obj)
 		{
-			// Two results are equal when their ProductId values match, null included.
-			Result result = (Result)obj;
-			if(result.ProductId == this.ProductId)
+			// Two results are equal when their ProductId values match, null included; null or
+			// another type is never equal.
+			Result result = obj as Result;
+			if(result != null && result.ProductId == this.ProductId)
 				return true;
 			return false;
 		}
@@ -701,7 +716,7 @@ namespace Barnes
 		//Result should be distingushed, because there is possibility to add same product with Barnes&Noble
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ProductId == null ? 0 : ProductId.GetHashCode();
 		}
 	}
 }

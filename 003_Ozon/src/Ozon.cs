@@ -170,10 +170,11 @@ namespace Ozon
                 string ProductId = string.Empty;
                 System.IO.StringReader strRead = new System.IO.StringReader(OzonPage);
                 // Read consumes one character ahead of each ReadLine, so the regex never sees the
-                // first character of a line; patterns matched here must not depend on it.
+                // first character of a line; patterns matched here must not depend on it. When
+                // Read took the page's last character, ReadLine gives null, read as an empty line.
                 while (strRead.Read() != -1)
                 {
-                    string str = strRead.ReadLine();
+                    string str = strRead.ReadLine() ?? string.Empty;
                     str = str.Normalize();
 
                     Regex r = new Regex(regProductid);
@@ -337,7 +338,7 @@ namespace Ozon
             System.IO.StringReader strRead = new System.IO.StringReader(OzonPage);
             while (strRead.Read() != -1)
             {
-                string str = strRead.ReadLine();
+                string str = strRead.ReadLine() ?? string.Empty;
                 str = str.Normalize();
                 Regex r = new System.Text.RegularExpressions.Regex(regex);
                 if (!string.IsNullOrEmpty(str) && r.IsMatch(str))

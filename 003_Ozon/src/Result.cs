@@ -231,18 +231,18 @@ namespace Ozon
 
         /// <summary>
         /// Two results are equal when their ProductId strings match, including when both are null.
-        /// obj must be a non-null Result, or the cast or the member access throws.
+        /// Null or an object of another type is never equal. Equal results hash alike, by ProductId.
         /// </summary>
         public override bool Equals(object obj)
         {
-            Result o = (Result)obj;
-            if (o.ProductId == this.ProductId)
+            Result o = obj as Result;
+            if (o != null && o.ProductId == this.ProductId)
                 return true;
             return false;
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ProductId == null ? 0 : ProductId.GetHashCode();
         }
     }
 }

@@ -34,10 +34,10 @@ namespace Safari
 
             if (!string.IsNullOrEmpty(strQueryItem))
             {
-                // A valid ISBN-10 is turned into its ISBN-13 before the URL is built. For example,
-                // 0306406152 becomes 9780306406157.
+                // A valid ISBN-10, hyphens dropped, is turned into its ISBN-13 before the URL is
+                // built. For example, 0-306-40615-2 becomes 9780306406157.
                 if (!CheckISBN13(strQueryItem) && CheckISBN10(strQueryItem))
-                    strQueryItem = ConvertISBN10toISBN13(strQueryItem);
+                    strQueryItem = ConvertISBN10toISBN13(strQueryItem.Replace("-", string.Empty));
 
                 if (strQueryItem.Length == 10 && CheckISBN10(strQueryItem))
                 {
@@ -49,7 +49,7 @@ namespace Safari
                 }
                 else
                 {
-                    strPageQuery = siteTitle + strQueryItem;
+                    strPageQuery = siteTitle + Uri.EscapeDataString(strQueryItem);
                 }
                 // This runs before the output document is created, so a failed download still
                 // leaves an empty "Books" root.
@@ -84,9 +84,8 @@ namespace Safari
                 try
                 {
                     objStream = client.OpenRead(strSafariUrl);
-                    // The search response is decoded as code page 1251, not with the server's
-                    // declared charset.
-                    objReader = new StreamReader(objStream, Encoding.GetEncoding(1251));
+                    // The search response is an UTF-8 xml document.
+                    objReader = new StreamReader(objStream, Encoding.UTF8);
                     SafariPage = objReader.ReadToEnd();
                 }
                 catch { }
@@ -124,6 +123,8 @@ namespace Safari
                         Stream objStream = client.OpenRead(site + id);
                         StreamReader objReader = new StreamReader(objStream);
                         string strData = objReader.ReadToEnd();
+                        objStream.Close();
+                        objReader.Close();
 
                         XmlDocument xmlDoc1 = new XmlDocument();
                         xmlDoc1.XmlResolver = null;
@@ -141,9 +142,6 @@ namespace Safari
                             CreateXml(xmlDoc1, xpath, countId);
                             countId++;
                         }
-
-                        objStream.Close();
-                        objReader.Close();
                     }
                 }
                 xmlDoc.RemoveAll();
@@ -201,7 +199,9 @@ namespace Safari
             else if (isbn.Length == 13)
             {
                 XmlElement strISBN = xml.CreateElement("ISBN");
-                strISBN.InnerText = ConvertISBN13toISBN10(isbn);
+                // A 979 number has no ISBN-10, so its ISBN element stays empty.
+                if (isbn.StartsWith("978"))
+                    strISBN.InnerText = ConvertISBN13toISBN10(isbn);
                 strISBN.Normalize();
                 item.AppendChild(strISBN);
 
@@ -250,7 +250,7 @@ namespace Safari
                             if (cnode.Name == "section")
                             {
                                 string section = "    " + cnode.SelectSingleNode("heading").InnerText + " " + cnode.SelectSingleNode("title").InnerText + "\r\n";
-                                strTOC += section.TrimStart();
+                                strTOC += section;
                             }
                         }
                     }
@@ -312,7 +312,8 @@ namespace Safari
             int intCheck = 11 - (ISBN_Number % 11);
             int lastNumber;
             if (String.Compare(isbn.Substring(9, 1).ToUpper(), "X") == 0) lastNumber = 10;
-            else lastNumber = Convert.ToInt32(isbn.Substring(9, 1));
+            else if (Char.IsDigit(chIsbn[9])) lastNumber = Convert.ToInt32(isbn.Substring(9, 1));
+            else return false;
             if (intCheck == 11 && lastNumber == 0) return true;
             if (lastNumber == intCheck) return true;
             return false;
@@ -336,8 +337,7 @@ namespace Safari
                 else ISBN_Number += digBeforeCheck;
                 x++;
             }
-            // A non-digit in the last position throws a FormatException instead of returning
-            // false.
+            if (!Char.IsDigit(chIsbn[12])) return false;
             int lastNumber = Convert.ToInt32(isbn13.Substring(12, 1));
             int intCheck = 10 - (ISBN_Number % 10);
             if (intCheck == 10 && lastNumber == 0) return true;

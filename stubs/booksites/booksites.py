@@ -92,20 +92,20 @@ def barnes(path, qs):
             "</TABLE></div>",
             "</body></html>",
         ]
-        return 200, "text/html; charset=windows-1251", "\r\n".join(lines).encode("cp1251", "replace")
+        return 200, "text/html; charset=windows-1252", "\r\n".join(lines).encode("cp1252", "replace")
     if p.endswith("/results.asp"):
         found = search(qs.get("wrd", ""))
         items = "".join('<li><a href="/booksearch/isbnInquiry.asp?z=y&amp;EAN=%s&amp;itm=%d">%s</a></li>\r\n'
                         % (digits(b["isbn13"]), n + 1, e(b["title"])) for n, b in enumerate(found))
         page = "<html><body><h2>%d results</h2><ul>\r\n%s</ul></body></html>" % (len(found), items)
-        return 200, "text/html; charset=windows-1251", page.encode("cp1251", "replace")
+        return 200, "text/html; charset=windows-1252", page.encode("cp1252", "replace")
     if p.endswith("/imageviewer.asp"):
         ean = qs.get("ean", "")
         if qs.get("mictid") == "28":
             page = '<div id="BACK_IMAGE" style="display: block;"><img src="http://images.barnesandnoble.com/images/%s_back.jpg" alt="Back Cover"></div>' % e(ean)
         else:
             page = '<div id="LARGE_IMAGE" style="display: block;"><img src="http://images.barnesandnoble.com/images/%s_large.jpg" alt="Cover Image"></div>' % e(ean)
-        return 200, "text/html", ("<html><body>%s</body></html>" % page).encode("cp1251")
+        return 200, "text/html", ("<html><body>%s</body></html>" % page).encode("cp1252")
     return 404, "text/html", b"not found"
 
 

@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -82,10 +84,10 @@ namespace solmeren.Tests
                 Assert.False((bool)Call(t, "CheckISBN10", "97803064061"), t.Name);
                 Assert.False((bool)Call(t, "CheckISBN10", "A306406152"), t.Name);
             }
-            // Ozon counts any last character that is not a digit as 10; the others read it as a number.
+            // Ozon counts any last character that is not a digit as 10; for the others it is no ISBN.
             Assert.True((bool)Call(typeof(Ozon.Ozon), "CheckISBN10", "123456789Z"));
-            Assert.Throws<FormatException>(() => Call(typeof(Barnes.Barnes), "CheckISBN10", "123456789Z"));
-            Assert.Throws<FormatException>(() => Call(typeof(Safari.Safari), "CheckISBN10", "123456789Z"));
+            Assert.False((bool)Call(typeof(Barnes.Barnes), "CheckISBN10", "123456789Z"));
+            Assert.False((bool)Call(typeof(Safari.Safari), "CheckISBN10", "123456789Z"));
         }
 
         [Fact]
@@ -219,6 +221,82 @@ namespace solmeren.Tests
         }
 
         [Fact]
+        public void GetDllsInfo_LeavesOutDllsThatAreNoPlugins()
+        {
+            string dir = Path.Combine(Application.StartupPath, "Search_Dll");
+            string[] others = { Path.Combine(dir, "System.Resources.Extensions.dll"), Path.Combine(dir, "user32.dll") };
+            File.Copy(Path.Combine(Application.StartupPath, "System.Resources.Extensions.dll"), others[0], true);
+            File.Copy(Path.Combine(Application.StartupPath, "libUser32.so"), others[1], true);
+            try
+            {
+                DataTable dt = LoadDll.GetDllsInfo();
+                Assert.Equal(new[] { "Barnes.dll", "Ozon.dll", "Safari.dll" }, dt.Rows.Cast<DataRow>().Select(r => (string)r["Lib"]).OrderBy(l => l));
+            }
+            finally
+            {
+                Array.ForEach(others, File.Delete);
+            }
+        }
+
+        [Fact]
+        public void Barnes_ReadsWesternPages_EnglishDates_AndPagesWithoutDate()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            string file = Path.GetTempFileName();
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+                Barnes.Barnes barnes = new Barnes.Barnes("nothing");
+                File.WriteAllText(file, "<title>Barnes&nbsp;&amp;&nbsp;Noble.com - Books:Café Menus</title>\r\n"
+                    + "<li class=\"pubDate\">Pub. Date: 03/15/2007</li>", Encoding.GetEncoding(1252));
+                typeof(Barnes.Barnes).GetMethod("GetPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(barnes, new object[] { new Uri(file).AbsoluteUri });
+                barnes.ParsePage();
+                barnes.sbBarnes = new StringBuilder("<title>Barnes&nbsp;&amp;&nbsp;Noble.com - Books:No Date</title>");
+                barnes.ParsePage();
+                XmlNodeList items = barnes.ReturnData().SelectNodes("Books/Item");
+                Assert.Equal(new[] { "Café Menus", "No Date" }, items.Cast<XmlNode>().Select(i => i["Title"].InnerText));
+                Assert.Equal(new[] { "2007-03-15", "" }, items.Cast<XmlNode>().Select(i => i["PublicationDate"].InnerText));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void Ozon_PagesEndingInAnEmptyLineAreRead_EqualResultsHashAlike()
+        {
+            Ozon.Ozon ozon = new Ozon.Ozon("nothing");
+            MethodInfo get = typeof(Ozon.Ozon).GetMethod("GetPagefromWeb", BindingFlags.NonPublic | BindingFlags.Instance);
+            string file = Path.GetTempFileName();
+            try
+            {
+                // No product and no list.
+                File.WriteAllText(file, " <html><body>\n <h2>Nothing</h2>\n </body></html>\n\n");
+                Assert.False((bool)get.Invoke(ozon, new object[] { new Uri(file).AbsoluteUri }));
+                // A product without a series, read twice.
+                byte[] page = new WebClient().DownloadData("http://www.ozon.ru/context/detail/id/1002/");
+                File.WriteAllBytes(file, page.Concat(new[] { (byte)'\n' }).ToArray());
+                Assert.True((bool)get.Invoke(ozon, new object[] { new Uri(file).AbsoluteUri }));
+                Assert.True((bool)get.Invoke(ozon, new object[] { new Uri(file).AbsoluteUri }));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+            Assert.Equal("Windows Forms Recipes", ozon.ReturnData().SelectSingleNode("Books/Item/Title").InnerText);
+            Assert.Single(new HashSet<object>(Field<System.Collections.IEnumerable>(ozon, "listResults").Cast<object>()));
+        }
+
+        [Fact]
+        public void Safari_HyphenatedIsbn10_AndTitleWithAmpersand()
+        {
+            Assert.Equal("Practical Windows Forms", Assert.Single(Items("1-23456-789-X", "Safari.dll").Cast<XmlNode>())["Title"].InnerText);
+            Assert.Equal("Windows Forms Recipes", Assert.Single(Items("Windows Forms & Recipes", "Safari.dll").Cast<XmlNode>())["Title"].InnerText);
+        }
+
+        [Fact]
         public void SearchOptions_PluginSwitchedOffIsNotAsked_ChosenOneIsAskedFirst()
         {
             Use("Barnes.dll", "Ozon.dll", "Safari.dll");
@@ -290,6 +368,7 @@ namespace solmeren.Tests
             Assert.Equal("9781234567897", byTitle.ToString());
             Assert.Equal(byIsbn.GetHashCode(), byTitle.GetHashCode());
             Assert.Equal(0, byIsbn.CompareTo(byTitle));
+            Assert.Single(new HashSet<Query> { new Query("", Query.Condition.Isbn), new Query("", Query.Condition.Isbn) });
             Assert.True(new Query("a", Query.Condition.Title).CompareTo(new Query("b", Query.Condition.Title)) < 0);
 
             Query same = new Query("9781234567897", Query.Condition.Isbn);

@@ -43,13 +43,16 @@ namespace solmeren
 
             foreach (FileInfo libFile in allLibraryFiles) {
 
-                Assembly asmSearch = Assembly.LoadFrom(libFile.FullName);
+                Assembly asmSearch;
+                // A dll that is no .NET assembly, such as a native library, is not a plug-in.
+                try { asmSearch = Assembly.LoadFrom(libFile.FullName); }
+                catch (BadImageFormatException) { continue; }
                 // Each plug-in must expose a class named Name.Name after its file, e.g. Foo.dll
                 // needs type Foo.Foo.
                 string strLibClass = Path.GetFileNameWithoutExtension(libFile.Name) + "." + Path.GetFileNameWithoutExtension(libFile.Name);
-                // With throwOnError true a missing class throws instead of returning null, and any
-                // such exception leaves this method without saving settings.
-                Type type = asmSearch.GetType(strLibClass, true, true);
+                // A dll without that class, such as a library a plug-in uses, gives null and is
+                // left out of the list.
+                Type type = asmSearch.GetType(strLibClass, false, true);
 
                 if (type!=null)
                 {

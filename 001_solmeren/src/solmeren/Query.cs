@@ -67,15 +67,15 @@ namespace solmeren {
         }
 
         /// <summary>
-        /// A Query built with the Isbn condition leaves Title null, so an empty ISBN here makes
-        /// Title.GetHashCode throw.
+        /// A Query built with the Isbn condition leaves Title null; with an empty ISBN too it
+        /// hashes as 0.
         /// </summary>
         public override int GetHashCode() {
             //так как ISBN уникальный, будем использовать его как первичный ключ
             if (this.ISBN != "" & this.ISBN != null)
                 return this.ISBN.GetHashCode();
 
-            return this.Title.GetHashCode();
+            return this.Title == null ? 0 : this.Title.GetHashCode();
         }
 
         /// <summary>
