@@ -114,5 +114,15 @@ namespace solmeren.Tests
                 Settings.Default.Save();
             }
         }
+
+        // Marked books are equal by id and flag, so hashed collections find an equal one too.
+        [Fact]
+        public void EqualMarkedBooksAreOneEntryInAHashSet()
+        {
+            HashSet<SelectedBooks> marked = new HashSet<SelectedBooks> { new SelectedBooks { Book_Id = 7, Checked = true } };
+
+            Assert.False(marked.Add(new SelectedBooks { Book_Id = 7, Checked = true }));
+            Assert.Contains(new SelectedBooks { Book_Id = 7, Checked = true }, marked);
+        }
     }
 }

@@ -158,4 +158,36 @@ public class ScanTests : IDisposable
         Reload();
         Assert.Equal(deeper, new GetParametersBook(((DataSet1.BooksRow)Program.ds.Books.Rows[0]).Book_Id).Location);
     }
+
+    [Fact]
+    public void StartRightAfterStopWaitsUntilTheStoppedScanHasEnded()
+    {
+        NewFile("stray.txt");
+        using (Scan scan = new Scan())
+        using (Timer summary = new Timer { Interval = 100 })
+        {
+            // A run that ended just before the Stop still shows its summary, closed here as a user would.
+            summary.Tick += (s, e) =>
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                    if (f is ScanMessage)
+                        f.Close();
+            };
+            summary.Start();
+            scan.Show();
+            Button button = (Button)scan.Controls.Find("btnScan", true)[0];
+            button.PerformClick();   // Start
+            button.PerformClick();   // Stop
+
+            // Start again before the stopped worker has ended
+            Assert.Null(Record.Exception(() => button.PerformClick()));
+            for (int i = 0; i < 300 && !button.Enabled; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.True(button.Enabled);
+            Assert.Equal("Start Scan", button.Text);
+        }
+    }
 }

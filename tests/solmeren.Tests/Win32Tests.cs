@@ -3,8 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using solmeren;
+using solmeren.Controls;
 using Xunit;
 
 // The program's Windows calls: copying with progress, the disks of this computer, shell icons.
@@ -118,5 +120,73 @@ public class Win32Tests : IDisposable
 
         Assert.Equal(1, list.Images.Count);
         Assert.Equal(new Size(16, 16), list.Images[0].Size);
+    }
+
+    static void Expand(TreeViewWithPaint tree, TreeNode node)
+    {
+        TreeViewCancelEventArgs e = new TreeViewCancelEventArgs(node, false, TreeViewAction.Expand);
+        ExplorerTree.BeforeExpand(ref tree, ref e);
+    }
+
+    [Fact]
+    public void TheOnlyDriveAttachedIsAddedAndAfterItsExpandUpdatedWithItsFreeSpace()
+    {
+        List<LogicalDrives> saved = Program.drives;
+        LogicalDrives.LoadInfo(ref Program.drives);
+        LogicalDrives root = Program.drives.Find(d => d.Letter == Path.GetPathRoot(Path.GetTempPath()));
+        Program.drives = new List<LogicalDrives> { root };
+        TreeViewWithPaint tree = new TreeViewWithPaint { ImageList = new ImageList() };
+        ExplorerTree.CreateRootNodes(ref tree);
+        try
+        {
+            ExplorerTree.AddNewDriveNode(ref tree, root);
+            TreeNode node = tree.Nodes["My Computer"].Nodes[root.Letter];
+            Expand(tree, node);
+            Assert.IsType<DirInfo>(node.Tag);
+
+            ExplorerTree.UpdateDriveNode(ref tree, root);
+
+            Assert.Same(root, node.Tag);
+            Assert.Equal(root.ToString(), node.Text);
+        }
+        finally
+        {
+            Program.drives = saved;
+        }
+    }
+
+    // The catalogue's Location branch: each recorded drive lists the folders of its own books.
+    [Fact]
+    public void ALocationDriveListsItsOwnFoldersAndAFolderWithBracketsItsFiles()
+    {
+        DataSet1 saved = Program.ds;
+        Program.ds = new DataSet1();
+        try
+        {
+            string[,] drives = { { "1", "Data", "Fixed", @"Notes (1.0)\a.pdf" }, { "2", "Disc", "CDRom", @"Poems\b.pdf" } };
+            for (int i = 0; i < 2; i++)
+            {
+                Program.ds.Drives.Rows.Add(int.Parse(drives[i, 0]), drives[i, 1], "", drives[i, 2]);
+                Program.ds.DriveHistory.Rows.Add(int.Parse(drives[i, 0]));
+                Program.ds.LocationHistory.Rows.Add(drives[i, 3]);
+                DataSet1.BooksRow book = Program.ds.Books.NewBooksRow();
+                book.Drive_Id = int.Parse(drives[i, 0]);
+                book.Location = drives[i, 3];
+                Program.ds.Books.AddBooksRow(book);
+            }
+            TreeViewWithPaint tree = new TreeViewWithPaint { ImageList = new ImageList() };
+            TreeNode location = tree.Nodes.Add("Location", "Location");
+            Expand(tree, location);
+            TreeNode data = location.Nodes["HDD : Data"];
+            Expand(tree, data);
+
+            Assert.Equal(new[] { "Notes (1.0)" }, data.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Expand(tree, data.Nodes[0]);
+            Assert.Equal(new[] { "a.pdf" }, data.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+        finally
+        {
+            Program.ds = saved;
+        }
     }
 }

@@ -485,13 +485,13 @@ namespace solmeren
             }
             string path = Convert.ToString(e.Node.Tag);          
 
-            // A tag like ":5:" marks a drive node, whose children are the first segments of every
-            // recorded location.
+            // A tag like ":5:" marks a drive node, whose children are the first segments of the
+            // locations of that drive's books.
             if (Regex.IsMatch(path, ":.*:"))
             {
                 string[] words = path.Split(':');
 
-                DataRow[] rows = Program.ds.LocationHistory.Select();
+                DataRow[] rows = Program.ds.Books.Select("Drive_Id = " + words[1]);
                 foreach (DataRow row in rows)
                 {
                     string[] nextwords = Regex.Split(Convert.ToString(row["Location"]),@"\\");                   
@@ -529,17 +529,17 @@ namespace solmeren
             if (element.Length > 0)
             {
                 string nTmpStr = "";
-                // Rebuilds the remaining tag segments as a regex prefix; "\\" in a verbatim string
-                // is an escaped backslash in the pattern.
+                // Rebuilds the remaining tag segments as a regex prefix, each escaped so it is
+                // matched as written; "\\" in a verbatim string is an escaped backslash in the pattern.
                 for (int n = 0; n < subpath.Length; n++)
                 {
                     if (n != 0)
-                        nTmpStr += subpath[n] + @"\\";
+                        nTmpStr += Regex.Escape(subpath[n]) + @"\\";
                 }
 
 
                 string[] words = Convert.ToString(element[0].Tag).Split(':');                
-                DataRow[] rows = Program.ds.LocationHistory.Select();
+                DataRow[] rows = Program.ds.Books.Select("Drive_Id = " + words[1]);
                 foreach (DataRow row in rows)
                 {
                     string str = Convert.ToString(row["Location"]);
@@ -601,8 +601,8 @@ namespace solmeren
                         if (i == 0)
                         {
                             // The new drive goes in relative to its neighbour in Program.drives,
-                            // so the node order follows that list.
-                            computer[0].Nodes.Insert(computer[0].Nodes.IndexOfKey(Program.drives[i + 1].Letter) - 1, drive.Letter, drive.ToString(), (int)hash[drive.DriveType], (int)hash[drive.DriveType]).Tag = drive;
+                            // so the node order follows that list; the first drive goes first.
+                            computer[0].Nodes.Insert(0, drive.Letter, drive.ToString(), (int)hash[drive.DriveType], (int)hash[drive.DriveType]).Tag = drive;
                         }
                         else
                         {
@@ -626,8 +626,9 @@ namespace solmeren
             if (nodes.Length > 0)
             {
                 GetDriveIcon(ref tvTree, drive);
-                // Only the text is refreshed, from the tag object that is already on the node.
-                nodes[0].Text = ((LogicalDrives)nodes[0].Tag).ToString();
+                // The node takes the updated drive again, as an expand may have replaced its tag.
+                nodes[0].Tag = drive;
+                nodes[0].Text = drive.ToString();
             }
         }
         
@@ -670,8 +671,9 @@ namespace solmeren
             
             try
             {
-                // The large handle is cloned, but only the small one is destroyed.
+                // The large handle is cloned; both extracted handles are destroyed.
                 Icon lIcon = (Icon)Icon.FromHandle(phiconLarge[0]).Clone();
+                DestroyIcon(phiconLarge[0]);
                 DestroyIcon(phiconSmall[0]);
                 return lIcon;
             }

@@ -288,14 +288,15 @@ namespace solmeren
             {
                 dlg.StartLocation = AddonWindowLocation.DefaultScreenCenter;
                 dlg.DefaultViewMode = FolderViewMode.Thumbnails;
-                dlg.OpenDialog.InitialDirectory = Path.GetFullPath(Application.ExecutablePath);
+                dlg.OpenDialog.InitialDirectory = Path.GetDirectoryName(Application.ExecutablePath);
                 dlg.OpenDialog.AddExtension = true;
                 dlg.OpenDialog.Filter = "Image Files(*.bmp;*.jpg;*.gif;*.png)|*.bmp;*.jpg;*.gif;*.png";
                 DialogResult result = dlg.ShowDialog(this);
                 if (result == DialogResult.OK)
                 {
-                    iCovercust.PanelPictureBox.Image =
-                        Image.FromFile(dlg.OpenDialog.FileName);
+                    // A copy is shown, so the file is not held open.
+                    using (Image img = Image.FromFile(dlg.OpenDialog.FileName))
+                        iCovercust.PanelPictureBox.Image = new Bitmap(img);
                     using (MemoryStream ms = new MemoryStream())
                     {
                         try
@@ -305,7 +306,7 @@ namespace solmeren
                         }
                         catch
                         {
-                            ((DataRowView)(bs.Current)).Row["Image"] = null;
+                            ((DataRowView)(bs.Current)).Row["Image"] = DBNull.Value;
                         }
                     }
                 }
@@ -371,7 +372,7 @@ namespace solmeren
         private void btnResetImage_Click(object sender, EventArgs e)
         {
             iCovercust.PanelPictureBox.Image = null;
-            ((DataRowView)(bs.Current)).Row["Image"] = null;
+            ((DataRowView)(bs.Current)).Row["Image"] = DBNull.Value;
         }
     }
 }

@@ -289,8 +289,11 @@ namespace solmeren
 
             if (!string.IsNullOrEmpty(findtxt))
             {
-                // Find looks for an equal value, so a name matches only once typed in full.
-                this.bd.Position = this.bd.Find(this.tscmbCriteria.SelectedItem.ToString(), findtxt);
+                // Find looks for an equal value, so a name matches only once typed in full; until
+                // then Find gives -1 and the selection stays where it is.
+                int pos = this.bd.Find(this.tscmbCriteria.SelectedItem.ToString(), findtxt);
+                if (pos != -1)
+                    this.bd.Position = pos;
             }
         }
 

@@ -43,6 +43,9 @@ namespace solmeren
         [DllImport("user32.dll")]
         public static extern bool CharToOem(string lpszSrc, StringBuilder lpszDst);
 
+        [DllImport("user32.dll")]
+        static extern bool DestroyIcon(IntPtr hIcon);
+
         // Загрузить состояние TreeView рекурсия
         public static void LoadStateTreeViewRecursia(TreeNode tnodes)
         {
@@ -85,7 +88,10 @@ namespace solmeren
             using (Bitmap bmp1 = (Bitmap)i)
             {
                 IntPtr Hicon = bmp1.GetHicon();
-                return Icon.FromHandle(Hicon);
+                // Icon.FromHandle does not own the handle: a clone stays valid once it is destroyed.
+                Icon icon = (Icon)Icon.FromHandle(Hicon).Clone();
+                DestroyIcon(Hicon);
+                return icon;
             }
         }
 
@@ -119,20 +125,15 @@ namespace solmeren
                         ms1.Close();
                     }
                 }
-                using (MemoryStream ms1 = new MemoryStream(bytes1))
+                // The stream stays open: GDI+ reads from it for as long as the image lives.
+                MemoryStream ms2 = new MemoryStream(bytes1);
+                try
                 {
-                    try
-                    {
-                        image = Image.FromStream(ms1);
-                    }
-                    catch
-                    {
-                        return null;
-                    }
-                    finally
-                    {
-                        ms1.Close();
-                    }
+                    image = Image.FromStream(ms2);
+                }
+                catch
+                {
+                    return null;
                 }
             }
             return image;

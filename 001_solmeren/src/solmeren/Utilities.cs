@@ -210,7 +210,8 @@ namespace solmeren
         /// <returns>hash</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Built from the same id and flag that Equals compares, so equal items hash alike.
+            return Book_Id.GetHashCode() ^ Checked.GetHashCode();
         }
 
     }

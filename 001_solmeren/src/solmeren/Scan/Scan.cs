@@ -297,11 +297,13 @@ namespace solmeren.Scan
         private void btnScan_Click(object sender, EventArgs e)
         {
             // The button caption doubles as the running-state flag. While a scan runs, a click
-            // requests cancellation instead of starting a second worker.
+            // requests cancellation instead of starting a second worker; the button stays disabled
+            // until the stopped worker has ended.
             if (btnScan.Text == "Stop Scan")
             {
                 bw.CancelAsync();
                 btnScan.Text = "Start Scan";
+                btnScan.Enabled = false;
                 return;
             }
             // The folder comes from the settings binding or the browse dialog. An empty or
@@ -339,6 +341,8 @@ namespace solmeren.Scan
             al.Clear();
             var dir = new DirectoryInfo(folderpath);
             ChangePathBook(dir);
+            // A run stopped by the user or by Ignore counts as cancelled.
+            e.Cancel = bw.CancellationPending;
             // The totals count matches against catalogue rows, not distinct files. One file whose
             // name appears in three rows adds 3 to foundBooks.
             var msg = string.Format(StringResources.Scan_found, foundBooks, foundFrontCover, foundBackCOver);
@@ -661,7 +665,12 @@ namespace solmeren.Scan
                     sfm.pbDataBase.Image = Properties.Resources.book_red;
                 }
             }
-            return sfm.ShowDialog();
+            var result = sfm.ShowDialog();
+            // The previews keep their files open until they are disposed.
+            if (sfm.pbFoundFile.Image != null) sfm.pbFoundFile.Image.Dispose();
+            if (sfm.pbDataBase.Image != null) sfm.pbDataBase.Image.Dispose();
+            sfm.Dispose();
+            return result;
         }
 
         private void bw_ProgressChanged(UIProgress uip)
@@ -683,6 +692,7 @@ namespace solmeren.Scan
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnScan.Text = "Start Scan";
+            btnScan.Enabled = true;
             RichTextBox txt;
             // A cancelled run shows no summary. Only a completed run without error lists the
             // totals and the unmatched names.
