@@ -7,7 +7,7 @@ STUBS=$(pwd)
 ROOT=$(cd .. && pwd)
 # output folders that get the stand-ins' binaries
 TARGETS=""
-for d in "$ROOT"/001_solmeren/bin/*/net48 "$ROOT"/tests/solmeren.Tests/bin/*/net48; do
+for d in "$ROOT"/solmeren/bin/*/net48 "$ROOT"/tests/solmeren.Tests/bin/*/net48; do
     [ -d "$d" ] && TARGETS="$TARGETS $d"
 done
 

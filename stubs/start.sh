@@ -3,7 +3,7 @@
 # (setup.sh), starts the book sites' stand-in and runs solmeren.exe with Mono.
 cd "$(dirname "$0")/.."
 ROOT=$(pwd)
-EXE="$ROOT/001_solmeren/bin/Debug/net48/solmeren.exe"
+EXE="$ROOT/solmeren/bin/Debug/net48/solmeren.exe"
 [ -f "$EXE" ] || dotnet build solmeren.sln -c Debug || exit 1
 bash stubs/setup.sh || exit 1
 . stubs/booksites/start.sh

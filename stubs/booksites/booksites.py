@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 # Stand-in for the three book sites that the search plug-ins query: search.barnesandnoble.com
-# (Barnes), www.ozon.ru with its pages and its SOAP service OzonWebSvc.asmx (003_Ozon) and
-# safari.oreilly.com's xml api (004_Safari). It is an HTTP proxy on 127.0.0.1: the plug-ins reach it
+# (Barnes), www.ozon.ru with its pages and its SOAP service OzonWebSvc.asmx (Ozon) and
+# safari.oreilly.com's xml api (Safari). It is an HTTP proxy on 127.0.0.1: the plug-ins reach it
 # through http_proxy (or WebRequest.DefaultWebProxy), so they keep their real URLs. Every answer is
 # built from catalogue.json, searched by ISBN or by the words of a title, in the page shapes the
 # plug-ins' regular expressions read. Usage: python3 booksites.py [port] (0 = a free port); the port
