@@ -108,7 +108,6 @@ namespace Ozon
         private bool FindCorrectUrl(string query)
         {
             #region Format query url
-            bool bret = false;
             string strQuery;
             // если ISBN10 то не конвертим
             string isbnDigits = query.Replace(@"-", string.Empty);
@@ -135,11 +134,7 @@ namespace Ozon
             }
             #endregion
 
-            if (GetPagefromWeb(strQuery))
-                bret = true;
-            else
-                bret = false;
-            return bret;
+            return GetPagefromWeb(strQuery);
         }
 
         private bool GetPagefromWeb(string strOzonQuery)
@@ -232,33 +227,21 @@ namespace Ozon
         private void FillProperties(string productId)
         {
             Result res = new Result();
-            string strReg = null;
-            string result = null;
 
             #region FillProperties
-            strReg = regDescription;
-            result = FindItemsWebPage(strReg);
             // Encoded here because FillXmlfromResult writes Descriptions through InnerXml, which
             // would otherwise parse page markup or a bare & as XML.
-            res.Descriptions = HttpUtility.HtmlEncode(result);
+            res.Descriptions = HttpUtility.HtmlEncode(FindItemsWebPage(regDescription));
 
-            strReg = regCategoryId;
-            result = FindItemsWebPage(strReg);
-            res.CategoryId = result;
+            res.CategoryId = FindItemsWebPage(regCategoryId);
 
 
-            strReg = regProductId;
-            result = FindItemsWebPage(strReg);
-            res.ProductId = result;
+            res.ProductId = FindItemsWebPage(regProductId);
 
 
-            strReg = regTitle;
-            result = FindItemsWebPage(strReg);
-            res.Title = result;
+            res.Title = FindItemsWebPage(regTitle);
 
-            strReg = regPrice;
-            result = FindItemsWebPage(strReg);
-            res.FormatedPrice = result;
+            res.FormatedPrice = FindItemsWebPage(regPrice);
             #endregion
 
             System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(regComplexParam, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
@@ -325,9 +308,7 @@ namespace Ozon
 
             res.DetailUrl = strDetailPageUrlOzon + productId;
 
-            strReg = regSerie;
-            result = FindItemsWebPage(strReg);
-            res.Serie = result;
+            res.Serie = FindItemsWebPage(regSerie);
 
             listResults.Add(res);
         }
@@ -486,8 +467,7 @@ namespace Ozon
         {
             if (dsglobal.Tables[0].Rows.Count == 0)
                 return;
-            DataSet ds = dsglobal;
-            DataRow[] rows = ds.Tables[0].Select("ID = " + ProductId);
+            DataRow[] rows = dsglobal.Tables[0].Select("ID = " + ProductId);
             if (rows != null && rows.Length > 0)
             {
                 Result res = new Result();
@@ -502,17 +482,15 @@ namespace Ozon
 
                 res.PublicationDate = string.Format("{0}-01-01", rows[0]["Year"]);
 
-                string str1 = rows[0]["Author"].ToString();
-                string[] arrStr = str1.Split(Convert.ToChar(","));
+                string[] arrStr = rows[0]["Author"].ToString().Split(Convert.ToChar(","));
                 foreach (string str in arrStr)
                 {
                     // Trimming with an empty array strips whitespace from both ends of each author
                     // name.
                     res.Authors.Add(str.TrimStart(new char[0]).TrimEnd(new char[0]));
                 }
-                string str2 = rows[0]["Annotation"].ToString();
 
-                res.Descriptions = HttpUtility.HtmlEncode(str2);
+                res.Descriptions = HttpUtility.HtmlEncode(rows[0]["Annotation"].ToString());
                 res.NumberOfPages = rows[0]["Pages"].ToString();
                 res.Publisher = rows[0]["Manufacturer"].ToString();
                 res.FormatedPrice = rows[0]["Price"].ToString();
