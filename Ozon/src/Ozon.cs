@@ -29,7 +29,6 @@ namespace Ozon
         private const string regTitle = "h1>(.*?)<\\/h1>";
         private const string regPrice = @"<div align=""right""><big class=""saleblock_price"">(.*?)</big> руб</div>";
         private const string regComplexParam = @".*class=""small"".*?<a.*?>(.*?)<\/A>,* *(\d+).*?<br.*?(\d+).*?ISBN.*?;([\d-]+[\w]).*?a>: ([\dx\/]+)";
-        private const string regProductid = ".products = \";(\\d+)\";";
         private const string regAuthors = "<a href.*?class=\"bigger\">(.*?)<\\/a><\\/big>";
         private const string regCovers = @"\(document.picture,'(.*?)','(.*?)'.*\);";
         private const string regCategoryId = @"title=""В данном разделе"" value=""(\d+)""";
@@ -172,7 +171,7 @@ namespace Ozon
                     string str = strRead.ReadLine() ?? string.Empty;
                     str = str.Normalize();
 
-                    Regex r = new Regex(regProductid);
+                    Regex r = new Regex(regProductId);
 
                     if (!string.IsNullOrEmpty(str) && r.IsMatch(str))
                     {
