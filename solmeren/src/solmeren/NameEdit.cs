@@ -26,7 +26,7 @@ namespace solmeren
             this.save = save;
             InitializeComponent();
 
-            label1.Text = label;
+            lblName.Text = label;
             txtName.DataBindings.Add("Text", bs, "Name", false, DataSourceUpdateMode.OnPropertyChanged);
 
             if (!((DataRowView)(bs.Current)).IsNew)

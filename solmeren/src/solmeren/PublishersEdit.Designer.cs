@@ -9,7 +9,7 @@ namespace solmeren
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblName;
         public System.Windows.Forms.TextBox txtName;
         public CustomPicBox iCovercust;
         public System.Windows.Forms.Button btnChangeImage;
@@ -45,7 +45,7 @@ namespace solmeren
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblName = new System.Windows.Forms.Label();
             this.txtName = new System.Windows.Forms.TextBox();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -78,21 +78,21 @@ namespace solmeren
             this.panel1.Controls.Add(this.btnChangeImage);
             this.panel1.Controls.Add(this.iCovercust);
             this.panel1.Controls.Add(this.txtName);
-            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.lblName);
             this.panel1.Location = new System.Drawing.Point(8, 8);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(404, 198);
             this.panel1.TabIndex = 0;
             // 
-            // label1
+            // lblName
             // 
-            this.label1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(72)))), ((int)(((byte)(106)))), ((int)(((byte)(132)))));
-            this.label1.ForeColor = System.Drawing.Color.White;
-            this.label1.Location = new System.Drawing.Point(8, 8);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(236, 20);
-            this.label1.TabIndex = 0;
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(72)))), ((int)(((byte)(106)))), ((int)(((byte)(132)))));
+            this.lblName.ForeColor = System.Drawing.Color.White;
+            this.lblName.Location = new System.Drawing.Point(8, 8);
+            this.lblName.Name = "lblName";
+            this.lblName.Size = new System.Drawing.Size(236, 20);
+            this.lblName.TabIndex = 0;
+            this.lblName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // txtName
             // 

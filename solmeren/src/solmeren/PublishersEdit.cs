@@ -21,7 +21,7 @@ namespace solmeren
             bs = bd;
             InitializeComponent();
 
-            label1.Text = StringResources.AEM_Publisher;
+            lblName.Text = StringResources.AEM_Publisher;
             iCovercust.pbName.Text = StringResources.AEM_Image;
             iCovercust.pbIcon.Image = Properties.Resources.house;
             iCovercust.PanelPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
