@@ -6,7 +6,7 @@ namespace solmeren
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.ToolStripLabel toolStripLabel1;
+        private System.Windows.Forms.ToolStripLabel tslblFind;
         private System.Windows.Forms.ToolStripTextBox tstxtFind;
         public System.Windows.Forms.BindingSource bd;
         private System.Windows.Forms.ToolStripButton tsbtnNew;
@@ -43,7 +43,7 @@ namespace solmeren
         {
             this.components = new System.ComponentModel.Container();
             this.bd = new System.Windows.Forms.BindingSource(this.components);
-            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.tslblFind = new System.Windows.Forms.ToolStripLabel();
             this.tstxtFind = new System.Windows.Forms.ToolStripTextBox();
             this.tscmbCriteria = new System.Windows.Forms.ToolStripComboBox();
             this.dgv = new System.Windows.Forms.DataGridView();
@@ -61,12 +61,12 @@ namespace solmeren
             this.toolStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // toolStripLabel1
+            // tslblFind
             // 
-            this.toolStripLabel1.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.toolStripLabel1.Name = "toolStripLabel1";
-            this.toolStripLabel1.Size = new System.Drawing.Size(33, 36);
-            this.toolStripLabel1.Text = "Find:";
+            this.tslblFind.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tslblFind.Name = "tslblFind";
+            this.tslblFind.Size = new System.Drawing.Size(33, 36);
+            this.tslblFind.Text = "Find:";
             // 
             // tstxtFind
             // 
@@ -161,7 +161,7 @@ namespace solmeren
             this.toolStripSeparator1,
             this.tstxtFind,
             this.tscmbCriteria,
-            this.toolStripLabel1});
+            this.tslblFind});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(520, 39);
