@@ -269,23 +269,19 @@ namespace solmeren
             // Each colour left Empty in the saved style is replaced with the grid's default, so an
             // unset colour shows the grid's colour rather than an empty value. Alignment, wrap
             // mode and format below follow the same rule.
-            Color color = customDGVCell.BackColor;
-            if ((color)== Color.Empty)
+            if (customDGVCell.BackColor == Color.Empty)
             {
                 dgvc.DefaultCellStyle.BackColor = dgvc.DataGridView.DefaultCellStyle.BackColor;
             }
-            color = customDGVCell.ForeColor;
-            if ((color) == Color.Empty)
+            if (customDGVCell.ForeColor == Color.Empty)
             {
                 dgvc.DefaultCellStyle.ForeColor = dgvc.DataGridView.DefaultCellStyle.ForeColor;
             }
-            color = customDGVCell.SelectionBackColor;
-            if ((color) == Color.Empty)
+            if (customDGVCell.SelectionBackColor == Color.Empty)
             {
                 dgvc.DefaultCellStyle.SelectionBackColor = dgvc.DataGridView.DefaultCellStyle.SelectionBackColor;
             }
-            color = customDGVCell.SelectionForeColor;
-            if ((color)== Color.Empty)
+            if (customDGVCell.SelectionForeColor == Color.Empty)
             {
                 dgvc.DefaultCellStyle.SelectionForeColor = dgvc.DataGridView.DefaultCellStyle.SelectionForeColor;
             }

@@ -91,8 +91,7 @@ namespace solmeren
 
             try
             {
-                PublishersTableAdapter tableAdapter = new PublishersTableAdapter(Program.strFile);
-                tableAdapter.Update(Program.ds.Publishers);
+                new PublishersTableAdapter(Program.strFile).Update(Program.ds.Publishers);
             }
             catch (Exception ex)
             {

@@ -83,8 +83,7 @@ namespace solmeren
 
                     try
                     {
-                        BooksDataTableAdapter ada = new BooksDataTableAdapter(Program.strFile);
-                        ada.Update(dt);
+                        new BooksDataTableAdapter(Program.strFile).Update(dt);
                         Program.ds.Books.AcceptChanges();
                     }
                     catch (Exception ex)
