@@ -56,8 +56,6 @@ namespace solmeren
 
                 if (type!=null)
                 {
-                    MethodInfo[] methods = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly);
-
                     MethodInfo method_check = type.GetMethod("GetDesription", BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly);
                     // Invoked with a null target, so GetDesription must be static and return a
                     // string.
