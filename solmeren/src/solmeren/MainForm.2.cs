@@ -110,8 +110,7 @@ namespace solmeren
 		
 		private void dgvBook_CellMouseDoubleClick_()
 		{
-			DataGridViewCellEventArgs e = new DataGridViewCellEventArgs(dgvBook.CurrentCell.ColumnIndex, dgvBook.CurrentCell.RowIndex);
-			dgvBook_CellDoubleClick(dgvBook, e);
+			dgvBook_CellDoubleClick(dgvBook, new DataGridViewCellEventArgs(dgvBook.CurrentCell.ColumnIndex, dgvBook.CurrentCell.RowIndex));
 		}
 		
 		private void dgvBook_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -154,8 +153,7 @@ namespace solmeren
 	
 						if(iii >= 0 && jjj >= 0)
 						{
-							DataGridViewCell dv = dgvBook.Rows[iii].Cells[jjj];
-							dgvBook.CurrentCell = dv;
+							dgvBook.CurrentCell = dgvBook.Rows[iii].Cells[jjj];
 						}
 						
 						dgvBook_CurrentCellChanged(this, null);
@@ -755,8 +753,7 @@ namespace solmeren
 				
 				// A new event is built from the selected cell so the double-click path runs as if
 				// that cell was double-clicked; with no selection both indexes are -1.
-				DataGridViewCellEventArgs dgvevent = new DataGridViewCellEventArgs(jjj, iii);
-				dgvBook_CellDoubleClick(this, dgvevent);
+				dgvBook_CellDoubleClick(this, new DataGridViewCellEventArgs(jjj, iii));
 			}
 		}
 

@@ -241,21 +241,21 @@ namespace solmeren
             bd.PositionChanged += new EventHandler(bd_PositionChanged);
             Menu_Visible_Changes(false);
 
-            imageListTreeView.Images.Add((Image)Properties.Resources._0data);
-            imageListTreeView.Images.Add((Image)Properties.Resources._1);
-            imageListTreeView.Images.Add((Image)Properties.Resources._2font);
-            imageListTreeView.Images.Add((Image)Properties.Resources._3book_blue);
-            imageListTreeView.Images.Add((Image)Properties.Resources._4box_closed);
-            imageListTreeView.Images.Add((Image)Properties.Resources._5box);
-            imageListTreeView.Images.Add((Image)Properties.Resources._6houses);
-            imageListTreeView.Images.Add((Image)Properties.Resources._7house);
-            imageListTreeView.Images.Add((Image)Properties.Resources._8books);
-            imageListTreeView.Images.Add((Image)Properties.Resources._9calendar);
-            imageListTreeView.Images.Add((Image)Properties.Resources._10workstation2);
-            imageListTreeView.Images.Add((Image)Properties.Resources._11book_open);
-            imageListTreeView.Images.Add((Image)Properties.Resources._13folder_closed);
-            imageListTreeView.Images.Add((Image)Properties.Resources._12folder);
-            imageListTreeView.Images.Add((Image)Properties.Resources.user1);
+            imageListTreeView.Images.Add(Properties.Resources._0data);
+            imageListTreeView.Images.Add(Properties.Resources._1);
+            imageListTreeView.Images.Add(Properties.Resources._2font);
+            imageListTreeView.Images.Add(Properties.Resources._3book_blue);
+            imageListTreeView.Images.Add(Properties.Resources._4box_closed);
+            imageListTreeView.Images.Add(Properties.Resources._5box);
+            imageListTreeView.Images.Add(Properties.Resources._6houses);
+            imageListTreeView.Images.Add(Properties.Resources._7house);
+            imageListTreeView.Images.Add(Properties.Resources._8books);
+            imageListTreeView.Images.Add(Properties.Resources._9calendar);
+            imageListTreeView.Images.Add(Properties.Resources._10workstation2);
+            imageListTreeView.Images.Add(Properties.Resources._11book_open);
+            imageListTreeView.Images.Add(Properties.Resources._13folder_closed);
+            imageListTreeView.Images.Add(Properties.Resources._12folder);
+            imageListTreeView.Images.Add(Properties.Resources.user1);
             pbp.wb.DocumentText = "<html><body></body></html>";
 
             // A collection is opened automatically only if autoload is on and the saved path still
