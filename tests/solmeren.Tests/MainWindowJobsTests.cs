@@ -262,7 +262,7 @@ public class MainWindowJobsTests : IDisposable
 
     // each opener of the main window shows its form; the timer closes it again
     [Theory]
-    [InlineData("toolStripButton4_Click", typeof(GenreManaged))]
+    [InlineData("tsbtnManagedGenre_Click", typeof(GenreManaged))]
     [InlineData("tcbtnManagedPubList_Click", typeof(PublishersManaged))]
     [InlineData("tsbtnSeriesList_Click", typeof(SeriesManaged))]
     [InlineData("tsbtnAuthors_Click", typeof(AuthorsManaged))]

@@ -108,7 +108,7 @@ namespace solmeren
 			}
 		}
 		
-		private void dgvBook_CellMouseDoubleClick_()
+		private void DoubleClickCurrentCell()
 		{
 			dgvBook_CellDoubleClick(dgvBook, new DataGridViewCellEventArgs(dgvBook.CurrentCell.ColumnIndex, dgvBook.CurrentCell.RowIndex));
 		}
@@ -769,7 +769,7 @@ namespace solmeren
 				switch ((ManagedLists.EType)tn.Tag)
 				{
 					case ManagedLists.EType.Genre:
-						toolStripButton4_Click(sender, e);
+						tsbtnManagedGenre_Click(sender, e);
 						break;
 
 					case ManagedLists.EType.Series:
@@ -796,7 +796,7 @@ namespace solmeren
 				tcbtnManagedPubList_Click(sender, e);
 
 			if (tn.Tag is DataSet1.GenreRow)
-				toolStripButton4_Click(sender, e);
+				tsbtnManagedGenre_Click(sender, e);
 		}
 		#endregion
 		

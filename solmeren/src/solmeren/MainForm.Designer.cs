@@ -765,7 +765,7 @@ namespace solmeren
             resources.ApplyResources(this.managedGenreToolStripMenuItem, "managedGenreToolStripMenuItem");
             this.managedGenreToolStripMenuItem.Image = global::solmeren.Properties.Resources.box_closed;
             this.managedGenreToolStripMenuItem.Name = "managedGenreToolStripMenuItem";
-            this.managedGenreToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.managedGenreToolStripMenuItem.Click += new System.EventHandler(this.tsbtnManagedGenre_Click);
             // 
             // managedPublisherToolStripMenuItem
             // 
@@ -1142,7 +1142,7 @@ namespace solmeren
             this.tsbtnManagedGenre.ForeColor = System.Drawing.Color.Transparent;
             this.tsbtnManagedGenre.Image = global::solmeren.Properties.Resources.box_closed;
             this.tsbtnManagedGenre.Name = "tsbtnManagedGenre";
-            this.tsbtnManagedGenre.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.tsbtnManagedGenre.Click += new System.EventHandler(this.tsbtnManagedGenre_Click);
             // 
             // tcbtnManagedPubList
             // 
@@ -1296,7 +1296,7 @@ namespace solmeren
             this.tbThumb.TickFrequency = 5;
             this.tbThumb.TickStyle = System.Windows.Forms.TickStyle.TopLeft;
             this.tbThumb.Value = global::solmeren.Properties.Settings.Default.tbThumbCurrentValue;
-            this.tbThumb.ValueChanged += new System.EventHandler(this.tbThumb_Scroll);
+            this.tbThumb.ValueChanged += new System.EventHandler(this.tbThumb_ValueChanged);
             // 
             // numColl
             // 
@@ -1356,7 +1356,7 @@ namespace solmeren
             this.DoubleBuffered = true;
             this.MainMenuStrip = this.mainMenu;
             this.Name = "MainForm";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.Shown += new System.EventHandler(this.MainForm_Shown);
             this.Resize += new System.EventHandler(this.MainForm_Resize);
             this.scProperties.Panel1.ResumeLayout(false);

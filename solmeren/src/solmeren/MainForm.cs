@@ -229,7 +229,7 @@ namespace solmeren
         #endregion ctor
 
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             Program.hUseLib = HashAccess.CreateHash(solmeren.Properties.Settings.Default.SearchUse);
             Program.tbl = LoadDll.GetDllsInfo();
@@ -405,7 +405,7 @@ namespace solmeren
             }
         }
 
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void tsbtnManagedGenre_Click(object sender, EventArgs e)
         {
             using (GenreManaged edl = new GenreManaged())
             {
@@ -614,7 +614,7 @@ namespace solmeren
         /// The thumbnail grid is rebuilt on every scroll step, and the settings are saved each
         /// time.
         /// </summary>
-        private void tbThumb_Scroll(object sender, EventArgs e)
+        private void tbThumb_ValueChanged(object sender, EventArgs e)
         {
             Customize.ThumbnailView_Build(bd.Filter, bd.Sort, ref dgvBook, ref numColl, ref tbThumb);
             solmeren.Properties.Settings.Default.Save();
@@ -796,7 +796,7 @@ namespace solmeren
         private void btnBookProperties_Click(object sender, EventArgs e)
         {
             if (dgvBook.CurrentCell != null)
-                dgvBook_CellMouseDoubleClick_();
+                DoubleClickCurrentCell();
         }
 
         private void btnCopyCover_Click(object sender, EventArgs e)
