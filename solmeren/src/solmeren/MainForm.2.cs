@@ -65,14 +65,14 @@ namespace solmeren
 					//miniatura z pliku
 					if(Properties.Settings.Default.bDisplayThumbs)
 					{
-						string filew = null;
+						string frontPath = null;
 						if(!Convert.IsDBNull(dr["Front"]) && !Convert.IsDBNull(dr["Drive_Front"]))
-							filew =	GetParametersBook.GetDriveLetter(Convert.ToInt32(dr["Drive_Front"])) + dr["Front"].ToString();
-						if(File.Exists(filew))
+							frontPath =	GetParametersBook.GetDriveLetter(Convert.ToInt32(dr["Drive_Front"])) + dr["Front"].ToString();
+						if(File.Exists(frontPath))
 						{
 							// The file is reencoded as JPEG bytes for the cell value. The Image
 							// from FromFile keeps the file open until disposed.
-							Image I = Image.FromFile(filew);
+							Image I = Image.FromFile(frontPath);
 							MemoryStream ms2 = new MemoryStream();
 							I.Save(ms2, System.Drawing.Imaging.ImageFormat.Jpeg);
 							I.Dispose();
@@ -125,11 +125,11 @@ namespace solmeren
 				be = new BookEdit();
 				DataGridViewSelectedCellCollection SelectedCells;
 				SelectedCells = this.dgvBook.SelectedCells; 
-				int iii = -1, jjj=-1;
+				int rowIndex = -1, columnIndex=-1;
 				if (SelectedCells != null && SelectedCells.Count > 0) 
 				{
-					iii = SelectedCells[0].RowIndex;
-					jjj = SelectedCells[0].ColumnIndex;
+					rowIndex = SelectedCells[0].RowIndex;
+					columnIndex = SelectedCells[0].ColumnIndex;
 
 				}
 				
@@ -151,9 +151,9 @@ namespace solmeren
 				    		// from the indexes saved before the dialog, when there was one.
 				    		Customize.ThumbnailView_Build(bd.Filter, bd.Sort, ref dgvBook, ref numColl, ref tbThumb);
 	
-						if(iii >= 0 && jjj >= 0)
+						if(rowIndex >= 0 && columnIndex >= 0)
 						{
-							dgvBook.CurrentCell = dgvBook.Rows[iii].Cells[jjj];
+							dgvBook.CurrentCell = dgvBook.Rows[rowIndex].Cells[columnIndex];
 						}
 						
 						dgvBook_CurrentCellChanged(this, null);
@@ -174,10 +174,10 @@ namespace solmeren
 				DataRowView drbind = (DataRowView)bd.Current;
 				DataRow drcurrent = drbind.Row;
 				
-					int iisp = Convert.ToInt32(drcurrent["Book_Id"]);
+					int bookId = Convert.ToInt32(drcurrent["Book_Id"]);
 					be = new BookEdit();
 					be.Icon = Program.BitmapToIcon(Properties.Resources.book_blue_preferences);
-					be.Book_Id = iisp;
+					be.Book_Id = bookId;
 					
 					be.tsbPrev.Click += new System.EventHandler(tsbPrev_Click);
 					be.tsbNext.Click += new System.EventHandler(tsbNext_Click);
@@ -203,34 +203,34 @@ namespace solmeren
 		
 		private void dgvBook_Sorted(object sender, EventArgs e)
 		{
-			string txtFirst = dgvBook.SortedColumn.Name;
+			string sortText = dgvBook.SortedColumn.Name;
 
 			// The date-added column sorts by Book_Id instead, toggling direction from the stored
 			// sort, as ids grow in order of addition.
 			if(dgvBook.SortedColumn.Name == "Date_Add")
 			{
 				if(Properties.Settings.Default.txtSort == "Book_Id ASC")
-					txtFirst = "Book_Id DESC";
+					sortText = "Book_Id DESC";
 				else
-					txtFirst = "Book_Id ASC";
-				bd.Sort = txtFirst;
+					sortText = "Book_Id ASC";
+				bd.Sort = sortText;
 			}
 			else
 			{
 				switch(dgvBook.SortOrder)
 				{
 					case SortOrder.Ascending:
-						txtFirst += " ASC";
+						sortText += " ASC";
 						break;
 					
 					case SortOrder.Descending:
-						txtFirst += " DESC";
+						sortText += " DESC";
 						break;
 				}
 			}
 			
 			// The sort text is saved to settings so it can be applied on the next start.
-			Properties.Settings.Default.txtSort = txtFirst;
+			Properties.Settings.Default.txtSort = sortText;
 			Properties.Settings.Default.Save();
 			
 			dgvBook.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
@@ -421,35 +421,35 @@ namespace solmeren
 				{
 					if (e.Node.Level > 2)// если "глубокая" директория
 					{
-						string[] Pathone = e.Node.FullPath.Split('\\');//разбиваем путь текущей ноды на фрагменты
+						string[] pathSegments = e.Node.FullPath.Split('\\');//разбиваем путь текущей ноды на фрагменты
 						
 						string s = null;
 						
 						// The first three path segments belong to the root, section and drive
 						// nodes; the rest form the folder path relative to the drive, joined with
 						// the system's separator as stored, e.g. "Root\Drives\D\Books\Sci" gives "Books\Sci\".
-						for (int i = 3; i < Pathone.Length; i++)// начинаем с 3-его элемента, т.к. первые три - "БАЗА ДАННЫХ" и т.д.
+						for (int i = 3; i < pathSegments.Length; i++)// начинаем с 3-его элемента, т.к. первые три - "БАЗА ДАННЫХ" и т.д.
 						{
-							s += Pathone[i] + Path.DirectorySeparatorChar;
+							s += pathSegments[i] + Path.DirectorySeparatorChar;
 						}
 						
 						TreeNode tn = e.Node;
 
 						// Walks up once per folder segment to reach the drive node, whose Tag
 						// holds the drive id as the second ':' field.
-						for (int i = 3; i < Pathone.Length; i++)
+						for (int i = 3; i < pathSegments.Length; i++)
 						{
 							tn = tn.Parent;
 						}
 
-						string[] raz = tn.Tag.ToString().Split(':');
+						string[] tagParts = tn.Tag.ToString().Split(':');
 						// '[', ']', '*' and '%' of a folder name are bracketed so that LIKE takes them as text.
-						strFilter = "Location LIKE '" + (s == null ? null : System.Text.RegularExpressions.Regex.Replace(s.Replace("'", "''"), @"[\[\]*%]", "[$0]")) + "*' AND Drive_Id = " + raz[1];
+						strFilter = "Location LIKE '" + (s == null ? null : System.Text.RegularExpressions.Regex.Replace(s.Replace("'", "''"), @"[\[\]*%]", "[$0]")) + "*' AND Drive_Id = " + tagParts[1];
 					}
 					else//если 3-го узла
 					{
-						string[] raz = e.Node.Tag.ToString().Split(':');
-						strFilter = "Drive_Id = " + raz[1];
+						string[] tagParts = e.Node.Tag.ToString().Split(':');
+						strFilter = "Drive_Id = " + tagParts[1];
 					}
 				}
 				else if (e.Node.Tag is DirectoryInfo || e.Node.Tag is LogicalDrives)
@@ -479,14 +479,14 @@ namespace solmeren
 
 					foreach (FileInfo fi in fis)
 					{
-						string sx = fi.Name;
+						string fileName = fi.Name;
 						foreach (DataRow dr in Program.ds.Books.Rows)
 						{
-							string sz = Path.GetFileName(dr["Location"].ToString());
+							string bookFileName = Path.GetFileName(dr["Location"].ToString());
 							// Interning both names makes reference equality behave as an exact,
 							// case-sensitive ordinal match of file names; only the name is
 							// compared, so equal names in different folders all match.
-							if (object.ReferenceEquals(string.Intern(sz), string.Intern(sx)))
+							if (object.ReferenceEquals(string.Intern(bookFileName), string.Intern(fileName)))
 							{
 								dr["Sources"] = true;
 							}
@@ -499,9 +499,9 @@ namespace solmeren
 				{
 					if (e.Node.Tag is ManagedLists.EType)
 					{
-						ManagedLists.EType etnew = (ManagedLists.EType)e.Node.Tag;
+						ManagedLists.EType listType = (ManagedLists.EType)e.Node.Tag;
 
-						switch (etnew)
+						switch (listType)
 						{
 							case ManagedLists.EType.Genre:
 								tsmiManaged.Text = StringResources.Managed_Genre_Text;
@@ -648,9 +648,9 @@ namespace solmeren
 					// ниже заработает для узлов первого уровня - книги, авторы и.т.д. по всей БД
 					else if (e.Node.Parent != null && e.Node.Parent.Tag is ManagedLists.EType)
 					{
-						ManagedLists.EType etnew = (ManagedLists.EType)e.Node.Parent.Tag;
+						ManagedLists.EType listType = (ManagedLists.EType)e.Node.Parent.Tag;
 
-						switch (etnew)
+						switch (listType)
 						{
 							case ManagedLists.EType.Books:
 								strFilter = "Title LIKE '" + e.Node.Text.Replace("'","''") + "*'";
@@ -742,18 +742,18 @@ namespace solmeren
 			{
 				DataGridViewSelectedCellCollection SelectedCells;
 				SelectedCells = this.dgvBook.SelectedCells; 
-				int iii = -1, jjj = -1;
+				int rowIndex = -1, columnIndex = -1;
 				if (SelectedCells != null && SelectedCells.Count > 0) 
 				{
-					iii = SelectedCells[0].RowIndex;
-					jjj = SelectedCells[0].ColumnIndex;
+					rowIndex = SelectedCells[0].RowIndex;
+					columnIndex = SelectedCells[0].ColumnIndex;
 
 				}
 				
 				
 				// A new event is built from the selected cell so the double-click path runs as if
 				// that cell was double-clicked; with no selection both indexes are -1.
-				dgvBook_CellDoubleClick(this, new DataGridViewCellEventArgs(jjj, iii));
+				dgvBook_CellDoubleClick(this, new DataGridViewCellEventArgs(columnIndex, rowIndex));
 			}
 		}
 
