@@ -37,8 +37,8 @@ namespace solmeren
 				{
 					// For ":5:" the split gives "", "5", "", so element 1 is the Drive_Id used in
 					// the filter.
-					string[] arr1 = location.Split(':');
-					DataRow[] drbooks = Program.ds.Books.Select("Drive_Id = " + arr1[1]);
+					string[] tagParts = location.Split(':');
+					DataRow[] drbooks = Program.ds.Books.Select("Drive_Id = " + tagParts[1]);
 					foreach (DataRow book in drbooks)
 					{
 						// Only the first segment of each book's Location becomes a child here,
@@ -91,8 +91,8 @@ namespace solmeren
 								path += Regex.Escape(arrpath[i]) + "[\\\\/]";
 						}
 						
-						string[] arrnt2 = Convert.ToString(arrnt[0].Tag).Split(':');
-						DataRow[] drbooks = Program.ds.Books.Select("Drive_Id = " + arrnt2[1], "Location ASC");
+						string[] driveTagParts = Convert.ToString(arrnt[0].Tag).Split(':');
+						DataRow[] drbooks = Program.ds.Books.Select("Drive_Id = " + driveTagParts[1], "Location ASC");
 						foreach (DataRow book in drbooks)
 						{
 							string loc = Convert.ToString(book["Location"]);
@@ -312,25 +312,25 @@ namespace solmeren
 								DataRow[] drbooks = Program.ds.Books.Select("Drive_Id = " + Convert.ToString(row["Drive_Id"]));
 								if (drbooks.Length > 0)
 								{
-									string e_text = Convert.ToString(row["Type"]);
+									string typeText = Convert.ToString(row["Type"]);
 									// Enum.Parse throws if the stored Type is not an IconSet name;
 									// matching ignores case.
-									ExplorerTree.IconSet types = (ExplorerTree.IconSet)Enum.Parse(typeof(ExplorerTree.IconSet), e_text, true);
+									ExplorerTree.IconSet types = (ExplorerTree.IconSet)Enum.Parse(typeof(ExplorerTree.IconSet), typeText, true);
 									switch(types)
 									{
 										case ExplorerTree.IconSet.Fixed:
-											e_text = "HDD";
+											typeText = "HDD";
 											break;
 										case ExplorerTree.IconSet.CDRom:
-											e_text = "CDROM";
+											typeText = "CDROM";
 											break;
 									}
-									string ename = Convert.ToString(row["Name"]);
-									if (ename == null || ename == "")
+									string driveName = Convert.ToString(row["Name"]);
+									if (driveName == null || driveName == "")
 									{
-										ename = Convert.ToString(row["Serial"]);
+										driveName = Convert.ToString(row["Serial"]);
 									}
-									string name = e_text + " : " + ename;
+									string name = typeText + " : " + driveName;
 									string name2 = name;
 									// Equal labels get a counter, e.g. a second "HDD : Data"
 									// becomes "HDD : Data [2]", since node keys must be unique for
@@ -369,22 +369,22 @@ namespace solmeren
 							   
 				// Reached only for Series and Publishers, which set criteria and sort and break
 				// instead of returning; Type_Id gives the key column shared with Books.
-				foreach (DataRow drowAuthor in Program.ds.Tables[e.Node.Tag.ToString()].Select(criteria, sort))
+				foreach (DataRow drowItem in Program.ds.Tables[e.Node.Tag.ToString()].Select(criteria, sort))
 				{
-					DataRow[] drows = Program.ds.Books.Select(Type_Id((ManagedLists.EType)e.Node.Tag) + " = " + drowAuthor[Type_Id((ManagedLists.EType)e.Node.Tag)].ToString());
+					DataRow[] drows = Program.ds.Books.Select(Type_Id((ManagedLists.EType)e.Node.Tag) + " = " + drowItem[Type_Id((ManagedLists.EType)e.Node.Tag)].ToString());
 					// Only entries used by at least one book are shown.
 					if (drows != null && drows.Length > 0)
 					{
 						TreeNode tn;
 						if ((ManagedLists.EType)e.Node.Tag == ManagedLists.EType.Publishers)
 						{
-							tn = e.Node.Nodes.Add(drowAuthor[Type_Id((ManagedLists.EType)e.Node.Tag)].ToString(), drowAuthor["Name"].ToString(), 7, 7);
+							tn = e.Node.Nodes.Add(drowItem[Type_Id((ManagedLists.EType)e.Node.Tag)].ToString(), drowItem["Name"].ToString(), 7, 7);
 						}
 						else
 						{
-							tn = e.Node.Nodes.Add(drowAuthor[Type_Id((ManagedLists.EType)e.Node.Tag)].ToString(), drowAuthor["Name"].ToString(), 8, 8);
+							tn = e.Node.Nodes.Add(drowItem[Type_Id((ManagedLists.EType)e.Node.Tag)].ToString(), drowItem["Name"].ToString(), 8, 8);
 						}
-						tn.Tag = drowAuthor;
+						tn.Tag = drowItem;
 					}
 				}
 			} // КОНЕЦ БАЗОВЫХ ТАБЛИЦ ------------
@@ -825,11 +825,11 @@ namespace solmeren
 			{
 				TreeNode tn = tvMain.Nodes[0].Nodes["Series"];
 				TreeNode tSelectednode = tvMain.SelectedNode;
-				bool flag = false;
+				bool selectedInSeries = false;
 				// tn is used before its null check, so the Series node must exist here.
 				if (tn.Nodes.Contains(tSelectednode))
 				{
-					flag = true;
+					selectedInSeries = true;
 				}
 				if (tn != null && tn.IsExpanded)
 		        {
@@ -838,7 +838,7 @@ namespace solmeren
 		        	tn.Expand();
 		        	tvMain.EndUpdate();
 		        }
-				if (flag)
+				if (selectedInSeries)
 				{
 					// Expanding again replaces the child nodes, so the new node with the old
 					// node's key (the Ser_Id) is selected.
