@@ -8,7 +8,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using solmeren.Controls;
-using CustomTreeView = solmeren.Controls.TreeViewWithPaint;
 
 namespace solmeren
 {
@@ -65,12 +64,12 @@ namespace solmeren
             MyCompNode.Tag = ManagedLists.EType.MyComputer;
         }
 
-        public static void CreateRootLocation(ref CustomTreeView tvTree)
+        public static void CreateRootLocation(ref TreeViewWithPaint tvTree)
         {
         
         }
 
-        public static void CreateDriveLocation(ref CustomTreeView tvTree, ref TreeViewCancelEventArgs e)
+        public static void CreateDriveLocation(ref TreeViewWithPaint tvTree, ref TreeViewCancelEventArgs e)
         {
             // Only drives with a positive Drive_Id and at least one DriveHistory row become
             // location nodes.
@@ -166,7 +165,7 @@ namespace solmeren
         /// </summary>
         /// <param name="tvTree">TreeView control.</param>
         /// <param name="e">EventArgs</param>
-        public static void BeforeExpand(ref CustomTreeView tvTree, ref TreeViewCancelEventArgs e)
+        public static void BeforeExpand(ref TreeViewWithPaint tvTree, ref TreeViewCancelEventArgs e)
         {
             // Children are always rebuilt on expand, which also removes the "*" or empty
             // placeholder.
@@ -379,7 +378,7 @@ namespace solmeren
 
         }
 
-        public static void AfterSelect(ref CustomTreeView tvTree, ref TreeViewEventArgs e, ref ToolStripStatusLabel st)
+        public static void AfterSelect(ref TreeViewWithPaint tvTree, ref TreeViewEventArgs e, ref ToolStripStatusLabel st)
         {
 
             // Keeps the icon from changing when the node is selected.
@@ -475,7 +474,7 @@ namespace solmeren
             return 0;
         }
 
-        public static void CreateNextLocationNode(ref TreeViewCancelEventArgs e, ref CustomTreeView tvTree)
+        public static void CreateNextLocationNode(ref TreeViewCancelEventArgs e, ref TreeViewWithPaint tvTree)
         {
 
             if (!hash.ContainsKey("File"))
