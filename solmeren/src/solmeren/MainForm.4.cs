@@ -185,16 +185,16 @@ namespace solmeren
             tn = tvMain.Nodes[0].Nodes["Authors"];
             if (tn != null && tn.IsExpanded)
             {
-                DataRow gd = Program.ds.Authors.FindByAuthor_Id(Convert.ToInt32(dr["Author_Id"]));
+                DataRow drAuthor = Program.ds.Authors.FindByAuthor_Id(Convert.ToInt32(dr["Author_Id"]));
                 TreeNode[] tns = tn.Nodes.Find(dr["Author_Id"].ToString(), true);
-                if (gd != null && tns != null && tns.Length == 0)
+                if (drAuthor != null && tns != null && tns.Length == 0)
                 {
                     tvMain.BeginUpdate();
                     // The group is chosen by the author's upper-cased first letter, for example
                     // "tolstoy" goes under "T". An empty name would make [0] throw.
-                    char symbol = gd["Name"].ToString().ToUpper()[0];
-                    TreeNode[] o = tn.Nodes.Find(symbol.ToString(), true);
-                    if (o.Length == 0)
+                    char symbol = drAuthor["Name"].ToString().ToUpper()[0];
+                    TreeNode[] symbolNodes = tn.Nodes.Find(symbol.ToString(), true);
+                    if (symbolNodes.Length == 0)
                     {
                         // To find where the new node belongs in sorted order, the branch is cloned
                         // into a temporary TreeView, the node is added there and that copy is
@@ -216,21 +216,21 @@ namespace solmeren
                         tv = null;
                     }
 
-                    TreeNode[] ou = tn.Nodes.Find(symbol.ToString(), true);
-                    if (ou != null && ou.Length > 0 && ou[0].Tag is Char)
+                    TreeNode[] groupNodes = tn.Nodes.Find(symbol.ToString(), true);
+                    if (groupNodes != null && groupNodes.Length > 0 && groupNodes[0].Tag is Char)
                     {
                         // The author node is placed the same way, by sorting a clone in a
                         // temporary view, and a separate node built from the same values is
                         // inserted at the resulting index in the real tree.
                         TreeView tv = new TreeView();
-                        TreeNode tnt = (TreeNode)ou[0].Clone();
+                        TreeNode tnt = (TreeNode)groupNodes[0].Clone();
                         tv.Nodes.Clear();
                         tv.Nodes.Add(tnt);
-                        TreeNode tntn = tnt.Nodes.Add(gd["Author_Id"].ToString(), gd["Name"].ToString(), 14, 14);
+                        TreeNode tntn = tnt.Nodes.Add(drAuthor["Author_Id"].ToString(), drAuthor["Name"].ToString(), 14, 14);
                         tntn.Tag = dr;
                         tv.Sort();
                         int index = tntn.Index;
-                        TreeNode tnnn = ou[0].Nodes.Insert(index, gd["Author_Id"].ToString(), gd["Name"].ToString(), 14, 14);
+                        TreeNode tnnn = groupNodes[0].Nodes.Insert(index, drAuthor["Author_Id"].ToString(), drAuthor["Name"].ToString(), 14, 14);
                         tnnn.Tag = dr;
                         tnt = null;
                         tv.Dispose();
@@ -258,10 +258,10 @@ namespace solmeren
                     && tns[0].IsExpanded)
             {
                 tvMain.BeginUpdate();
-                TreeNode[] tasd = tns[0].Nodes.Find(dr["Gen_Id"].ToString(), true);
-                if (tasd != null && tasd.Length == 1)
+                TreeNode[] genreNodes = tns[0].Nodes.Find(dr["Gen_Id"].ToString(), true);
+                if (genreNodes != null && genreNodes.Length == 1)
                 {
-                    tasd[0].Remove();
+                    genreNodes[0].Remove();
                 }
                 tvMain.EndUpdate();
             }
@@ -443,9 +443,9 @@ namespace solmeren
             Cursor.Current = Cursors.Default;
         }
 
-        private void Find(string response)
+        private void Find(string filter)
         {
-            bd.Filter = response;
+            bd.Filter = filter;
             if (TableThubnailView)
             {
                 Customize.ThumbnailView_Build(bd.Filter, bd.Sort, ref dgvBook, ref numColl, ref tbThumb);
