@@ -22,7 +22,7 @@ namespace solmeren
             // drdeleteBook holds the deleted book's values as an object array (it is cast to
             // object[] throughout this method); when it is null there is nothing to locate in the
             // tree, so the handler does nothing.
-            if (drdeleteBook != null) { object[] dritem = (object[])drdeleteBook; } else { return; }
+            if (drdeleteBook == null) { return; }
             TreeNode tn;
             TreeNode[] tns;
 
@@ -353,7 +353,7 @@ namespace solmeren
             // The search is re-run with a fake Delete key press. Delete is not on the
             // navigation-key list below, so the filter is applied again.
             KeyEventArgs ke = new KeyEventArgs(Keys.Delete);
-            cmbCriteria_KeyUp((ToolStripComboBox)cmbCriteria, ke);
+            cmbCriteria_KeyUp(cmbCriteria, ke);
         }
 
         /// <summary>
@@ -466,7 +466,7 @@ namespace solmeren
             titleToolStripMenuItem.Checked = true; // set checkbox
             tsddbSearch.Image = Properties.Resources.book_green; // set item image 
             KeyEventArgs ke = new KeyEventArgs(Keys.Delete);
-            cmbCriteria_KeyUp((ToolStripComboBox)cmbCriteria, ke);
+            cmbCriteria_KeyUp(cmbCriteria, ke);
         }
 
         private void authorToolStripMenuItem_Click(object sender, EventArgs e)
@@ -476,7 +476,7 @@ namespace solmeren
             authorToolStripMenuItem.Checked = true; // set checkbox
             tsddbSearch.Image = Properties.Resources.users2; // set item image 
             KeyEventArgs ke = new KeyEventArgs(Keys.Delete);
-            cmbCriteria_KeyUp((ToolStripComboBox)cmbCriteria, ke);
+            cmbCriteria_KeyUp(cmbCriteria, ke);
         }
 
         private void iSBN10ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -486,7 +486,7 @@ namespace solmeren
             iSBN10ToolStripMenuItem.Checked = true; // set checkbox
             tsddbSearch.Image = Properties.Resources.text_ISBN10; // set item image 
             KeyEventArgs ke = new KeyEventArgs(Keys.Delete);
-            cmbCriteria_KeyUp((ToolStripComboBox)cmbCriteria, ke);
+            cmbCriteria_KeyUp(cmbCriteria, ke);
         }
 
         private void iSBN13ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -496,7 +496,7 @@ namespace solmeren
             iSBN13ToolStripMenuItem.Checked = true; // set checkbox
             tsddbSearch.Image = Properties.Resources.text_ISBN13; // set item image 
             KeyEventArgs ke = new KeyEventArgs(Keys.Delete);
-            cmbCriteria_KeyUp((ToolStripComboBox)cmbCriteria, ke);
+            cmbCriteria_KeyUp(cmbCriteria, ke);
         }
 
         private void Clear_Selection()
