@@ -757,7 +757,7 @@ namespace solmeren
             }
         }        
 
-        private void toolStripButton1_Click_3(object sender, EventArgs e)
+        private void SetBooksPrefixId_Click(object sender, EventArgs e)
         {
             foreach (DataRow item in Program.ds.ISBNPrefix)
             {
