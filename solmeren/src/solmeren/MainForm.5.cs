@@ -158,7 +158,7 @@ namespace solmeren
         /// </summary>
         private void Books_Genre_RowChanged()
         {
-            TreeNode Genre = (TreeNode)tvMain.Nodes[0].Nodes["Genre"];
+            TreeNode Genre = tvMain.Nodes[0].Nodes["Genre"];
 
             // Only an expanded node needs reloading, since a collapsed one is filled again when
             // the user expands it.
@@ -180,7 +180,7 @@ namespace solmeren
         /// </summary>
         private void Books_Publisher_RowChanged()
         {
-            TreeNode Publishers = (TreeNode)tvMain.Nodes[0].Nodes["Publishers"];
+            TreeNode Publishers = tvMain.Nodes[0].Nodes["Publishers"];
             if (Publishers != null && Publishers.IsExpanded)
             {
                 tvMain.BeginUpdate();
@@ -192,7 +192,7 @@ namespace solmeren
 
         private void Books_Series_RowChanged()
         {
-            TreeNode Series = (TreeNode)tvMain.Nodes[0].Nodes["Series"];
+            TreeNode Series = tvMain.Nodes[0].Nodes["Series"];
             if (Series != null && Series.IsExpanded)
             {
                 tvMain.BeginUpdate();
@@ -224,7 +224,7 @@ namespace solmeren
                 {
                     // The database is compacted in place, under its own path, so it is reloaded
                     // afterwards to drop data cached from the file before compaction.
-                    BaseAccess.CompactAccessDB("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Program.strFile, Program.strFile);
+                    BaseAccess.CompactAccessDB(BaseAccess.Provider + Program.strFile, Program.strFile);
                     LoadDataBase(Program.strFile);
                 }
                 catch (Exception ex)
