@@ -145,7 +145,7 @@ namespace solmeren
 
             // We need to make sure we are a sticking with our required delegate, so I created a 
             // wrapper around the user defined delegate so we can use delegate we defined
-            CopyProgressRoutine corwContainer = callback == null ? null : new CopyProgressRoutine( new CopyProgressData( source, destination, callback, state).CallbackHandler );
+            CopyProgressRoutine progressRoutine = callback == null ? null : new CopyProgressRoutine( new CopyProgressData( source, destination, callback, state).CallbackHandler );
 
             // Nothing sets cancel to true, so only the callback's return value can stop a running
             // copy. The delegate, passed as a call argument, stays alive for the whole synchronous
@@ -153,7 +153,7 @@ namespace solmeren
             bool cancel = false;
 
             // perform the external method
-            if(  !CopyFileEx( source.FullName, destination.FullName, corwContainer, IntPtr.Zero, ref cancel, (int)options ) )
+            if(  !CopyFileEx( source.FullName, destination.FullName, progressRoutine, IntPtr.Zero, ref cancel, (int)options ) )
             {
                 // The exception must be built right after CopyFileEx so no later call replaces the
                 // last error code.
@@ -288,8 +288,7 @@ namespace solmeren
             this.Alignment          = (DataGridViewContentAlignment)info.GetValue("Alignment", this.Alignment.GetType());
             FontConverter fontC     = new FontConverter();
             // The font travels as the text FontConverter.ConvertToString produces when saving.
-            Font f                  = (Font)fontC.ConvertFromString(info.GetString("Font"));
-            this.Font               = (Font)f;
+            this.Font               = (Font)fontC.ConvertFromString(info.GetString("Font"));
             this.Padding            = (Padding)info.GetValue("Padding", this.Padding.GetType());
             this.WrapMode           = (DataGridViewTriState)info.GetValue("WrapMode", this.WrapMode.GetType());
         }
@@ -302,9 +301,8 @@ namespace solmeren
             // Colors, NullValue and Format are not written, so a restored instance keeps their
             // defaults.
             info.AddValue("Alignment", this.Alignment);
-            Font f = this.Font;
             FontConverter fontC = new FontConverter();
-            string sf = fontC.ConvertToString(f);
+            string sf = fontC.ConvertToString(this.Font);
             info.AddValue("Font", sf);
             info.AddValue("Padding", this.Padding);
             info.AddValue("WrapMode", this.WrapMode);
