@@ -287,31 +287,31 @@ namespace solmeren
         /// <summary>
         /// This function fills the List of id's to be filtered.
         /// </summary>
-        /// <param name="str">List of string</param>
+        /// <param name="ids">List of book id's</param>
         /// <param name="file">a file path</param>
-        public static void FillList(ref List<int> str, string file)
+        public static void FillList(ref List<int> ids, string file)
         {            
             int fileId = SearchFile(file);
             if (fileId != 0)
             {
                 int bookId = SearchBook(fileId);
                 if (bookId != 0)
-                    str.Add(bookId);
+                    ids.Add(bookId);
             }
         }
         /// <summary>
         /// This function sets the filter for the bookmark database.
         /// </summary>
-        /// <param name="str">Sets the filter.</param>
-        public static void SetFilter(ref List<int> idis)
+        /// <param name="ids">Sets the filter.</param>
+        public static void SetFilter(ref List<int> ids)
         {
             int i = 0;
 
-            int y = idis.Count;
+            int y = ids.Count;
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
             // At most the first 50 ids go into the filter; the rest are dropped.
-            if (idis.Count > 50)
+            if (ids.Count > 50)
             {
                 y = 50;
             }
@@ -321,16 +321,16 @@ namespace solmeren
                 if (i == 0)
                 {
                     // For ids 3 and 7 the filter becomes "Book_Id = '3' OR Book_Id = '7'".
-                    sb.Append("Book_Id = '" + Convert.ToString(idis[x]) + "'");
+                    sb.Append("Book_Id = '" + Convert.ToString(ids[x]) + "'");
                     i++;
                 }
                 else
                 {
-                    sb.Append(" OR Book_Id = '" + Convert.ToString(idis[x]) + "'");
+                    sb.Append(" OR Book_Id = '" + Convert.ToString(ids[x]) + "'");
                 }
             }
             // An empty list leaves the current filter unchanged instead of clearing it.
-            if (idis.Count > 0)
+            if (ids.Count > 0)
             {
                 try
                 {
