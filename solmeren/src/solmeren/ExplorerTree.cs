@@ -8,7 +8,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using solmeren.Controls;
-using CustomTreeView = solmeren.Controls.TreeViewWithPaint;
 
 namespace solmeren
 {
@@ -65,12 +64,12 @@ namespace solmeren
             MyCompNode.Tag = ManagedLists.EType.MyComputer;
         }
 
-        public static void CreateRootLocation(ref CustomTreeView tvTree)
+        public static void CreateRootLocation(ref TreeViewWithPaint tvTree)
         {
         
         }
 
-        public static void CreateDriveLocation(ref CustomTreeView tvTree, ref TreeViewCancelEventArgs e)
+        public static void CreateDriveLocation(ref TreeViewWithPaint tvTree, ref TreeViewCancelEventArgs e)
         {
             // Only drives with a positive Drive_Id and at least one DriveHistory row become
             // location nodes.
@@ -166,7 +165,7 @@ namespace solmeren
         /// </summary>
         /// <param name="tvTree">TreeView control.</param>
         /// <param name="e">EventArgs</param>
-        public static void BeforeExpand(ref CustomTreeView tvTree, ref TreeViewCancelEventArgs e)
+        public static void BeforeExpand(ref TreeViewWithPaint tvTree, ref TreeViewCancelEventArgs e)
         {
             // Children are always rebuilt on expand, which also removes the "*" or empty
             // placeholder.
@@ -288,31 +287,31 @@ namespace solmeren
         /// <summary>
         /// This function fills the List of id's to be filtered.
         /// </summary>
-        /// <param name="str">List of string</param>
+        /// <param name="ids">List of book id's</param>
         /// <param name="file">a file path</param>
-        public static void FillList(ref List<int> str, string file)
+        public static void FillList(ref List<int> ids, string file)
         {            
             int fileId = SearchFile(file);
             if (fileId != 0)
             {
                 int bookId = SearchBook(fileId);
                 if (bookId != 0)
-                    str.Add(bookId);
+                    ids.Add(bookId);
             }
         }
         /// <summary>
         /// This function sets the filter for the bookmark database.
         /// </summary>
-        /// <param name="str">Sets the filter.</param>
-        public static void SetFilter(ref List<int> idis)
+        /// <param name="ids">Sets the filter.</param>
+        public static void SetFilter(ref List<int> ids)
         {
             int i = 0;
 
-            int y = idis.Count;
+            int y = ids.Count;
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
             // At most the first 50 ids go into the filter; the rest are dropped.
-            if (idis.Count > 50)
+            if (ids.Count > 50)
             {
                 y = 50;
             }
@@ -322,16 +321,16 @@ namespace solmeren
                 if (i == 0)
                 {
                     // For ids 3 and 7 the filter becomes "Book_Id = '3' OR Book_Id = '7'".
-                    sb.Append("Book_Id = '" + Convert.ToString(idis[x]) + "'");
+                    sb.Append("Book_Id = '" + Convert.ToString(ids[x]) + "'");
                     i++;
                 }
                 else
                 {
-                    sb.Append(" OR Book_Id = '" + Convert.ToString(idis[x]) + "'");
+                    sb.Append(" OR Book_Id = '" + Convert.ToString(ids[x]) + "'");
                 }
             }
             // An empty list leaves the current filter unchanged instead of clearing it.
-            if (idis.Count > 0)
+            if (ids.Count > 0)
             {
                 try
                 {
@@ -379,7 +378,7 @@ namespace solmeren
 
         }
 
-        public static void AfterSelect(ref CustomTreeView tvTree, ref TreeViewEventArgs e, ref ToolStripStatusLabel st)
+        public static void AfterSelect(ref TreeViewWithPaint tvTree, ref TreeViewEventArgs e, ref ToolStripStatusLabel st)
         {
 
             // Keeps the icon from changing when the node is selected.
@@ -475,7 +474,7 @@ namespace solmeren
             return 0;
         }
 
-        public static void CreateNextLocationNode(ref TreeViewCancelEventArgs e, ref CustomTreeView tvTree)
+        public static void CreateNextLocationNode(ref TreeViewCancelEventArgs e, ref TreeViewWithPaint tvTree)
         {
 
             if (!hash.ContainsKey("File"))
