@@ -465,22 +465,22 @@ namespace solmeren
         /// <summary>
         /// Returns the new path after a successful rename, otherwise the path it was given.
         /// </summary>
-        private string RenameCovers(string pathFrontCover)
+        private string RenameCovers(string pathCover)
         {
-            string newname = pathFrontCover;
-            if (!string.IsNullOrEmpty(pathFrontCover) && System.IO.File.Exists(pathFrontCover))
+            string newname = pathCover;
+            if (!string.IsNullOrEmpty(pathCover) && System.IO.File.Exists(pathCover))
             {
                 RenameFile rn = new RenameFile();
                 rn.gpb = gpb;
                 rn.FrontCover = FrontCover;
-                rn.filename = pathFrontCover;
+                rn.filename = pathCover;
 
                 if (rn.ShowDialog(this) == DialogResult.OK)
                 {
                     try
                     {
                         // The new name is placed in the same folder as the current cover.
-                        string fname = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(pathFrontCover), rn.txtAfter.Text);
+                        string fname = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(pathCover), rn.txtAfter.Text);
                         if (System.IO.File.Exists(fname))
                         {
                             string msg = string.Format(StringResources.BookEdit_fileoverwrite, fname);
@@ -492,7 +492,7 @@ namespace solmeren
                                 return newname;
                         }
                         // If the move throws, the error is shown and the old path is returned.
-                        System.IO.File.Move(pathFrontCover, fname);
+                        System.IO.File.Move(pathCover, fname);
                         newname = fname;
                     }
                     catch (Exception ex)
@@ -556,9 +556,9 @@ namespace solmeren
         private void btnDelete_Click(object sender, EventArgs e)
         {
             // Removes every selected author by its text from the list.
-            foreach (object on in lbAuthors.SelectedItems)
+            foreach (object item in lbAuthors.SelectedItems)
             {
-                gpb.al.Remove(on.ToString());
+                gpb.al.Remove(item.ToString());
             }
             // The DataSource is set to null and back so the listbox rereads the changed list.
             lbAuthors.DataSource = null;
@@ -578,19 +578,19 @@ namespace solmeren
             if (lbAuthors.SelectedItems.Count == 0)
                 return;
 
-            string ob = lbAuthors.SelectedItems[0].ToString();
-            int index = gpb.al.IndexOf(ob);
+            string author = lbAuthors.SelectedItems[0].ToString();
+            int index = gpb.al.IndexOf(author);
             // The first author cannot move up. For example at index 2 the name is removed and
             // inserted again at 1.
             if (index - 1 >= 0)
             {
-                gpb.al.Remove(ob);
-                gpb.al.Insert(index - 1, ob);
+                gpb.al.Remove(author);
+                gpb.al.Insert(index - 1, author);
                 lbAuthors.DataSource = null;
                 lbAuthors.DataSource = gpb.al;
                 // The rebind selects the old row again; selecting the moved author and then
                 // deselecting the old row keeps only the moved author selected.
-                lbAuthors.SelectedItem = ob;
+                lbAuthors.SelectedItem = author;
                 lbAuthors.SetSelected(index, false);
             }
         }
@@ -600,16 +600,16 @@ namespace solmeren
             if (lbAuthors.SelectedItems.Count == 0)
                 return;
 
-            string ob = lbAuthors.SelectedItems[0].ToString();
-            int index = gpb.al.IndexOf(ob);
+            string author = lbAuthors.SelectedItems[0].ToString();
+            int index = gpb.al.IndexOf(author);
             // The last author cannot move down.
             if (index + 1 < gpb.al.Count)
             {
-                gpb.al.Remove(ob);
-                gpb.al.Insert(index + 1, ob);
+                gpb.al.Remove(author);
+                gpb.al.Insert(index + 1, author);
                 lbAuthors.DataSource = null;
                 lbAuthors.DataSource = gpb.al;
-                lbAuthors.SelectedItem = ob;
+                lbAuthors.SelectedItem = author;
                 lbAuthors.SetSelected(index, false);
             }
         }
@@ -791,11 +791,11 @@ namespace solmeren
 
             if (ISBN.CheckISBN10(txtISBN_10.Text))
             {
-                int kind = 0;
+                int allowed = 0;
                 // When editing a saved book its own row is in the table, so one match is allowed;
                 // a new book allows none.
                 if (Book_Id != 0)
-                    kind = 1;
+                    allowed = 1;
 
                 // Hyphens and outer spaces are removed, and single quotes are doubled so the text
                 // stays a valid filter literal.
@@ -803,7 +803,7 @@ namespace solmeren
                 // A duplicate is flagged when another book has the number: more matches than the
                 // allowance, or one match that is not this book; pink marks a duplicate as
                 // distinct from red for an invalid number.
-                if (res != null && res.Length > 0 && (res.Length > kind || Book_Id != Convert.ToInt32(res[0]["Book_Id"])))
+                if (res != null && res.Length > 0 && (res.Length > allowed || Book_Id != Convert.ToInt32(res[0]["Book_Id"])))
                 {
                     errorProvider.SetError(txtISBN_10, StringResources.BookEdit_isbn10_exists);
                     txtISBN_10.ForeColor = Color.Pink;
@@ -838,12 +838,12 @@ namespace solmeren
             if (ISBN.CheckISBN13(txtISBN_13.Text))
             {
                 // One match is allowed for a saved book, as for ISBN-10.
-                int kind = 0;
+                int allowed = 0;
                 if (Book_Id != 0)
-                    kind = 1;
+                    allowed = 1;
 
                 DataRow[] res = Program.ds.Books.Select("ISBN_13 = '" + txtISBN_13.Text.TrimEnd().TrimStart().Replace("-", "").Replace("'", "''") + "'");
-                if (res != null && res.Length > 0 && (res.Length > kind || Book_Id != Convert.ToInt32(res[0]["Book_Id"])))
+                if (res != null && res.Length > 0 && (res.Length > allowed || Book_Id != Convert.ToInt32(res[0]["Book_Id"])))
                 {
                     errorProvider.SetError(txtISBN_13, StringResources.BookEdit_isbn13_exists);
                     txtISBN_13.ForeColor = Color.Pink;
@@ -913,12 +913,12 @@ namespace solmeren
             e.Graphics.DrawString(item, this.Font, textBrush, e.Bounds);
 
             // A teal line is drawn under each item as a separator.
-            System.Drawing.Pen dashedPen = new Pen(System.Drawing.Color.Teal);
-            dashedPen.DashStyle = DashStyle.Solid;
-            e.Graphics.DrawLine(dashedPen, e.Bounds.X, e.Bounds.Bottom - 1,
+            System.Drawing.Pen separatorPen = new Pen(System.Drawing.Color.Teal);
+            separatorPen.DashStyle = DashStyle.Solid;
+            e.Graphics.DrawLine(separatorPen, e.Bounds.X, e.Bounds.Bottom - 1,
                 e.Bounds.Right, e.Bounds.Bottom - 1);
             textBrush.Dispose();
-            dashedPen.Dispose();
+            separatorPen.Dispose();
 
         }
 
