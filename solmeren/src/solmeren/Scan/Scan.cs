@@ -47,7 +47,7 @@ namespace solmeren.Scan
         private int foundFrontCover;
         private ProgressChanged OnChange;
         private CopyError OnError;
-        private readonly ArrayList al = new ArrayList();
+        private readonly ArrayList unmatched = new ArrayList();
 
         public Scan()
         {
@@ -338,7 +338,7 @@ namespace solmeren.Scan
             // Counters and the unmatched list are shared fields, so they are reset on every run.
             // Otherwise a second scan would add to the totals of the first.
             foundBooks = foundFrontCover = foundBackCOver = 0;
-            al.Clear();
+            unmatched.Clear();
             var dir = new DirectoryInfo(folderpath);
             ChangePathBook(dir);
             // A run stopped by the user or by Ignore counts as cancelled.
@@ -360,8 +360,8 @@ namespace solmeren.Scan
             // The mode flags are local and are re-read from the controls on each recursive call. A
             // switch to automatic from the manual dialog therefore lasts only for the rest of this
             // folder.
-            var fFindImages = rbManual.Checked;
-            var fFiscan = chbFindImages.Checked;
+            var fManual = rbManual.Checked;
+            var fFindImages = chbFindImages.Checked;
             var fInclude = chbIncludeSubDirectory.Checked;
             var fSave = chbSaveResult.Checked;
 
@@ -418,7 +418,7 @@ namespace solmeren.Scan
                             // In manual mode each match is shown to the user. In automatic mode a
                             // match is written only when "save result" is checked, so with it
                             // unchecked the scan only counts.
-                            if (fFindImages)
+                            if (fManual)
                             {
                                 var dr = ManualScan(file, gpb, false);
                                 if (dr == DialogResult.OK)
@@ -441,7 +441,7 @@ namespace solmeren.Scan
                                     gpb.Location = file.FullName;
                                     gpb.Size_nature = file.Length.ToString();
                                     gpb.ModifyBook();
-                                    fFindImages = false;
+                                    fManual = false;
                                     fSave = true;
                                 }
                             }
@@ -458,7 +458,7 @@ namespace solmeren.Scan
                     }
                     // Cover images are checked against every row, whether or not that row's
                     // Location matched. A single image can therefore update several books.
-                    if (fFiscan)
+                    if (fFindImages)
                     {
                         // Only these four extensions are taken as covers. The comparison is
                         // lowercased, so ".JPG" also qualifies.
@@ -478,7 +478,7 @@ namespace solmeren.Scan
                                 fFindFile = true;
                                 var gpb = new GetParametersBook(Convert.ToInt32(row["Book_Id"]));
                                 foundFrontCover++;
-                                if (fFindImages)
+                                if (fManual)
                                 {
                                     var dr = ManualScan(file, gpb, false);
                                     if (dr == DialogResult.OK)
@@ -494,7 +494,7 @@ namespace solmeren.Scan
                                     {
                                         gpb.Front_cover = file.FullName;
                                         gpb.ModifyBook();
-                                        fFindImages = false;
+                                        fManual = false;
                                         fSave = true;
                                     }
                                 }
@@ -515,7 +515,7 @@ namespace solmeren.Scan
                                 fFindFile = true;
                                 var gpb = new GetParametersBook(Convert.ToInt32(row["Book_Id"]));
                                 foundBackCOver++;
-                                if (fFindImages)
+                                if (fManual)
                                 {
                                     // Passing true makes the dialog show the stored back cover
                                     // instead of the front cover.
@@ -533,7 +533,7 @@ namespace solmeren.Scan
                                     {
                                         gpb.Back_cover = file.FullName;
                                         gpb.ModifyBook();
-                                        fFindImages = false;
+                                        fManual = false;
                                         fSave = true;
                                     }
                                 }
@@ -553,7 +553,7 @@ namespace solmeren.Scan
                 // A file is listed as unmatched only after all rows were tried and none matched.
                 if (!fFindFile)
                 {
-                    al.Add(name);
+                    unmatched.Add(name);
                 }
                 // The folder is read again here to get the file count. It can differ from count if
                 // files changed during the scan.
@@ -705,7 +705,7 @@ namespace solmeren.Scan
                 else
                 {
                     var sb = new StringBuilder();
-                    foreach (string filename in al)
+                    foreach (string filename in unmatched)
                     {
                         sb.AppendLine(filename);
                     }
@@ -714,7 +714,7 @@ namespace solmeren.Scan
                     txt = sm.txtMessage;
                     // Example of the summary: the found line, then "(2):" followed by the two
                     // unmatched file names, one per line.
-                    txt.Text = e.Result + "\r\n" + StringResources.Scan_ignore + " (" + al.Count + "):\r\n" + sb;
+                    txt.Text = e.Result + "\r\n" + StringResources.Scan_ignore + " (" + unmatched.Count + "):\r\n" + sb;
                     sm.ShowDialog(this);
                 }
             }
