@@ -720,7 +720,7 @@ namespace solmeren
         private void tsmiresetPublisher_Click(object sender, EventArgs e)
         {
             linkPub.DataBindings.Clear();
-            gpb.Publishers = "Add To...";
+            gpb.Publishers = GetParametersBook.NoValue;
             linkPub.DataBindings.Add("Text", gpb, "Publishers", false, DataSourceUpdateMode.OnPropertyChanged);
             tvMainEvent.tvMainValue_Changed("Publisher");
         }
@@ -731,7 +731,7 @@ namespace solmeren
         private void tsmiresetSeries_Click(object sender, EventArgs e)
         {
             linkSeries.DataBindings.Clear();
-            gpb.Series = "Add To...";
+            gpb.Series = GetParametersBook.NoValue;
             linkSeries.DataBindings.Add("Text", gpb, "Series", false, DataSourceUpdateMode.OnPropertyChanged);
             tvMainEvent.tvMainValue_Changed("Serie");
         }
@@ -905,10 +905,7 @@ namespace solmeren
 
 
             string item = lb.Items[e.Index].ToString();
-            SolidBrush textBrush;
-            Color catColor = SystemColors.WindowText;
-
-            textBrush = new SolidBrush(catColor);
+            SolidBrush textBrush = new SolidBrush(SystemColors.WindowText);
 
             e.Graphics.DrawString(item, this.Font, textBrush, e.Bounds);
 
