@@ -345,8 +345,7 @@ namespace solmeren.Scan
             e.Cancel = bw.CancellationPending;
             // The totals count matches against catalogue rows, not distinct files. One file whose
             // name appears in three rows adds 3 to foundBooks.
-            var msg = string.Format(StringResources.Scan_found, foundBooks, foundFrontCover, foundBackCOver);
-            e.Result = msg;
+            e.Result = string.Format(StringResources.Scan_found, foundBooks, foundFrontCover, foundBackCOver);
         }
 
         /// <summary>
@@ -354,9 +353,8 @@ namespace solmeren.Scan
         /// name. It updates Location, Front_cover or Back_cover according to the chosen mode, then
         /// recurses into subfolders when that option is checked.
         /// </summary>
-        private void ChangePathBook(DirectoryInfo di)
+        private void ChangePathBook(DirectoryInfo dir)
         {
-            var dir = di;
             // The mode flags are local and are re-read from the controls on each recursive call. A
             // switch to automatic from the manual dialog therefore lasts only for the rest of this
             // folder.
@@ -557,8 +555,7 @@ namespace solmeren.Scan
                 }
                 // The folder is read again here to get the file count. It can differ from count if
                 // files changed during the scan.
-                var @as = new ScanArguments(dir.FullName, dir.GetFiles().Length);
-                bw.ReportProgress(i, @as);
+                bw.ReportProgress(i, new ScanArguments(dir.FullName, dir.GetFiles().Length));
             }
 
             // Recursion happens after this folder's files are done, so the scan goes depth-first
@@ -693,7 +690,6 @@ namespace solmeren.Scan
         {
             btnScan.Text = "Start Scan";
             btnScan.Enabled = true;
-            RichTextBox txt;
             // A cancelled run shows no summary. Only a completed run without error lists the
             // totals and the unmatched names.
             if (!e.Cancelled)
@@ -711,10 +707,9 @@ namespace solmeren.Scan
                     }
                     var sm = new ScanMessage();
                     sm.Text = StringResources.Scan_complete;
-                    txt = sm.txtMessage;
                     // Example of the summary: the found line, then "(2):" followed by the two
                     // unmatched file names, one per line.
-                    txt.Text = e.Result + "\r\n" + StringResources.Scan_ignore + " (" + unmatched.Count + "):\r\n" + sb;
+                    sm.txtMessage.Text = e.Result + "\r\n" + StringResources.Scan_ignore + " (" + unmatched.Count + "):\r\n" + sb;
                     sm.ShowDialog(this);
                 }
             }
