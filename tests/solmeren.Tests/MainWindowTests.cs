@@ -240,7 +240,7 @@ public class MainWindowTests : IDisposable
     public void ChoosingAViewInThumbnailViewLeavesTheGridsLayoutResumed()
     {
         Open();
-        Call("cmbViewBook_TextChanged", form, EventArgs.Empty);
+        Call("cmbViewBook_SelectedIndexChanged", form, EventArgs.Empty);
         // Mono's count of SuspendLayout calls not yet resumed
         Assert.Equal(0, typeof(Control).GetField("layout_suspended", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.dgvBook));
     }

@@ -55,7 +55,7 @@ namespace solmeren
 
         private void bw_ProgressChanged(UIProgress uip)
         {
-            pbCopy.Value = uip.i;
+            pbCopy.Value = uip.index;
         }
 
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

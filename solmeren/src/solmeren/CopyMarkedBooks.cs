@@ -180,7 +180,7 @@ namespace solmeren
         {
             lblCurrent.Text = (uip.copy ? StringResources.AEM_copyfile : StringResources.AEM_movefile) + " "
                 + uip.namesrc + " " + StringResources.AEM_to + " " + uip.namedst;
-            pbTotal.Value = uip.i;
+            pbTotal.Value = uip.index;
             pbFile.Value = 0;
         }
 

@@ -57,7 +57,7 @@ namespace solmeren
         /// <summary>
         /// The image with a grey shadow below and to the right of it.
         /// </summary>
-        public static Image DropSHadowImage(Image image)
+        public static Image DropShadowImage(Image image)
         {
             const int offset = 4;
             Bitmap bmp = new Bitmap(image.Width + offset, image.Height + offset);

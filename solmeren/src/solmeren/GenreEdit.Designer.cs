@@ -15,7 +15,7 @@ namespace solmeren
         public Label lblabout;
         private Panel panel1;
         public TextBox txtGenreAbout;
-        private Label label1;
+        private Label lblName;
         public TextBox txtGenreName;
         public CustomPicBox iCovercust;
         private Button btnOK;
@@ -52,7 +52,7 @@ namespace solmeren
             cmbParentGenre = new ComboBox();
             btnChangeImage = new Button();
             txtGenreAbout = new TextBox();
-            label1 = new Label();
+            lblName = new Label();
             txtGenreName = new TextBox();
             iCovercust = new CustomPicBox();
             btnOK = new Button();
@@ -78,7 +78,7 @@ namespace solmeren
             panel1.Controls.Add(btnChangeImage);
             panel1.Controls.Add(lblabout);
             panel1.Controls.Add(txtGenreAbout);
-            panel1.Controls.Add(label1);
+            panel1.Controls.Add(lblName);
             panel1.Controls.Add(txtGenreName);
             panel1.Controls.Add(iCovercust);
             resources.ApplyResources(panel1, "panel1");
@@ -127,10 +127,10 @@ namespace solmeren
             resources.ApplyResources(txtGenreAbout, "txtGenreAbout");
             txtGenreAbout.Name = "txtGenreAbout";
 
-            resources.ApplyResources(label1, "label1");
-            label1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(72)))), ((int)(((byte)(106)))), ((int)(((byte)(132)))));
-            label1.ForeColor = System.Drawing.Color.White;
-            label1.Name = "label1";
+            resources.ApplyResources(lblName, "lblName");
+            lblName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(72)))), ((int)(((byte)(106)))), ((int)(((byte)(132)))));
+            lblName.ForeColor = System.Drawing.Color.White;
+            lblName.Name = "lblName";
             resources.ApplyResources(txtGenreName, "txtGenreName");
             txtGenreName.Name = "txtGenreName";
             txtGenreName.TextChanged += txtGenreName_TextChanged;

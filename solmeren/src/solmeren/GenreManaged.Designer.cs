@@ -6,7 +6,7 @@ namespace solmeren
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.ToolStripLabel toolStripLabel1;
+        private System.Windows.Forms.ToolStripLabel tslblFind;
         private System.Windows.Forms.ToolStripTextBox tstxtFind;
         public System.Windows.Forms.BindingSource bd = new System.Windows.Forms.BindingSource();
         private System.Windows.Forms.ToolStripButton tsbNewGenre;
@@ -42,7 +42,7 @@ namespace solmeren
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GenreManaged));
-            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.tslblFind = new System.Windows.Forms.ToolStripLabel();
             this.tstxtFind = new System.Windows.Forms.ToolStripTextBox();
             this.tscmbCriteria = new System.Windows.Forms.ToolStripComboBox();
             this.dgv = new System.Windows.Forms.DataGridView();
@@ -59,11 +59,11 @@ namespace solmeren
             this.toolStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // toolStripLabel1
+            // tslblFind
             // 
-            this.toolStripLabel1.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.toolStripLabel1.Name = "toolStripLabel1";
-            resources.ApplyResources(this.toolStripLabel1, "toolStripLabel1");
+            this.tslblFind.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tslblFind.Name = "tslblFind";
+            resources.ApplyResources(this.tslblFind, "tslblFind");
             // 
             // tstxtFind
             // 
@@ -143,7 +143,7 @@ namespace solmeren
             this.toolStripSeparator1,
             this.tstxtFind,
             this.tscmbCriteria,
-            this.toolStripLabel1});
+            this.tslblFind});
             resources.ApplyResources(this.toolStrip1, "toolStrip1");
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.TabStop = true;

@@ -16,7 +16,7 @@ namespace solmeren
 			if(!dgvBook.Rows[e.RowIndex].Displayed)
 				return;
 			
-			if(!TableThubnailView)
+			if(!ThumbnailView)
 			{
 				if(dgvBook.Columns[e.ColumnIndex].Name == "Authors" && dgvBook.Rows[e.RowIndex].Cells["Book_Id"].Value != null)
 				{
@@ -87,12 +87,12 @@ namespace solmeren
 					   if(!Convert.IsDBNull(dr["Thumbs"]) && dr["Thumbs"] != null)
 						{
 							Image I = null;
-							// The stored thumbnail bytes are decoded and passed to DropSHadowImage
+							// The stored thumbnail bytes are decoded and passed to DropShadowImage
 							// while the stream is still open.
 							using (MemoryStream memstr = new MemoryStream((Byte[])dr["Thumbs"]))
 							{
 								I = Image.FromStream(memstr);
-								e.Value  = Customize.DropSHadowImage(I);
+								e.Value  = Customize.DropShadowImage(I);
 								memstr.Flush();
 								memstr.Close();
 
@@ -120,7 +120,7 @@ namespace solmeren
 			
 			// In thumbnail view each cell's Tag holds a Book_Id; empty cells have a null Tag and
 			// are ignored.
-			if(TableThubnailView && dgvBook.CurrentCell.Tag != null)
+			if(ThumbnailView && dgvBook.CurrentCell.Tag != null)
 			{
 				be = new BookEdit();
 				DataGridViewSelectedCellCollection SelectedCells;
@@ -167,7 +167,7 @@ namespace solmeren
 				return;
 			}
 			
-			if(!TableThubnailView && e.ColumnIndex != -1 && dgvBook.Columns[e.ColumnIndex].Name != "Check" && e.RowIndex != -1)
+			if(!ThumbnailView && e.ColumnIndex != -1 && dgvBook.Columns[e.ColumnIndex].Name != "Check" && e.RowIndex != -1)
 			{
 				// The edited book comes from the binding source's current row, not from the
 				// clicked cell's indexes.
@@ -242,7 +242,7 @@ namespace solmeren
 			// The grid moves even with no editor open; the editor is rebound only while one
 			// exists.
 			if(be == null) return;
-			if(!TableThubnailView)
+			if(!ThumbnailView)
 				be.FormBinding(Convert.ToInt32(dgvBook.CurrentRow.Cells[0].Value));
 			else
 				be.FormBinding(Convert.ToInt32(dgvBook.CurrentCell.Tag));
@@ -252,7 +252,7 @@ namespace solmeren
 		{
 			tsbtnEnd_Click(this, EventArgs.Empty);
 			if(be == null) return;
-			if(!TableThubnailView)
+			if(!ThumbnailView)
 				be.FormBinding(Convert.ToInt32(dgvBook.CurrentRow.Cells[0].Value));
 			else
 				be.FormBinding(Convert.ToInt32(dgvBook.CurrentCell.Tag));
@@ -263,7 +263,7 @@ namespace solmeren
 		{
 			tsbtnRight_Click(this, EventArgs.Empty);
 			if(be == null) return;
-			if(!TableThubnailView)
+			if(!ThumbnailView)
 				be.FormBinding(Convert.ToInt32(dgvBook.CurrentRow.Cells[0].Value));
 			else
 				be.FormBinding(Convert.ToInt32(dgvBook.CurrentCell.Tag));
@@ -273,7 +273,7 @@ namespace solmeren
 		{
 			tsbtnLeft_Click(this, EventArgs.Empty);
 			if(be == null) return;
-			if(!TableThubnailView)
+			if(!ThumbnailView)
 				be.FormBinding(Convert.ToInt32(dgvBook.CurrentRow.Cells[0].Value));
 			else
 				be.FormBinding(Convert.ToInt32(dgvBook.CurrentCell.Tag));
@@ -324,7 +324,7 @@ namespace solmeren
 			this.BookId = 0;
 			
 			
-			if(this.TableThubnailView)
+			if(this.ThumbnailView)
 			{
 				this.BookId = Convert.ToInt32(dgvBook.CurrentCell.Tag);
 				scProperties.Panel2.SuspendLayout();
@@ -402,7 +402,7 @@ namespace solmeren
 			{
 				bd.RemoveFilter();
 				
-				if(this.TableThubnailView)
+				if(this.ThumbnailView)
 				{	
 			        	Customize.ThumbnailView_Build(strFilter, bd.Sort, ref dgvBook, ref numColl, ref tbThumb);
 			        	dgvBook_CurrentCellChanged(this.dgvBook, null);
@@ -715,7 +715,7 @@ namespace solmeren
 			// Filter strings built above feed BindingSource.Filter (DataView RowFilter syntax), so
 			// quotes in names are doubled and LIKE uses '*' as the wildcard. A null filter means
 			// no filtering; "Book_Id = -1" is used as a filter that matches no book.
-			if (this.TableThubnailView && bd.Filter != strFilter)
+			if (this.ThumbnailView && bd.Filter != strFilter)
 			{
 				bd.Filter = strFilter;
 			

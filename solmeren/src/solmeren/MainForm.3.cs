@@ -626,11 +626,11 @@ namespace solmeren
             {
             	// When the flag is already true the setter alone may not rebuild, so the click
             	// handler is called to draw thumbnails.
-            	if (!TableThubnailView)
-            		TableThubnailView = true;
+            	if (!ThumbnailView)
+            		ThumbnailView = true;
             	else
             	{
-            		TableThubnailView = true;
+            		ThumbnailView = true;
             		tsbThumbView_Click(this, null);
             	}
             }
@@ -648,7 +648,7 @@ namespace solmeren
             	}
             	else
             	{
-            		TableThubnailView = true;
+            		ThumbnailView = true;
             	}
             }
             
@@ -735,7 +735,7 @@ namespace solmeren
 		/// <summary>Обновление GridView</summary>		
 		public void RefreshDataGridView()
 		{
-			if (TableThubnailView)
+			if (ThumbnailView)
 			{
 				// The thumbnail grid is rebuilt from the current filter and sort, then the cell
 				// change handler is called so the details follow the new layout.

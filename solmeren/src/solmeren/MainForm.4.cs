@@ -378,7 +378,7 @@ namespace solmeren
             if (string.IsNullOrEmpty(cmbCriteria.Text))
             {
                 bd.RemoveFilter(); // delete filter and full book return
-                if (TableThubnailView)
+                if (ThumbnailView)
                 {
                     Customize.ThumbnailView_Build(bd.Filter, bd.Sort, ref dgvBook, ref numColl, ref tbThumb);
                     dgvBook_CurrentCellChanged(dgvBook, null);
@@ -446,7 +446,7 @@ namespace solmeren
         private void Find(string filter)
         {
             bd.Filter = filter;
-            if (TableThubnailView)
+            if (ThumbnailView)
             {
                 Customize.ThumbnailView_Build(bd.Filter, bd.Sort, ref dgvBook, ref numColl, ref tbThumb);
                 dgvBook_CurrentCellChanged(dgvBook, null);
@@ -632,7 +632,7 @@ namespace solmeren
 
         private void dgvBook_Scroll(object sender, ScrollEventArgs e)
         {
-            if (!TableThubnailView) dgvBook.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
+            if (!ThumbnailView) dgvBook.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
         }
 
         private void tsbtncopySelectedBook_Click(object sender, EventArgs e)
@@ -693,7 +693,7 @@ namespace solmeren
         {
             selectedbooks.Clear();
 
-            if (!TableThubnailView)
+            if (!ThumbnailView)
                 dgvBook.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
 
             SelectedBooksStatistics();
@@ -703,7 +703,7 @@ namespace solmeren
         private void tsmiselectAllDisplayed_Click(object sender, EventArgs e)
         {
             selectedbooks.Clear();
-            if (!TableThubnailView)
+            if (!ThumbnailView)
             {
                 foreach (DataGridViewRow dgvr in dgvBook.Rows)
                 {
@@ -737,7 +737,7 @@ namespace solmeren
 
         private void tsmiAddMarkedBooks_Click(object sender, EventArgs e)
         {
-            if (!TableThubnailView)
+            if (!ThumbnailView)
             {
                 foreach (DataGridViewRow dgvr in dgvBook.Rows)
                 {
@@ -783,7 +783,7 @@ namespace solmeren
                 // The filter "Book_Id = -1" matches nothing, so an empty list shows an empty grid
                 // rather than every book.
                 bd.Filter = "Book_Id = -1";
-                if (TableThubnailView)
+                if (ThumbnailView)
                 {
                     Customize.ThumbnailView_Build(bd.Filter, bd.Sort, ref dgvBook, ref numColl, ref tbThumb);
                     dgvBook_CurrentCellChanged(dgvBook, null);
@@ -822,7 +822,7 @@ namespace solmeren
             }
 
             if (listSelectedBooks.Count != 0) { bd.Filter = "Sources = 'true'"; };
-            if (TableThubnailView)
+            if (ThumbnailView)
             {
                 Customize.ThumbnailView_Build(bd.Filter, bd.Sort, ref dgvBook, ref numColl, ref tbThumb);
                 dgvBook_CurrentCellChanged(dgvBook, null);
@@ -881,7 +881,7 @@ namespace solmeren
             dgvBook.DataSource = bd;
             dgvBook.ResumeLayout(false);
             //обновление представления таблицы - отформатирование
-            if (TableThubnailView)
+            if (ThumbnailView)
             {
                 Customize.ThumbnailView_Build(bd.Filter, bd.Sort, ref dgvBook, ref numColl, ref tbThumb);
                 dgvBook_CurrentCellChanged(dgvBook, null);
@@ -896,7 +896,7 @@ namespace solmeren
             // очищаем статистику
             Statistics();
             // обновляем в авторах
-            cmbViewBook_TextChanged(this, null);
+            cmbViewBook_SelectedIndexChanged(this, null);
         }
 
         /// <summary>

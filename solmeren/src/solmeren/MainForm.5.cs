@@ -21,7 +21,7 @@ namespace solmeren
         /// </summary>
         private void tsbtnDeleteBook_Click(object sender, EventArgs e)
         {
-            if (TableThubnailView)
+            if (ThumbnailView)
             {
                 // The prompt shows the selected count before the empty check, so with nothing
                 // selected the user still sees the question, and OK then just returns.
@@ -101,7 +101,7 @@ namespace solmeren
                     Statistics();
                     // Table mode reapplies the selected column profile instead of building
                     // thumbnails, since rebinding resets the columns.
-                    cmbViewBook_TextChanged(this, null);
+                    cmbViewBook_SelectedIndexChanged(this, null);
                     dgvBook_CurrentCellChanged(this, null);
                 } 
             }
@@ -346,7 +346,7 @@ namespace solmeren
         {
             if (dgvBook.RowCount > 0)
             {
-                if (!TableThubnailView)
+                if (!ThumbnailView)
                 {
                     // After a splitter move, row height info is recomputed from row 0. Only table
                     // mode auto-sizes displayed rows, because thumbnail rows have a fixed size set
@@ -643,7 +643,7 @@ namespace solmeren
 
         private void dgvBook_ColumnStateChanged(object sender, DataGridViewColumnStateChangedEventArgs e)
         {
-            if (TableThubnailView) return;
+            if (ThumbnailView) return;
             //Режим отображения таблицы
             if (e.StateChanged == DataGridViewElementStates.Visible)
             {
@@ -684,7 +684,7 @@ namespace solmeren
         /// <summary>
         /// True means thumbnail view. The state is kept in the toolbar button's Checked flag.
         /// </summary>
-        private bool TableThubnailView
+        private bool ThumbnailView
         {
             get
             {
@@ -707,13 +707,13 @@ namespace solmeren
             {
                 // Column profiles and column menus only apply to table view, so they are disabled
                 // in thumbnail view.
-                cmbViewBook.Enabled = !this.TableThubnailView;
-                ChangeViewCOntextMenuDG(this.TableThubnailView);
-                if (!this.TableThubnailView)
+                cmbViewBook.Enabled = !this.ThumbnailView;
+                ChangeViewCOntextMenuDG(this.ThumbnailView);
+                if (!this.ThumbnailView)
                 {                    
                     if (cmbViewBook.SelectedIndex == -1 && cmbViewBook.Items.Count > 0)
                                 cmbViewBook.SelectedIndex = 0;
-                    cmbViewBook_TextChanged(this, null);
+                    cmbViewBook_SelectedIndexChanged(this, null);
                 }
                 else
                 {

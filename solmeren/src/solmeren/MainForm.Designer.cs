@@ -999,7 +999,7 @@ namespace solmeren
             this.cmbViewBook.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbViewBook.Name = "cmbViewBook";
             resources.ApplyResources(this.cmbViewBook, "cmbViewBook");
-            this.cmbViewBook.SelectedIndexChanged += new System.EventHandler(this.cmbViewBook_TextChanged);
+            this.cmbViewBook.SelectedIndexChanged += new System.EventHandler(this.cmbViewBook_SelectedIndexChanged);
             // 
             // cmbCriteria
             // 

@@ -399,7 +399,7 @@ namespace solmeren
             // The thumbnail grid is a separate cell layout, so it is rebuilt after an add. A null
             // sort is passed here, while the scroll and column-count handlers pass the current
             // sort.
-            if (this.TableThubnailView)
+            if (this.ThumbnailView)
             {
                 Customize.ThumbnailView_Build(bd.Filter, null, ref dgvBook, ref numColl, ref tbThumb);
             }
@@ -461,7 +461,7 @@ namespace solmeren
                 return;
             }
 
-            if (TableThubnailView)
+            if (ThumbnailView)
             {
                 // The first cell has nothing before it, so the move stops here instead of wrapping
                 // to row -1.
@@ -495,7 +495,7 @@ namespace solmeren
                 return;
             }
 
-            if (TableThubnailView)
+            if (ThumbnailView)
             {
                 // Moving right stops at the last real book, not at the bottom-right cell, which
                 // may be an empty filler.
@@ -527,7 +527,7 @@ namespace solmeren
                 return;
             }
 
-            if (TableThubnailView)
+            if (ThumbnailView)
             {
                 dgvBook.CurrentCell = dgvBook.Rows[0].Cells[0];
             }
@@ -544,7 +544,7 @@ namespace solmeren
                 return;
             }
 
-            if (TableThubnailView)
+            if (ThumbnailView)
             {
                 dgvBook.CurrentCell = GetLastCell(dgvBook.RowCount, dgvBook.Columns.Count);
             }
@@ -647,7 +647,7 @@ namespace solmeren
             solmeren.Properties.Settings.Default.Save();
         }
 
-        private void cmbViewBook_TextChanged(object sender, EventArgs e)
+        private void cmbViewBook_SelectedIndexChanged(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
            
@@ -660,7 +660,7 @@ namespace solmeren
             dgvBook.SuspendLayout();
              
             // With no profile file at all the default layout below is used.
-            if (!TableThubnailView && (cmbViewBook.SelectedIndex != -1 || cmbViewBook.Items.Count == 0))
+            if (!ThumbnailView && (cmbViewBook.SelectedIndex != -1 || cmbViewBook.Items.Count == 0))
             {
                 pCover.Visible = false;
                 // Only the vertical bar is kept while the columns are rebuilt. Both bars are
@@ -732,7 +732,7 @@ namespace solmeren
                 }
 
                 dgvBook.Focus();
-                if (!TableThubnailView)
+                if (!ThumbnailView)
                 {
                    dgvBook.AutoResizeRows(DataGridViewAutoSizeRowsMode.DisplayedCells);
                 }

@@ -7,18 +7,18 @@ namespace solmeren
     /// </summary>
     public class UIProgress
     {
-        public int i;        
+        public int index;        
         public string namesrc;
         public string namedst;        
         public long size;
         public bool copy;
         
-        public UIProgress(string namesrc_, string namedst_, long size_  ,int i_, bool copy_)
+        public UIProgress(string namesrc_, string namedst_, long size_  ,int index_, bool copy_)
         {
             namesrc = namesrc_;
             namedst = namedst_;                        
             size = size_; 
-            i = i_;
+            index = index_;
             copy = copy_;
         }   
     }

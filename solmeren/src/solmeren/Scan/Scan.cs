@@ -674,7 +674,7 @@ namespace solmeren.Scan
         {
             lblCurrFoler.Text = uip.namesrc;
             lblCurrFile.Text = uip.namedst;
-            tspb.Value = uip.i;
+            tspb.Value = uip.index;
             tspb.Maximum = (int)uip.size - 1;
         }
 
