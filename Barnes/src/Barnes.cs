@@ -25,7 +25,7 @@ namespace Barnes
 		/// position.
 		/// </summary>
 		const string regListISBNs = "isbnInquiry.asp\\?z=y&amp;EAN=(\\d*)&amp;itm=(\\d?\\d?)\"" ;
-		const string LargeImage = "http://search.barnesandnoble.com/booksearch/imageviewer.asp?ean=" ;
+		const string strBarnesImageViewer = "http://search.barnesandnoble.com/booksearch/imageviewer.asp?ean=" ;
 		const string regPublisher = "li class=\"publisher\">Publisher:(.*?)</li>";
 		const string regEdition = ">Edition Number:\\s+(.*?)<" ;
 		const string regNumberofPages = ">Format:\\s*.*?, (.*?)pp" ;
@@ -310,15 +310,15 @@ namespace Barnes
 				}
 				else
 				{
-					string strTOC2 = string.Empty;
+					string strTOCLines = string.Empty;
 					Regex reTOC=new Regex(regTOCHeaders) ;
 					if(reTOC.IsMatch(strTOC)){
 						MatchCollection mc=reTOC.Matches(strTOC);
 						foreach(Match TheMatch in mc){
 							// Each table row becomes "column1  column2  column3" followed by CRLF.
-							strTOC2= strTOC2 + TheMatch.Groups[1].Value.TrimStart(new char[]{})+ "  " + TheMatch.Groups[2].Value.TrimStart(new char[]{})+ "  " + TheMatch.Groups[3].Value.TrimStart(new char[]{})+ "\r\n";
+							strTOCLines= strTOCLines + TheMatch.Groups[1].Value.TrimStart(new char[]{})+ "  " + TheMatch.Groups[2].Value.TrimStart(new char[]{})+ "  " + TheMatch.Groups[3].Value.TrimStart(new char[]{})+ "\r\n";
 						}
-						result.TOC=strTOC2 ;
+						result.TOC=strTOCLines ;
 					}
 				}
 
@@ -330,10 +330,10 @@ namespace Barnes
 
 				// Authors are taken only from inside the author block, so links elsewhere on the
 				// page are not counted. Duplicate names are kept once, in page order.
-				string strWhoFindWhat = FindItemsWebPage(regAuthorsPage);
-				Regex regAuthors2=new Regex(regAuthors);
-				if(regAuthors2.IsMatch(strWhoFindWhat)){
-					MatchCollection mc=regAuthors2.Matches(strWhoFindWhat);
+				string strAuthorsPage = FindItemsWebPage(regAuthorsPage);
+				Regex reAuthors=new Regex(regAuthors);
+				if(reAuthors.IsMatch(strAuthorsPage)){
+					MatchCollection mc=reAuthors.Matches(strAuthorsPage);
 					foreach(Match TheMatch in mc){
 						string strAuthor = TheMatch.Groups[1].Value;
 						if(!result.Authors.Contains(strAuthor))
@@ -345,9 +345,9 @@ namespace Barnes
 				#region Get Large Image
 				// GetPage replaces sbBarnes with the image viewer page, so both image fetches must
 				// stay after every other field has been read from the book page.
-				GetPage(LargeImage + result.ISBN13 + "&MICTID=27");
+				GetPage(strBarnesImageViewer + result.ISBN13 + "&MICTID=27");
 				result.LargeImage = FindItemsWebPage(regLargeImage);
-				GetPage(LargeImage + result.ISBN13 + "&MICTID=28");
+				GetPage(strBarnesImageViewer + result.ISBN13 + "&MICTID=28");
 				result.BackImage = FindItemsWebPage(regBackImage);
 				#endregion Get Large Image
 
@@ -476,8 +476,8 @@ namespace Barnes
 			else
 			{
 				// The first nine digits get the 978 prefix, and the old check digit is discarded.
-				string ISBN10 = "978" + isbn10.Substring(0, 9);
-				char[] cha = ISBN10.ToCharArray();
+				string ISBN13 = "978" + isbn10.Substring(0, 9);
+				char[] cha = ISBN13.ToCharArray();
 				int sum = 0;
 				for (int i = 1; i < cha.Length + 1; i ++)
 				{
@@ -498,7 +498,7 @@ namespace Barnes
 				{
 					check = 0;
 				}
-				return ISBN10 + check.ToString();
+				return ISBN13 + check.ToString();
 			}
 		}
 
@@ -513,18 +513,18 @@ namespace Barnes
 				return "This ISBN Cann't Converet to ISBN-10";
 			string ISBN10 = isbn13.Substring(3, 9);
 			char[] cha = ISBN10.ToCharArray();
-			int situation = 10;
+			int weight = 10;
 			int sum = 0;
 			for (int i = 0; i < cha.Length; i++)
 			{
 				int number = Convert.ToInt32(cha[i].ToString());
-				sum += number * situation;
-				situation--;
+				sum += number * weight;
+				weight--;
 			}
 			// For 9780306406157 the body is 030640615, the weighted sum is 130 and 11 - 9 = 2,
 			// giving 0306406152.
-			int sang = 11 - sum % 11;
-			switch (sang)
+			int check = 11 - sum % 11;
+			switch (check)
 			{
 				// A value of 10 is written as X, and 11 (remainder 0) is written as 0.
 				case 10:
@@ -534,7 +534,7 @@ namespace Barnes
 					ISBN10 = ISBN10 + 0;
 					break;
 				default:
-					ISBN10 = ISBN10 + sang;
+					ISBN10 = ISBN10 + check;
 					break;
 			}
 			return ISBN10;
