@@ -53,7 +53,7 @@ namespace Safari
                 }
                 // This runs before the output document is created, so a failed download still
                 // leaves an empty "Books" root.
-                DownloadformWeb(strPageQuery);
+                DownloadFromWeb(strPageQuery);
 
                 xml = new XmlDocument();
                 XmlDeclaration xmldecl = xml.CreateXmlDeclaration("1.0", "UTF-8", null);
@@ -74,7 +74,7 @@ namespace Safari
         /// Any network or read error is swallowed, leaving SafariPage empty. LoadXml in ParsePage
         /// then throws, and that is also swallowed.
         /// </summary>
-        private void DownloadformWeb(string strSafariUrl)
+        private void DownloadFromWeb(string strSafariUrl)
         {
             SafariPage = string.Empty;
             using (WebClient client = new WebClient())
@@ -153,23 +153,23 @@ namespace Safari
         /// Every SelectSingleNode result is dereferenced directly. A record missing edition,
         /// pubdate, isbn, msrp or authorgroup throws and ends the parse in ParsePage.
         /// </summary>
-        private void CreateXml(XmlDocument xDox, string xpathroot, int countId)
+        private void CreateXml(XmlDocument xDoc, string xpathroot, int countId)
         {
             XmlElement item = xml.CreateElement("Item");
             item.SetAttribute("ID", Convert.ToString(countId));
             xml.DocumentElement.AppendChild(item);
 
-            CreateNode(item, xDox, "Title", xpathroot + "/title");
+            CreateNode(item, xDoc, "Title", xpathroot + "/title");
 
             XmlElement Edition = xml.CreateElement("Edition");
-            string ed = xDox.SelectSingleNode(xpathroot + "/edition").InnerText.ToLower();
+            string ed = xDoc.SelectSingleNode(xpathroot + "/edition").InnerText.ToLower();
             if (ed != string.Empty)
             {
                 // Only the words "first" through "tenth" are recognised. For example, "second"
                 // gives 2, and any other text leaves Edition empty.
-                int indov = Array.IndexOf(edition, ed);
-                if (indov != -1)
-                    Edition.InnerText = (indov + 1).ToString();
+                int index = Array.IndexOf(edition, ed);
+                if (index != -1)
+                    Edition.InnerText = (index + 1).ToString();
             }
             Edition.Normalize();
             item.AppendChild(Edition);
@@ -177,13 +177,13 @@ namespace Safari
             XmlElement PublicationDate = xml.CreateElement("PublicationDate");
             // DateTime.Parse uses the current culture, so the accepted date formats depend on the
             // machine.
-            PublicationDate.InnerText = DateTime.Parse(xDox.SelectSingleNode(xpathroot + "/pubdate").InnerText).ToString("yyyy-MM-dd");
+            PublicationDate.InnerText = DateTime.Parse(xDoc.SelectSingleNode(xpathroot + "/pubdate").InnerText).ToString("yyyy-MM-dd");
             PublicationDate.Normalize();
             item.AppendChild(PublicationDate);
 
             // Both ISBN forms are always emitted, one taken as given and the other derived. An
             // isbn of any other length adds neither element.
-            var isbn = xDox.SelectSingleNode(xpathroot + "/isbn").InnerText.Replace("-", string.Empty);
+            var isbn = xDoc.SelectSingleNode(xpathroot + "/isbn").InnerText.Replace("-", string.Empty);
             if (isbn.Length == 10)
             {
                 XmlElement strISBN = xml.CreateElement("ISBN");
@@ -211,17 +211,17 @@ namespace Safari
                 item.AppendChild(strISBN13);
             }
 
-            CreateNode(item, xDox, "NumberOfPages", xpathroot + "/pagenums");
-            CreateNode(item, xDox, "Publisher", xpathroot + "/publisher/publishername");
-            CreateNode(item, xDox, "Description", xpathroot + "/description");
+            CreateNode(item, xDoc, "NumberOfPages", xpathroot + "/pagenums");
+            CreateNode(item, xDoc, "Publisher", xpathroot + "/publisher/publishername");
+            CreateNode(item, xDoc, "Description", xpathroot + "/description");
             XmlElement strPlaintextprice = xml.CreateElement("FormattedPrice");
-            strPlaintextprice.InnerText = "$" + xDox.SelectSingleNode(xpathroot + "/msrp").InnerText;
+            strPlaintextprice.InnerText = "$" + xDoc.SelectSingleNode(xpathroot + "/msrp").InnerText;
             strPlaintextprice.Normalize();
             item.AppendChild(strPlaintextprice);
-            CreateNode(item, xDox, "DetailPageURL", xpathroot + "/url");
+            CreateNode(item, xDoc, "DetailPageURL", xpathroot + "/url");
 
             //Author
-            var Author = xDox.SelectSingleNode(xpathroot + "/authorgroup");
+            var Author = xDoc.SelectSingleNode(xpathroot + "/authorgroup");
             var AuthorList = Author.ChildNodes;
             foreach (XmlNode node in AuthorList)
             {
@@ -233,7 +233,7 @@ namespace Safari
                 item.AppendChild(strAuthor);
             }
             //Table of contents
-            var toc = xDox.SelectSingleNode(xpathroot + "/tableofcontents");
+            var toc = xDoc.SelectSingleNode(xpathroot + "/tableofcontents");
             if (toc != null && toc.HasChildNodes)
             {
                 XmlNodeList listnode = toc.ChildNodes;
@@ -262,9 +262,9 @@ namespace Safari
             }
 
             //image
-            CreateNode(item, xDox, "SmallImage", xpathroot + "/imagelarge");
+            CreateNode(item, xDoc, "SmallImage", xpathroot + "/imagelarge");
             XmlElement strImage = xml.CreateElement("LargeImage");
-            var xnode = xDox.SelectSingleNode(xpathroot);
+            var xnode = xDoc.SelectSingleNode(xpathroot);
             // The cover URL is built from the record's id attribute rather than read from the
             // data.
             strImage.InnerText = "http://www.oreilly.com/catalog/covers/" + xnode.Attributes["id"].InnerText + "_lrg.jpg";
@@ -275,10 +275,10 @@ namespace Safari
         /// The parameter named xml hides the field, so this.xml is the document that creates the
         /// element. The parameter is only the parent it is appended to.
         /// </summary>
-        private void CreateNode(XmlElement xml, XmlDocument xDox, string ElementName, string xpath)
+        private void CreateNode(XmlElement xml, XmlDocument xDoc, string ElementName, string xpath)
         {
             XmlElement strValue = this.xml.CreateElement(ElementName);
-            strValue.InnerText = xDox.SelectSingleNode(xpath).InnerText;
+            strValue.InnerText = xDoc.SelectSingleNode(xpath).InnerText;
             strValue.Normalize();
             xml.AppendChild(strValue);
         }
