@@ -186,60 +186,58 @@ namespace Safari
             var isbn = xDoc.SelectSingleNode(xpathroot + "/isbn").InnerText.Replace("-", string.Empty);
             if (isbn.Length == 10)
             {
-                XmlElement strISBN = xml.CreateElement("ISBN");
-                strISBN.InnerText = isbn;
-                strISBN.Normalize();
-                item.AppendChild(strISBN);
+                XmlElement xmlElemISBN = xml.CreateElement("ISBN");
+                xmlElemISBN.InnerText = isbn;
+                xmlElemISBN.Normalize();
+                item.AppendChild(xmlElemISBN);
 
-                XmlElement strISBN13 = xml.CreateElement("ISBN13");
-                strISBN13.InnerText = ConvertISBN10toISBN13(isbn);
-                strISBN13.Normalize();
-                item.AppendChild(strISBN13);
+                XmlElement xmlElemISBN13 = xml.CreateElement("ISBN13");
+                xmlElemISBN13.InnerText = ConvertISBN10toISBN13(isbn);
+                xmlElemISBN13.Normalize();
+                item.AppendChild(xmlElemISBN13);
             }
             else if (isbn.Length == 13)
             {
-                XmlElement strISBN = xml.CreateElement("ISBN");
+                XmlElement xmlElemISBN = xml.CreateElement("ISBN");
                 // A 979 number has no ISBN-10, so its ISBN element stays empty.
                 if (isbn.StartsWith("978"))
-                    strISBN.InnerText = ConvertISBN13toISBN10(isbn);
-                strISBN.Normalize();
-                item.AppendChild(strISBN);
+                    xmlElemISBN.InnerText = ConvertISBN13toISBN10(isbn);
+                xmlElemISBN.Normalize();
+                item.AppendChild(xmlElemISBN);
 
-                XmlElement strISBN13 = xml.CreateElement("ISBN13");
-                strISBN13.InnerText = isbn;
-                strISBN13.Normalize();
-                item.AppendChild(strISBN13);
+                XmlElement xmlElemISBN13 = xml.CreateElement("ISBN13");
+                xmlElemISBN13.InnerText = isbn;
+                xmlElemISBN13.Normalize();
+                item.AppendChild(xmlElemISBN13);
             }
 
             CreateNode(item, xDoc, "NumberOfPages", xpathroot + "/pagenums");
             CreateNode(item, xDoc, "Publisher", xpathroot + "/publisher/publishername");
             CreateNode(item, xDoc, "Description", xpathroot + "/description");
-            XmlElement strPlaintextprice = xml.CreateElement("FormattedPrice");
-            strPlaintextprice.InnerText = "$" + xDoc.SelectSingleNode(xpathroot + "/msrp").InnerText;
-            strPlaintextprice.Normalize();
-            item.AppendChild(strPlaintextprice);
+            XmlElement xmlElemPrice = xml.CreateElement("FormattedPrice");
+            xmlElemPrice.InnerText = "$" + xDoc.SelectSingleNode(xpathroot + "/msrp").InnerText;
+            xmlElemPrice.Normalize();
+            item.AppendChild(xmlElemPrice);
             CreateNode(item, xDoc, "DetailPageURL", xpathroot + "/url");
 
             //Author
-            var Author = xDoc.SelectSingleNode(xpathroot + "/authorgroup");
-            var AuthorList = Author.ChildNodes;
-            foreach (XmlNode node in AuthorList)
+            var AuthorGroup = xDoc.SelectSingleNode(xpathroot + "/authorgroup");
+            foreach (XmlNode node in AuthorGroup.ChildNodes)
             {
-                XmlElement strAuthor = xml.CreateElement("Author");
+                XmlElement xmlElemAuthor = xml.CreateElement("Author");
                 // Each child of authorgroup must have firstname and lastname, otherwise a
                 // NullReferenceException is thrown.
-                strAuthor.InnerText = node.SelectSingleNode("firstname").InnerText + " " + node.SelectSingleNode("lastname").InnerText;
-                strAuthor.Normalize();
-                item.AppendChild(strAuthor);
+                xmlElemAuthor.InnerText = node.SelectSingleNode("firstname").InnerText + " " + node.SelectSingleNode("lastname").InnerText;
+                xmlElemAuthor.Normalize();
+                item.AppendChild(xmlElemAuthor);
             }
             //Table of contents
             var toc = xDoc.SelectSingleNode(xpathroot + "/tableofcontents");
             if (toc != null && toc.HasChildNodes)
             {
-                XmlNodeList listnode = toc.ChildNodes;
                 // Starting from null is fine, because += treats null as an empty string.
                 string strTOC = null;
-                foreach (XmlNode tnode in listnode)
+                foreach (XmlNode tnode in toc.ChildNodes)
                 {
                     string chapter = tnode.SelectSingleNode("heading").InnerText + " " + tnode.SelectSingleNode("title").InnerText + "\r\n";
                     strTOC += chapter.TrimStart();
@@ -255,32 +253,32 @@ namespace Safari
                         }
                     }
                 }
-                XmlElement strTOC1 = xml.CreateElement("TOC");
-                strTOC1.InnerText = strTOC;
-                strTOC1.Normalize();
-                item.AppendChild(strTOC1);
+                XmlElement xmlElemTOC = xml.CreateElement("TOC");
+                xmlElemTOC.InnerText = strTOC;
+                xmlElemTOC.Normalize();
+                item.AppendChild(xmlElemTOC);
             }
 
             //image
             CreateNode(item, xDoc, "SmallImage", xpathroot + "/imagelarge");
-            XmlElement strImage = xml.CreateElement("LargeImage");
+            XmlElement xmlElemImage = xml.CreateElement("LargeImage");
             var xnode = xDoc.SelectSingleNode(xpathroot);
             // The cover URL is built from the record's id attribute rather than read from the
             // data.
-            strImage.InnerText = "http://www.oreilly.com/catalog/covers/" + xnode.Attributes["id"].InnerText + "_lrg.jpg";
-            strImage.Normalize();
-            item.AppendChild(strImage);
+            xmlElemImage.InnerText = "http://www.oreilly.com/catalog/covers/" + xnode.Attributes["id"].InnerText + "_lrg.jpg";
+            xmlElemImage.Normalize();
+            item.AppendChild(xmlElemImage);
         }
         /// <summary>
-        /// The parameter named xml hides the field, so this.xml is the document that creates the
-        /// element. The parameter is only the parent it is appended to.
+        /// The output document this.xml creates the element, and xmlElem is only the parent it is
+        /// appended to.
         /// </summary>
-        private void CreateNode(XmlElement xml, XmlDocument xDoc, string ElementName, string xpath)
+        private void CreateNode(XmlElement xmlElem, XmlDocument xDoc, string ElementName, string xpath)
         {
-            XmlElement strValue = this.xml.CreateElement(ElementName);
-            strValue.InnerText = xDoc.SelectSingleNode(xpath).InnerText;
-            strValue.Normalize();
-            xml.AppendChild(strValue);
+            XmlElement xmlElemValue = this.xml.CreateElement(ElementName);
+            xmlElemValue.InnerText = xDoc.SelectSingleNode(xpath).InnerText;
+            xmlElemValue.Normalize();
+            xmlElem.AppendChild(xmlElemValue);
         }
         public XmlDocument ReturnData()
         {
