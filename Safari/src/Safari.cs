@@ -53,7 +53,7 @@ namespace Safari
                 }
                 // This runs before the output document is created, so a failed download still
                 // leaves an empty "Books" root.
-                DownloadformWeb(strPageQuery);
+                DownloadFromWeb(strPageQuery);
 
                 xml = new XmlDocument();
                 XmlDeclaration xmldecl = xml.CreateXmlDeclaration("1.0", "UTF-8", null);
@@ -74,7 +74,7 @@ namespace Safari
         /// Any network or read error is swallowed, leaving SafariPage empty. LoadXml in ParsePage
         /// then throws, and that is also swallowed.
         /// </summary>
-        private void DownloadformWeb(string strSafariUrl)
+        private void DownloadFromWeb(string strSafariUrl)
         {
             SafariPage = string.Empty;
             using (WebClient client = new WebClient())
@@ -153,23 +153,23 @@ namespace Safari
         /// Every SelectSingleNode result is dereferenced directly. A record missing edition,
         /// pubdate, isbn, msrp or authorgroup throws and ends the parse in ParsePage.
         /// </summary>
-        private void CreateXml(XmlDocument xDox, string xpathroot, int countId)
+        private void CreateXml(XmlDocument xDoc, string xpathroot, int countId)
         {
             XmlElement item = xml.CreateElement("Item");
             item.SetAttribute("ID", Convert.ToString(countId));
             xml.DocumentElement.AppendChild(item);
 
-            CreateNode(item, xDox, "Title", xpathroot + "/title");
+            CreateNode(item, xDoc, "Title", xpathroot + "/title");
 
             XmlElement Edition = xml.CreateElement("Edition");
-            string ed = xDox.SelectSingleNode(xpathroot + "/edition").InnerText.ToLower();
+            string ed = xDoc.SelectSingleNode(xpathroot + "/edition").InnerText.ToLower();
             if (ed != string.Empty)
             {
                 // Only the words "first" through "tenth" are recognised. For example, "second"
                 // gives 2, and any other text leaves Edition empty.
-                int indov = Array.IndexOf(edition, ed);
-                if (indov != -1)
-                    Edition.InnerText = (indov + 1).ToString();
+                int index = Array.IndexOf(edition, ed);
+                if (index != -1)
+                    Edition.InnerText = (index + 1).ToString();
             }
             Edition.Normalize();
             item.AppendChild(Edition);
@@ -177,69 +177,67 @@ namespace Safari
             XmlElement PublicationDate = xml.CreateElement("PublicationDate");
             // DateTime.Parse uses the current culture, so the accepted date formats depend on the
             // machine.
-            PublicationDate.InnerText = DateTime.Parse(xDox.SelectSingleNode(xpathroot + "/pubdate").InnerText).ToString("yyyy-MM-dd");
+            PublicationDate.InnerText = DateTime.Parse(xDoc.SelectSingleNode(xpathroot + "/pubdate").InnerText).ToString("yyyy-MM-dd");
             PublicationDate.Normalize();
             item.AppendChild(PublicationDate);
 
             // Both ISBN forms are always emitted, one taken as given and the other derived. An
             // isbn of any other length adds neither element.
-            var isbn = xDox.SelectSingleNode(xpathroot + "/isbn").InnerText.Replace("-", string.Empty);
+            var isbn = xDoc.SelectSingleNode(xpathroot + "/isbn").InnerText.Replace("-", string.Empty);
             if (isbn.Length == 10)
             {
-                XmlElement strISBN = xml.CreateElement("ISBN");
-                strISBN.InnerText = isbn;
-                strISBN.Normalize();
-                item.AppendChild(strISBN);
+                XmlElement xmlElemISBN = xml.CreateElement("ISBN");
+                xmlElemISBN.InnerText = isbn;
+                xmlElemISBN.Normalize();
+                item.AppendChild(xmlElemISBN);
 
-                XmlElement strISBN13 = xml.CreateElement("ISBN13");
-                strISBN13.InnerText = ConvertISBN10toISBN13(isbn);
-                strISBN13.Normalize();
-                item.AppendChild(strISBN13);
+                XmlElement xmlElemISBN13 = xml.CreateElement("ISBN13");
+                xmlElemISBN13.InnerText = ConvertISBN10toISBN13(isbn);
+                xmlElemISBN13.Normalize();
+                item.AppendChild(xmlElemISBN13);
             }
             else if (isbn.Length == 13)
             {
-                XmlElement strISBN = xml.CreateElement("ISBN");
+                XmlElement xmlElemISBN = xml.CreateElement("ISBN");
                 // A 979 number has no ISBN-10, so its ISBN element stays empty.
                 if (isbn.StartsWith("978"))
-                    strISBN.InnerText = ConvertISBN13toISBN10(isbn);
-                strISBN.Normalize();
-                item.AppendChild(strISBN);
+                    xmlElemISBN.InnerText = ConvertISBN13toISBN10(isbn);
+                xmlElemISBN.Normalize();
+                item.AppendChild(xmlElemISBN);
 
-                XmlElement strISBN13 = xml.CreateElement("ISBN13");
-                strISBN13.InnerText = isbn;
-                strISBN13.Normalize();
-                item.AppendChild(strISBN13);
+                XmlElement xmlElemISBN13 = xml.CreateElement("ISBN13");
+                xmlElemISBN13.InnerText = isbn;
+                xmlElemISBN13.Normalize();
+                item.AppendChild(xmlElemISBN13);
             }
 
-            CreateNode(item, xDox, "NumberOfPages", xpathroot + "/pagenums");
-            CreateNode(item, xDox, "Publisher", xpathroot + "/publisher/publishername");
-            CreateNode(item, xDox, "Description", xpathroot + "/description");
-            XmlElement strPlaintextprice = xml.CreateElement("FormattedPrice");
-            strPlaintextprice.InnerText = "$" + xDox.SelectSingleNode(xpathroot + "/msrp").InnerText;
-            strPlaintextprice.Normalize();
-            item.AppendChild(strPlaintextprice);
-            CreateNode(item, xDox, "DetailPageURL", xpathroot + "/url");
+            CreateNode(item, xDoc, "NumberOfPages", xpathroot + "/pagenums");
+            CreateNode(item, xDoc, "Publisher", xpathroot + "/publisher/publishername");
+            CreateNode(item, xDoc, "Description", xpathroot + "/description");
+            XmlElement xmlElemPrice = xml.CreateElement("FormattedPrice");
+            xmlElemPrice.InnerText = "$" + xDoc.SelectSingleNode(xpathroot + "/msrp").InnerText;
+            xmlElemPrice.Normalize();
+            item.AppendChild(xmlElemPrice);
+            CreateNode(item, xDoc, "DetailPageURL", xpathroot + "/url");
 
             //Author
-            var Author = xDox.SelectSingleNode(xpathroot + "/authorgroup");
-            var AuthorList = Author.ChildNodes;
-            foreach (XmlNode node in AuthorList)
+            var AuthorGroup = xDoc.SelectSingleNode(xpathroot + "/authorgroup");
+            foreach (XmlNode node in AuthorGroup.ChildNodes)
             {
-                XmlElement strAuthor = xml.CreateElement("Author");
+                XmlElement xmlElemAuthor = xml.CreateElement("Author");
                 // Each child of authorgroup must have firstname and lastname, otherwise a
                 // NullReferenceException is thrown.
-                strAuthor.InnerText = node.SelectSingleNode("firstname").InnerText + " " + node.SelectSingleNode("lastname").InnerText;
-                strAuthor.Normalize();
-                item.AppendChild(strAuthor);
+                xmlElemAuthor.InnerText = node.SelectSingleNode("firstname").InnerText + " " + node.SelectSingleNode("lastname").InnerText;
+                xmlElemAuthor.Normalize();
+                item.AppendChild(xmlElemAuthor);
             }
             //Table of contents
-            var toc = xDox.SelectSingleNode(xpathroot + "/tableofcontents");
+            var toc = xDoc.SelectSingleNode(xpathroot + "/tableofcontents");
             if (toc != null && toc.HasChildNodes)
             {
-                XmlNodeList listnode = toc.ChildNodes;
                 // Starting from null is fine, because += treats null as an empty string.
                 string strTOC = null;
-                foreach (XmlNode tnode in listnode)
+                foreach (XmlNode tnode in toc.ChildNodes)
                 {
                     string chapter = tnode.SelectSingleNode("heading").InnerText + " " + tnode.SelectSingleNode("title").InnerText + "\r\n";
                     strTOC += chapter.TrimStart();
@@ -255,32 +253,32 @@ namespace Safari
                         }
                     }
                 }
-                XmlElement strTOC1 = xml.CreateElement("TOC");
-                strTOC1.InnerText = strTOC;
-                strTOC1.Normalize();
-                item.AppendChild(strTOC1);
+                XmlElement xmlElemTOC = xml.CreateElement("TOC");
+                xmlElemTOC.InnerText = strTOC;
+                xmlElemTOC.Normalize();
+                item.AppendChild(xmlElemTOC);
             }
 
             //image
-            CreateNode(item, xDox, "SmallImage", xpathroot + "/imagelarge");
-            XmlElement strImage = xml.CreateElement("LargeImage");
-            var xnode = xDox.SelectSingleNode(xpathroot);
+            CreateNode(item, xDoc, "SmallImage", xpathroot + "/imagelarge");
+            XmlElement xmlElemImage = xml.CreateElement("LargeImage");
+            var xnode = xDoc.SelectSingleNode(xpathroot);
             // The cover URL is built from the record's id attribute rather than read from the
             // data.
-            strImage.InnerText = "http://www.oreilly.com/catalog/covers/" + xnode.Attributes["id"].InnerText + "_lrg.jpg";
-            strImage.Normalize();
-            item.AppendChild(strImage);
+            xmlElemImage.InnerText = "http://www.oreilly.com/catalog/covers/" + xnode.Attributes["id"].InnerText + "_lrg.jpg";
+            xmlElemImage.Normalize();
+            item.AppendChild(xmlElemImage);
         }
         /// <summary>
-        /// The parameter named xml hides the field, so this.xml is the document that creates the
-        /// element. The parameter is only the parent it is appended to.
+        /// The output document this.xml creates the element, and xmlElem is only the parent it is
+        /// appended to.
         /// </summary>
-        private void CreateNode(XmlElement xml, XmlDocument xDox, string ElementName, string xpath)
+        private void CreateNode(XmlElement xmlElem, XmlDocument xDoc, string ElementName, string xpath)
         {
-            XmlElement strValue = this.xml.CreateElement(ElementName);
-            strValue.InnerText = xDox.SelectSingleNode(xpath).InnerText;
-            strValue.Normalize();
-            xml.AppendChild(strValue);
+            XmlElement xmlElemValue = this.xml.CreateElement(ElementName);
+            xmlElemValue.InnerText = xDoc.SelectSingleNode(xpath).InnerText;
+            xmlElemValue.Normalize();
+            xmlElem.AppendChild(xmlElemValue);
         }
         public XmlDocument ReturnData()
         {
