@@ -258,6 +258,12 @@ public class MainWindowTests : IDisposable
         Assert.Equal(new[] { souls, nose, physics }, Cells());
         Assert.Equal(100, grid.Columns[0].Width);
         Assert.Null(grid.Rows[1].Cells[1].Tag);
+
+        // the largest size the track bar lets a user drag to is saved, and the next start keeps it
+        TrackBar bar = Field<TrackBar>("tbThumb");
+        bar.Value = bar.Maximum;
+        using (MainForm next = new MainForm())
+            Assert.Equal(bar.Maximum, ((TrackBar)typeof(MainForm).GetField("tbThumb", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).Value);
     }
 
     [Fact]

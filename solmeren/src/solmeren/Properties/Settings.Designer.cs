@@ -319,7 +319,7 @@ namespace solmeren.Properties
 
         [global::System.Configuration.UserScopedSetting]
         [global::System.Diagnostics.DebuggerNonUserCode]
-        [global::System.Configuration.DefaultSettingValue("300")]
+        [global::System.Configuration.DefaultSettingValue("150")]
         public int tbThumbMax
         {
             get { return ((int)(this["tbThumbMax"])); }
