@@ -250,8 +250,12 @@ namespace solmeren
 
         private void NotifyIcon_DoubleClick(object sender, EventArgs e)
         {
+            // The window is shown with MainForm_Resize unhooked: under Mono, Show raises Resize while
+            // the state is still minimised, and the handler would hide the window again.
+            this.Resize -= new System.EventHandler(this.MainForm_Resize);
             Show();
             this.WindowState = FormWindowState.Maximized;
+            this.Resize += new System.EventHandler(this.MainForm_Resize);
             // The tray icon stays visible after restore only if the always-show setting is on.
             NotifyIcon.Visible = Settings.Default.bAlwaysShow;
             this.ShowInTaskbar = true;
